@@ -1,0 +1,264 @@
+using Invert.StateMachine;
+
+
+/// <summary>
+/// Upgrade-choice state for bomb cooldown; it links to the reward state and to every other upgrade
+/// state except itself, so GoBombCooldown is left out.
+/// </summary>
+public class BombCooldown : State
+{
+	
+	/// <summary>
+	/// Each transition starts null and must be assigned from outside before the matching method is
+	/// used.
+	/// </summary>
+	private StateTransition _GoStateReward;
+
+	private StateTransition _GoIncreaseCritChange;
+
+	private StateTransition _GoIncreaseBaseHP;
+
+	private StateTransition _GoBombAOE;
+
+	private StateTransition _GoBombDamage;
+
+	private StateTransition _GoBombMiniStun;
+
+	private StateTransition _GoRocketAOE;
+
+	private StateTransition _GoRocketDamage;
+
+	private StateTransition _GoRocketCooldown;
+
+	private StateTransition _GoRocketDouble;
+
+	private StateTransition _GoStopTimeFirtDuration;
+
+	private StateTransition _GoStopTimeFirtCooldown;
+
+	private StateTransition _GoStopTimeSecondDuration;
+
+	private StateTransition _GoStopTimeSecondCooldown;
+
+	private StateTransition _GoMoneyDropAmount;
+
+	private StateTransition _GoSprint;
+
+	private StateTransition _GoVanguard;
+
+	private StateTransition _GoCaptain;
+
+	private StateTransition _GoComeToUs;
+
+	/// <summary>
+	/// Virtual so a derived state can override where a choice leads while the methods read through
+	/// the property.
+	/// </summary>
+	public virtual StateTransition GoStateReward
+	{
+	    get { return _GoStateReward; }
+	    set { _GoStateReward = value; }
+	}
+	public virtual StateTransition GoIncreaseCritChange
+	{
+	    get { return _GoIncreaseCritChange; }
+	    set { _GoIncreaseCritChange = value; }
+	}
+	public virtual StateTransition GoIncreaseBaseHP
+	{
+	    get { return _GoIncreaseBaseHP; }
+	    set { _GoIncreaseBaseHP = value; }
+	}
+	public virtual StateTransition GoBombAOE
+	{
+	    get { return _GoBombAOE; }
+	    set { _GoBombAOE = value; }
+	}
+	public virtual StateTransition GoBombDamage
+	{
+	    get { return _GoBombDamage; }
+	    set { _GoBombDamage = value; }
+	}
+	public virtual StateTransition GoBombMiniStun
+	{
+	    get { return _GoBombMiniStun; }
+	    set { _GoBombMiniStun = value; }
+	}
+	public virtual StateTransition GoRocketAOE
+	{
+	    get { return _GoRocketAOE; }
+	    set { _GoRocketAOE = value; }
+	}
+	public virtual StateTransition GoRocketDamage
+	{
+	    get { return _GoRocketDamage; }
+	    set { _GoRocketDamage = value; }
+	}
+	public virtual StateTransition GoRocketCooldown
+	{
+	    get { return _GoRocketCooldown; }
+	    set { _GoRocketCooldown = value; }
+	}
+	public virtual StateTransition GoRocketDouble
+	{
+	    get { return _GoRocketDouble; }
+	    set { _GoRocketDouble = value; }
+	}
+	public virtual StateTransition GoStopTimeFirtDuration
+	{
+	    get { return _GoStopTimeFirtDuration; }
+	    set { _GoStopTimeFirtDuration = value; }
+	}
+	public virtual StateTransition GoStopTimeFirtCooldown
+	{
+	    get { return _GoStopTimeFirtCooldown; }
+	    set { _GoStopTimeFirtCooldown = value; }
+	}
+	public virtual StateTransition GoStopTimeSecondDuration
+	{
+	    get { return _GoStopTimeSecondDuration; }
+	    set { _GoStopTimeSecondDuration = value; }
+	}
+	public virtual StateTransition GoStopTimeSecondCooldown
+	{
+	    get { return _GoStopTimeSecondCooldown; }
+	    set { _GoStopTimeSecondCooldown = value; }
+	}
+	public virtual StateTransition GoMoneyDropAmount
+	{
+	    get { return _GoMoneyDropAmount; }
+	    set { _GoMoneyDropAmount = value; }
+	}
+	public virtual StateTransition GoSprint
+	{
+	    get { return _GoSprint; }
+	    set { _GoSprint = value; }
+	}
+	public virtual StateTransition GoVanguard
+	{
+	    get { return _GoVanguard; }
+	    set { _GoVanguard = value; }
+	}
+	public virtual StateTransition GoCaptain
+	{
+	    get { return _GoCaptain; }
+	    set { _GoCaptain = value; }
+	}
+	public virtual StateTransition GoComeToUs
+	{
+	    get { return _GoComeToUs; }
+	    set { _GoComeToUs = value; }
+	}
+
+	/// <summary>
+	/// Must return exactly "BombCooldown"; a mismatch with the class name would make this state
+	/// report a different name.
+	/// </summary>
+	public override string Name {
+
+		get { return "BombCooldown"; }
+	}
+
+	/// <summary>
+	/// Private with no caller in this class, these methods are reached by name alone, so their
+	/// names and signatures must not change.
+	/// </summary>
+	void GoStateRewardTransition ()
+	{
+		Transition (GoStateReward);
+	}
+
+	void GoIncreaseCritChangeTransition ()
+	{
+		Transition (GoIncreaseCritChange);
+	}
+
+	void GoIncreaseBaseHPTransition ()
+	{
+		Transition (GoIncreaseBaseHP);
+	}
+
+	void GoBombAOETransition ()
+	{
+		Transition (GoBombAOE);
+	}
+
+	void GoBombDamageTransition ()
+	{
+		Transition (GoBombDamage);
+	}
+
+	void GoBombMiniStunTransition ()
+	{
+		Transition (GoBombMiniStun);
+	}
+
+	void GoRocketAOETransition ()
+	{
+		Transition (GoRocketAOE);
+	}
+
+	void GoRocketDamageTransition ()
+	{
+		Transition (GoRocketDamage);
+	}
+
+	void GoRocketCooldownTransition ()
+	{
+		Transition (GoRocketCooldown);
+	}
+
+	void GoRocketDoubleTransition ()
+	{
+		Transition (GoRocketDouble);
+	}
+
+	void GoStopTimeFirtDurationTransition ()
+	{
+		Transition (GoStopTimeFirtDuration);
+	}
+
+	void GoStopTimeFirtCooldownTransition ()
+	{
+		Transition (GoStopTimeFirtCooldown);
+	}
+
+	void GoStopTimeSecondDurationTransition ()
+	{
+		Transition (GoStopTimeSecondDuration);
+	}
+
+	void GoStopTimeSecondCooldownTransition ()
+	{
+		Transition (GoStopTimeSecondCooldown);
+	}
+
+	void GoMoneyDropAmountTransition ()
+	{
+		Transition (GoMoneyDropAmount);
+	}
+
+	void GoSprintTransition ()
+	{
+		Transition (GoSprint);
+	}
+
+	void GoVanguardTransition ()
+	{
+		Transition (GoVanguard);
+	}
+
+	void GoCaptainTransition ()
+	{
+		Transition (GoCaptain);
+	}
+
+	/// <summary>
+	/// ComeToUs stays last, in the same target order every sibling state uses; add new targets in
+	/// the same place in each of them.
+	/// </summary>
+	void GoComeToUsTransition ()
+	{
+		Transition (GoComeToUs);
+	}
+}

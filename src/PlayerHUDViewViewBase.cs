@@ -1,0 +1,33 @@
+using UnityEngine;
+
+/// This is the base class for PlayerHUDView. Edit PlayerHUDView to change this class.
+public class PlayerHUDViewViewBase : PlayerViewBase
+{
+	/// <summary>
+	/// When false, Bind skips the health subscription.
+	/// </summary>
+	[HideInInspector]
+	[UFToggleGroup("Health")]
+	[UFRequireInstanceMethod("HealthChanged")]
+	public bool _BindHealth = true;
+
+	public PlayerHUDViewViewBase() : base () {}
+
+	public override ViewModel CreateModel()
+	{
+		return RequestViewModel(GameManager.Container.Resolve<PlayerController>());
+	}
+
+	/// <summary>
+	/// Called with the current value when bound and on later changes.
+	/// </summary>
+	public virtual void HealthChanged(float value)
+	{
+	}
+
+	public override void Bind()
+	{
+		base.Bind();
+		if (_BindHealth){ this.BindProperty(Player._HealthProperty, HealthChanged, true);}
+	}
+}

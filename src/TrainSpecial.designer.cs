@@ -1,0 +1,74 @@
+using Invert.StateMachine;
+using Invert.Common;
+
+public class TrainSpecial : Invert.StateMachine.State {
+    
+    private Invert.StateMachine.StateTransition _GoDamage;
+    
+    private Invert.StateMachine.StateTransition _GoReload;
+    
+    private Invert.StateMachine.StateTransition _GoClip;
+    
+    private Invert.StateMachine.StateTransition _GoFirerate;
+
+  public TrainSpecial() {
+    }
+    
+    public virtual Invert.StateMachine.StateTransition GoDamage {
+        get {
+            return this._GoDamage;
+        }
+        set {
+            this._GoDamage = value;
+        }
+    }
+    
+    public virtual Invert.StateMachine.StateTransition GoReload {
+        get {
+            return this._GoReload;
+        }
+        set {
+            this._GoReload = value;
+        }
+    }
+    
+    public virtual Invert.StateMachine.StateTransition GoClip {
+        get {
+            return this._GoClip;
+        }
+        set {
+            this._GoClip = value;
+        }
+    }
+    
+    public virtual Invert.StateMachine.StateTransition GoFirerate {
+        get {
+            return this._GoFirerate;
+        }
+        set {
+            this._GoFirerate = value;
+        }
+    }
+    
+    public override string Name {
+        get {
+            return "TrainSpecial";
+        }
+    }
+
+    private void GoDamageTransition() {
+        this.Transition(this.GoDamage);
+    }
+
+    private void GoReloadTransition() {
+        this.Transition(this.GoReload);
+    }
+
+    private void GoClipTransition() {
+        this.Transition(this.GoClip);
+    }
+
+    private void GoFirerateTransition() {
+        this.Transition(this.GoFirerate);
+    }
+}
