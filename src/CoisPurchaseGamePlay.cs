@@ -5,7 +5,7 @@ public class CoisPurchaseGamePlay : MonoBehaviour {
 
 	
 	void Awake () {
-		GameBillingManagerExample.init();
+		CoinsPurchaseController.init();
 	}
 
 	public void AddCoinPackOne() {

@@ -22,7 +22,7 @@ public class DamageSkillsViewModelBase : ViewModel
     /// </summary>
     protected CommandWithSenderAndArgument<DamageSkillsViewModel, System.Single> _UpdateAOE;
 
-    protected CommandWithSender<DamageSkillsViewModel> auh;
+    protected CommandWithSender<DamageSkillsViewModel> _Command;
 
     public DamageSkillsViewModelBase(DamageSkillsControllerBase controller, bool initialize = true) : base((Controller)controller, initialize)
     {

@@ -1,0 +1,66 @@
+// The start: plays the Unity player's part. Builds the menu scene, runs frames on the engine stand-in's clock and reads taps from standard input.
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+public static class Program
+{
+	public static int Main(string[] args)
+	{
+		Scenes.Install();
+		Engine.LoadSceneNow(Scenes.Menu);
+		string line;
+		while ((line = Console.ReadLine()) != null)
+		{
+			var parts = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+			if (parts.Length == 0 || parts[0].StartsWith("#")) continue;
+			if (parts[0] == "quit") break;
+			Console.WriteLine(Run(parts));
+		}
+		PlayerPrefs.Save();
+		return 0;
+	}
+
+	/// <summary>Runs one command and returns what it prints.</summary>
+	public static string Run(string[] parts)
+	{
+		switch (parts[0])
+		{
+			case "wait":
+				Engine.Run(float.Parse(parts[1], CultureInfo.InvariantCulture));
+				return $"waited {parts[1]} s";
+			case "show":
+				return Scenes.Show();
+			case "pointer":
+				Input.mousePosition = new Vector3(Num(parts[1]), Num(parts[2]), 0f);
+				return $"pointer at {Input.mousePosition}";
+			default:
+				return parts.Length < 2 ? "usage: <object> <method> [args] | wait <seconds> | show | pointer <x> <y> | quit" : Tap(parts[0], parts[1], parts.Skip(2).ToArray());
+		}
+	}
+
+	static float Num(string s) => float.Parse(s, CultureInfo.InvariantCulture);
+
+	/// <summary>Calls a public method on the named object's components, as an NGUI button's onClick would.</summary>
+	public static string Tap(string objectName, string method, string[] args)
+	{
+		var target = UnityEngine.Object.FindObjectsOfType<Component>().Select(c => c.gameObject).FirstOrDefault(g => g.name == objectName);
+		if (target == null) return $"no active object {objectName}";
+		bool called = false;
+		foreach (var c in target.GetComponents<MonoBehaviour>())
+		{
+			var m = c.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
+				.FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
+			if (m == null) continue;
+			var values = m.GetParameters().Select((p, i) => Convert(args[i], p.ParameterType)).ToArray();
+			Engine.SafeCall(() => m.Invoke(c, values));
+			called = true;
+		}
+		return called ? $"{objectName} {method}" : $"{objectName} has no {method} with {args.Length} arguments";
+	}
+
+	static object Convert(string s, Type type) =>
+		type.IsEnum ? Enum.Parse(type, s) : System.Convert.ChangeType(s, type, CultureInfo.InvariantCulture);
+}

@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// The engine and the game's singletons are static: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts like a fresh install of the game: its own PlayerPrefs folder, a reset engine and the game's statics as a
+/// new process has them. Restart() is a new process on the same saved data.
+/// </summary>
+public abstract class GameTest : IDisposable
+{
+	protected readonly string PrefsDir = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+
+	protected GameTest()
+	{
+		Directory.CreateDirectory(PrefsDir);
+		Environment.SetEnvironmentVariable("PLAYERPREFS_DIR", PrefsDir);
+		Restart();
+	}
+
+	/// <summary>A new process on the same saved data: engine reset and the game assembly's statics back to their start values.</summary>
+	protected static void Restart()
+	{
+		Engine.Reset();
+		foreach (var type in typeof(ZombieSaveGame).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition))
+		{
+			var statics = type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+				.Where(f => !f.IsLiteral && !f.IsInitOnly).ToArray();
+			if (statics.Length == 0) continue;
+			foreach (var f in statics) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+			type.TypeInitializer?.Invoke(null, null);
+		}
+		Scenes.Install();
+	}
+
+	/// <summary>Loads a scene the way the player does and runs its first frame.</summary>
+	protected static void Load(string scene)
+	{
+		Engine.LoadSceneNow(scene);
+		Engine.Frame();
+	}
+
+	protected static void Wait(float seconds) => Engine.Run(seconds);
+
+	protected static T Find<T>(string name = null) where T : Component =>
+		UnityEngine.Object.FindObjectsOfType<T>().First(c => name == null || c.name == name);
+
+	protected static string Tap(string objectName, string method, params string[] args) => Program.Tap(objectName, method, args);
+
+	public void Dispose()
+	{
+		Engine.Reset();
+		try { Directory.Delete(PrefsDir, true); } catch (IOException) { }
+	}
+}
