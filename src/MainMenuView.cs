@@ -405,8 +405,9 @@ public partial class MainMenuView : MainMenuViewViewBase
 		_object.GetComponentInChildren<UILabel>().text = bonusDay.ToString();
 		PlayerPrefs.SetString("SaveTimeDay", System.DateTime.Now.Ticks.ToString());
 		// NumbersDay counts claimed days and indexes the seven-day arrays; it must stay within
-		// 0..6 when the next day unlocks, since index 7 is past the arrays' end.
-		PlayerPrefs.SetInt("NumbersDay", day);
+		// 0..6 when the next day unlocks, since index 7 is past the arrays' end: after day 7 a new
+		// week starts at day 1.
+		PlayerPrefs.SetInt("NumbersDay", day % 7);
 		CoundownTimeDailyGiftDay(0);
 	}
 
