@@ -30,6 +30,7 @@ public class CoinPurchaseController : MonoBehaviour {
 	void OnGUI() {
 		SA_Singleton<UM_InAppPurchaseManager>.instance.addEventListener("on_purchase_flow_finished", OnPurchaseFinished);
 	}
+	void OnDestroy() { SA_Singleton<UM_InAppPurchaseManager>.instance.removeEventListener("on_purchase_flow_finished", OnPurchaseFinished); }
 
 	void OnBillingConnectFinishedAction(UM_BillingConnectionResult result) {
 		UM_InAppPurchaseManager.OnBillingConnectFinishedAction -= OnBillingConnectFinishedAction;
