@@ -46,6 +46,7 @@ namespace UnityEngine
 			Time.unscaledTime += FrameTime;
 			float dt = FrameTime * Time.timeScale, start = Time.time;
 			fixedAccumulator += dt;
+			RunStarts();
 			while (fixedAccumulator >= Time.fixedDeltaTime - 1e-6f)
 			{
 				fixedAccumulator -= Time.fixedDeltaTime;
@@ -55,8 +56,7 @@ namespace UnityEngine
 			Time.deltaTime = dt;
 			Time.time = start + dt;
 
-			foreach (var b in behaviours.ToArray())
-				if (!b.destroyed && !b.started && b.isActiveAndEnabled) { b.started = true; Message(b, "Start"); }
+			RunStarts();
 			Broadcast("Update");
 			RunCoroutines();
 			foreach (var i in invokes.Where(i => i.at <= Time.time).ToArray())
@@ -80,6 +80,13 @@ namespace UnityEngine
 		{
 			int n = Math.Max(1, (int)Math.Round(seconds / FrameTime));
 			for (int i = 0; i < n; i++) Frame();
+		}
+
+		/// <summary>Start comes before a behaviour's first fixed step or Update.</summary>
+		static void RunStarts()
+		{
+			foreach (var b in behaviours.ToArray())
+				if (!b.destroyed && !b.started && b.isActiveAndEnabled) { b.started = true; Message(b, "Start"); }
 		}
 
 		static void Broadcast(string message)
