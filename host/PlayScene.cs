@@ -8,6 +8,9 @@ public static partial class Scenes
 	/// <summary>The level the boss appears in: the code's level data names none, so the last one.</summary>
 	public const int BossLevel = 20;
 
+	/// <summary>The level the friendly army first comes in, with its tutorial.</summary>
+	public const int ArmyLevel = 2;
+
 	/// <summary>Shared blank prefabs: a visual effect, and a HUD text (NGUITools.AddChild'ed under HUDRoot).</summary>
 	static GameObject effect, hudText;
 
@@ -23,6 +26,7 @@ public static partial class Scenes
 		manager._RestartSceneTransition._Scenes = new[] { Level + level };
 		manager.EnemyContainer = new GameObject("Enemies");
 		var camera = Add<Camera>("Main Camera");
+		camera.tag = "MainCamera";
 		camera.transform.position = new Vector3(0f, 0f, -10f);
 		Add<HUDRoot>("HUDRoot");
 		if (AdmobGoogleScript.instance == null) Add<AdmobGoogleScript>("AdmobGoogleScript");
@@ -36,11 +40,12 @@ public static partial class Scenes
 		levelManager._TimeToPassLevel = level == BossLevel ? 600000f : 20000f + 1000f * level;
 		levelManager.Enemy = new GameObject("Enemy");
 		levelManager.Enemy.transform.SetParent(levelManager.transform, false);
-		int interval = 4500 - 175 * level;
+		// The boss brings its own waves and tomb stones: the boss level's own waves come as in the first level.
+		int interval = 4500 - 175 * (level == BossLevel ? 1 : level);
 		var waves = new[]
 		{
 			Wave(levelManager, "zombie", 0, interval / 2, interval, 1000),
-			Wave(levelManager, "army", 100, 10000, 15000, 7000),
+			level >= ArmyLevel ? Wave(levelManager, "army", 100, 10000, 15000, 7000) : null,
 			level >= 3 ? Wave(levelManager, "zombie_wolf", 1, interval, 2 * interval, 5000) : null,
 			level >= 6 ? Wave(levelManager, "zombie_healer", 2, 2 * interval, 3 * interval, 8000) : null,
 		};
@@ -82,13 +87,14 @@ public static partial class Scenes
 		redGun.transform.SetParent(red.BodyCharacter.transform, false);
 		Wire(redGun).PositionCreate.transform.localPosition = new Vector3(1f, 0f, 0f);
 
-		// Purple: fires by itself at what its sweeping sensor (a box on its own object, moved along x) meets.
+		// Purple: fires by itself at what its sweeping sensor (a box on its own object, moved along x) meets. The box is tall
+		// enough to cover the field from the offset it is put back to after each shot (y -8).
 		var purpleGun = Gun(Add<GunSniperView>("PurpleGun"));
 		purpleGun.BulletPrefab = Engine.FindPrefab("PurpleBullet");
 		var purple = Add<AutoCharacterView>("Purple");
 		purple.transform.position = new Vector3(-6.5f, 1f, 0f);
 		purple._Gun = purpleGun;
-		(purple.BoxColliderDetect = purple.gameObject.AddComponent<BoxCollider2D>()).size = new Vector2(1f, 10f);
+		(purple.BoxColliderDetect = purple.gameObject.AddComponent<BoxCollider2D>()).size = new Vector2(1f, 30f);
 		Wire(purple);
 		purpleGun.transform.SetParent(purple.RotationBody.transform, false);
 		Wire(purpleGun);
@@ -101,10 +107,17 @@ public static partial class Scenes
 		green.ColliderCheck.offset = new Vector2(6f, 3f);
 		Wire(green);
 
-		// Skills (the drop on the field and the hints are the skills issue's); stop time's area covers the field.
-		Wire(Add<SkillsViewBomb>("SkillBomb"))._CooldownTime = 10000f;
-		Wire(Add<SkillsViewRocket>("SkillRocket"))._CooldownTime = 15000f;
+		// Skills, each button's collider on its own object (off while it cools down, so NGUI refuses it then). The bomb and
+		// the rocket are dragged onto the field (`drop`: the button's Command places its prefab there); stop time is tapped:
+		// Active shows its area (the whole field) for a moment, CoolDown starts the cooldown. Each has a hint in one level.
+		var bomb = Add<SkillsViewBomb>("SkillBomb");
+		bomb.ButtonCollider = bomb.gameObject.AddComponent<BoxCollider2D>();
+		Wire(bomb)._CooldownTime = 10000f;
+		var rocket = Add<SkillsViewRocket>("SkillRocket");
+		rocket.ButtonCollider = rocket.gameObject.AddComponent<BoxCollider2D>();
+		Wire(rocket)._CooldownTime = 15000f;
 		var time = Add<SkillsViewTime>("SkillTime");
+		time.ButtonCollider = time.gameObject.AddComponent<BoxCollider2D>();
 		time._CooldownTime = 20000f;
 		var stop = Add<StopTimeView>("StopTime", time);
 		stop._TimeDuration = 3000f;
@@ -112,8 +125,27 @@ public static partial class Scenes
 		stop.gameObject.SetActive(false);
 		time.StopTime = stop.gameObject;
 		Wire(time);
+		var tap = time.gameObject.AddComponent<UIButton>();
+		tap.onClick.Add(new EventDelegate(time, "Active"));
+		tap.onClick.Add(new EventDelegate(time, "CoolDown"));
+		foreach (var (skill, hintLevel) in new (Component, int)[] { (bomb, 10), (rocket, 11), (time, 12) })
+			if (level == hintLevel) Hint(skill, game);
 
 		if (level == BossLevel) Boss(levelManager);
+
+		// The first army's tutorial: a line across the middle of the field. The first enemy through it saves its flag; the
+		// first army through it pauses the game until its button (CompleteTutorial, then the game's ResumeGame) is tapped.
+		if (level == ArmyLevel)
+		{
+			var tutorial = Add<PlaySystemTutorialFirstArmyView>("TutorialFirstArmy");
+			tutorial.transform.position = new Vector3(2f, 0f, 0f);
+			tutorial.gameObject.AddComponent<BoxCollider2D>().size = new Vector2(1f, 10f);
+			tutorial.TutorialArmyReport = Engine.RegisterPrefab("TutorialArmyReport", new GameObject("TutorialArmyReport"));
+			Wire(tutorial);
+			Screen(tutorial.TutorialArmy).SetActive(false);
+			tutorial.Background.SetActive(false);
+			PlayButton("ButtonCompleteTutorial", tutorial.TutorialArmy.transform, tutorial, "CompleteTutorial").onClick.Add(new EventDelegate(game, "ResumeGame"));
+		}
 
 		// NGUI tweens wait for their Play call and move for a short while.
 		foreach (var tween in UnityEngine.Object.FindObjectsOfType<UITweener>())
@@ -162,9 +194,9 @@ public static partial class Scenes
 		hudText.AddComponent<HUDText>();
 
 		// Enemies (each spawn wave's zombie name, "z_baby_chua" for the tomb stones): a trigger box, tag "Enemy" for the
-		// guns' detectors; health (tougher by half each level), damage to the base, speed (units a second), gold
+		// guns' detectors; health (tougher by half each level but the boss's), damage to the base, speed (units a second), gold
 		// dropped when killed.
-		float tough = 1f + 0.5f * (level - 1);
+		float tough = level == BossLevel ? 1f : 1f + 0.5f * (level - 1);
 		Zombie("zombie", 0, 30f * tough, 25f, 2f, 5);
 		Zombie("zombie_wolf", 1, 20f * tough, 25f, 3.5f, 8);
 		Zombie("z_baby_chua", 3, 10f * tough, 10f, 3f, 2);
@@ -203,6 +235,10 @@ public static partial class Scenes
 			hit.Expolision = explosion.gameObject;
 			hit.Parent = r.gameObject;
 		});
+		// The skills dropped on the field, loaded by these names: the bomb's circle (widened by its AOE upgrade) and the effect
+		// on an enemy it stuns; the rocket's box, a strip across the lanes, and its damage.
+		Prefab<BombView>("Bomb", 0f, b => { (b.CircleColliderBomb = b.gameObject.AddComponent<CircleCollider2D>()).radius = 2f; b.MiniStun = effect; });
+		Prefab<RocketView>("Rocket", 0f, r => { (r.RocketCollider = r.gameObject.AddComponent<BoxCollider2D>()).size = new Vector2(3f, 10f); r._Damage = 100f; });
 		if (level != BossLevel) return;
 		Prefab<TombStoneView>("TombStone", 1f, t =>
 		{
@@ -229,11 +265,32 @@ public static partial class Scenes
 		}
 	}
 
+	/// <summary>
+	/// A skill's hint (ZombieTuttorialSkill, its key "Tutorial" + the button's name): 5 s into the level it pauses the game
+	/// and shows its box once; the box's button resumes the game and closes it.
+	/// </summary>
+	static void Hint(Component skill, PlaySystemGameView game)
+	{
+		var hint = Add<ZombieTuttorialSkill>("Hint", skill);
+		hint.KEYSave = "Tutorial" + skill.name;
+		hint.TimeToShowTut = 5f;
+		Wire(hint);
+		Screen(hint.TutPrefab).name = "Hint" + skill.name;
+		hint.TutPrefab.SetActive(false);
+		hint.Background.SetActive(false);
+		PlayButton("ButtonCloseHint", hint.TutPrefab.transform, game, "ResumeGame").onClick.Add(new EventDelegate(() =>
+		{
+			hint.TutPrefab.SetActive(false);
+			hint.Background.SetActive(false);
+		}));
+	}
+
 	/// <summary>An enemy prefab: EnemyView with its Animator, health, damage, speed and gold drop.</summary>
 	static void Zombie(string name, int id, float health, float damage, float speed, int gold, Action<EnemyView> more = null) =>
 		Prefab<EnemyView>(name, 1f, e =>
 		{
 			e.gameObject.AddComponent<Animator>();
+			e.gameObject.AddComponent<SpriteRenderer>();
 			e.tag = "Enemy";
 			e.__id = id;
 			e._Health = health;

@@ -36,12 +36,27 @@ public static class Program
 			case "pointer":
 				Input.mousePosition = new Vector3(Num(parts[1]), Num(parts[2]), 0f);
 				return $"pointer at {Input.mousePosition}";
+			case "drop":
+				return Drop(parts[1], Num(parts[2]), Num(parts[3]));
 			default:
-				return parts.Length < 2 ? "usage: <object> <method> [args] | wait <seconds> | show | pointer <x> <y> | quit" : Tap(parts[0], parts[1], parts.Skip(2).ToArray());
+				return parts.Length < 2 ? "usage: <object> <method> [args] | wait <seconds> | show | pointer <x> <y> | drop <button> <x> <y> | quit" : Tap(parts[0], parts[1], parts.Skip(2).ToArray());
 		}
 	}
 
 	static float Num(string s) => float.Parse(s, CultureInfo.InvariantCulture);
+
+	/// <summary>
+	/// A skill button dragged onto the field and released at world point (x, y): the pointer goes there and the button's
+	/// Command runs, unless a disabled Collider2D on the button refuses the drag (as NGUI does while it cools down).
+	/// </summary>
+	public static string Drop(string button, float x, float y)
+	{
+		var target = GameObject.Find(button);
+		if (target == null) return $"no active object {button}";
+		if (target.GetComponents<Collider2D>().Any(c => !c.enabled)) return $"{button} refuses the drag";
+		Input.mousePosition = Camera.main.WorldToScreenPoint(new Vector3(x, y, 0f));
+		return Tap(button, "ExecuteCommand", new string[0]) + $" at {x.ToString(CultureInfo.InvariantCulture)} {y.ToString(CultureInfo.InvariantCulture)}";
+	}
 
 	/// <summary>Calls a public method on the named object's components, as an NGUI button's onClick would.</summary>
 	public static string Tap(string objectName, string method, string[] args)

@@ -74,12 +74,19 @@ public static partial class Scenes
 	/// <summary>Registers an object whose visibility `show` reports.</summary>
 	public static GameObject Screen(GameObject go) { screens.Add(go); return go; }
 
-	/// <summary>Each active label's object name and text, then which screens are shown.</summary>
+	/// <summary>
+	/// Each active label's object name and text, each enemy's (and the boss's) place and health, each skill button's state
+	/// (its collider off while it cools down), then which screens are shown.
+	/// </summary>
 	public static string Show()
 	{
 		var sb = new StringBuilder();
 		foreach (var label in UnityEngine.Object.FindObjectsOfType<UILabel>())
 			if (!string.IsNullOrEmpty(label.text)) sb.AppendLine($"label {label.name}: {label.text}");
+		foreach (var enemy in UnityEngine.Object.FindObjectsOfType<DamageadbleViewBase>().Where(v => v is EnemyView || v is BossView))
+			sb.AppendLine($"enemy {enemy.name} at {enemy.transform.position.x:0.0} {enemy.transform.position.y:0.0}: health {enemy.Damageadble.Health}");
+		foreach (var skill in UnityEngine.Object.FindObjectsOfType<SkillsViewBase>())
+			sb.AppendLine($"skill {skill.name}: {(skill.GetComponents<Collider2D>().All(c => c.enabled) ? "ready" : "cooling down")}");
 		foreach (var s in screens.Where(s => s != null))
 			sb.AppendLine($"screen {s.name}: {(Shown(s) ? "shown" : "hidden")}");
 		return sb.ToString().TrimEnd();

@@ -32,7 +32,7 @@ public class BossView : BossViewViewBase
 
 	private IDisposable intervalMove;
 
-	private IDisposable timerStop;
+	private IDisposable timerStop = Disposable.Empty;
 
 	private float speed = 1f;
 
@@ -155,8 +155,8 @@ public class BossView : BossViewViewBase
 	}
 
 	/// <summary>
-	/// A stun freezes the animator and movement speed and records when it started. timerStop must
-	/// already exist, so a stun that comes before the first move would fail here.
+	/// A stun freezes the animator and movement speed and records when it started. Before the first
+	/// move, timerStop is the empty disposable.
 	/// </summary>
 	public override void StopExecuted()
 	{

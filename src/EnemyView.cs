@@ -63,7 +63,7 @@ public class EnemyView : EnemyViewViewBase
         }
         else if (stopState == false)
         {
-            speed = _Speed;
+            speed = Enemy.Speed;
             animator.SetTrigger("Idle");
         }
         base.SkillStateChanged(value);
@@ -80,7 +80,7 @@ public class EnemyView : EnemyViewViewBase
             Timer(TimeSpan.FromMilliseconds(value)).
             Subscribe(l =>
             {
-                speed = _Speed;
+                speed = Enemy.Speed;
                 stopState = false;
                 if (animator!= null)
                 {
@@ -266,10 +266,10 @@ public class EnemyView : EnemyViewViewBase
             var damageableView = playerView.GetComponent<Collider2D>().gameObject.GetView<DamageadbleViewBase>();
             if (__id == 100)
             {
-                // The friendly unit's bonus grows with the enemies alive now, e.g. _Money 5 with 4
+                // The friendly unit's bonus grows with the enemies alive now, e.g. Money 5 with 4
                 // enemies gives 10 + 20 = 30 gold.
-                ZombieGetterandSetter.MoneyBonus = ZombieGetterandSetter.MoneyBonus + (10 + _Money * ZombieGetterandSetter.NumbersEnemy);
-                ZombieSaveGame.Instance.Money = ZombieSaveGame.Instance.Money + 10 + _Money * ZombieGetterandSetter.NumbersEnemy;
+                ZombieGetterandSetter.MoneyBonus = ZombieGetterandSetter.MoneyBonus + (10 + Enemy.Money * ZombieGetterandSetter.NumbersEnemy);
+                ZombieSaveGame.Instance.Money = ZombieSaveGame.Instance.Money + 10 + Enemy.Money * ZombieGetterandSetter.NumbersEnemy;
                
                 if (ZombieSaveGame.InstancePrizes.PrizesTrueFriend >= 0)
                 {

@@ -85,11 +85,11 @@ public class PlayerView : PlayerViewViewBase
 				else
 					AudioController.Play ("PlayerDownHPWoman");
 			}
-			if (enemyView._Money > 0) {
+			if (enemyView.Enemy.Money > 0) {
 				GameObject textMoney = NGUITools.AddChild (HUDRoot.go, HUDTextMoney);
-				// The shown gold is 10 plus _Money times the live enemy count, e.g. 5 money with 3
+				// The shown gold is 10 plus Money times the live enemy count, e.g. 5 money with 3
 				// enemies shows "+ 25 Gold".
-				textMoney.GetComponent<HUDText> ().Add ("+ " + (10 + enemyView._Money * ZombieGetterandSetter.NumbersEnemy) + " Gold", Color.white, 0f);
+				textMoney.GetComponent<HUDText> ().Add ("+ " + (10 + enemyView.Enemy.Money * ZombieGetterandSetter.NumbersEnemy) + " Gold", Color.white, 0f);
 				textMoney.AddComponent<UIFollowTarget> ().target = HUDTextTarget.transform;
 			}
 		});

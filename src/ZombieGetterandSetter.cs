@@ -35,6 +35,14 @@ public class ZombieGetterandSetter
     /// </summary>
     public event DragedChange dragedChangeNotification;
 
+    /// <summary>
+    /// Set when the bomb is dropped on the field (SkillsController.Command); raises dragedChangeNotification.
+    /// </summary>
+    public bool Draged
+    {
+        set { if (dragedChangeNotification != null) dragedChangeNotification(value); }
+    }
+
     private static ZombieGetterandSetter _Instance;
     public static ZombieGetterandSetter Instance
     {

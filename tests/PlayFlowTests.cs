@@ -88,6 +88,7 @@ public class PlayFlowTests : GameTest, IDisposable
 		Assert.False(Shown("ButtonCharacterTalk"));
 		Assert.True(Shown("InfomationGame"));
 		Assert.Equal(100f, Player.Player.Health);
+		for (int i = 0; i < 100 && Object.FindObjectsOfType<EnemyView>().Length == 0; i++) Wait(0.1f);
 		Assert.NotEmpty(Object.FindObjectsOfType<EnemyView>());
 		Assert.All(Object.FindObjectsOfType<EnemyView>(), e => Assert.Same(scene.EnemyContainer.transform, e.transform.parent));
 	}

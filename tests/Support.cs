@@ -27,7 +27,9 @@ public abstract class GameTest : IDisposable
 	protected static void Restart()
 	{
 		Engine.Reset();
-		foreach (var type in typeof(ZombieSaveGame).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition))
+		// UniRx's statics are the library's constants (Disposable.Empty's instance), not game state: a type initializer
+		// runs only once in .NET, so they could not be set again once cleared.
+		foreach (var type in typeof(ZombieSaveGame).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition && t.Namespace != "UniRx"))
 		{
 			var statics = type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
 				.Where(f => !f.IsLiteral && !f.IsInitOnly).ToArray();

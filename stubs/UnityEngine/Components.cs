@@ -88,6 +88,9 @@ namespace UnityEngine
 
 		public float aspect => (float)Screen.width / Screen.height;
 
+		/// <summary>The first camera tagged "MainCamera".</summary>
+		public static Camera main => FindObjectsOfType<Camera>().FirstOrDefault(c => c.CompareTag("MainCamera"));
+
 		/// <summary>Orthographic: the viewport (0..1) spans 2*orthographicSize high around the camera; z is the distance in front.</summary>
 		public Vector3 ViewportToWorldPoint(Vector3 v)
 		{

@@ -122,10 +122,11 @@ namespace UnityEngine
 		public static Vector3 mousePosition { get; set; }
 	}
 
-	/// <summary>No asset files: nothing is found.</summary>
+	/// <summary>No asset files: LoadAll finds nothing; Load finds the prefab the scene registered under that name.</summary>
 	public static class Resources
 	{
 		public static T[] LoadAll<T>(string path) where T : Object => new T[0];
+		public static T Load<T>(string path) where T : Object => Engine.FindPrefab(path) as T;
 	}
 
 	/// <summary>No screen to draw on: buttons are never pressed.</summary>
