@@ -11,6 +11,8 @@ public static class Program
 	{
 		Scenes.Install();
 		Engine.LoadSceneNow(Scenes.Menu);
+		// Taps come once the menu has loaded, as the loading screen holds them off on a device.
+		do Engine.Frame(); while (GameManager.Loading);
 		string line;
 		while ((line = Console.ReadLine()) != null)
 		{

@@ -10,20 +10,8 @@ using Xunit;
 /// The fight in a running level (issue 9): waves, the three guns, bullets and enemies, the boss, tomb stones, the enemy heal
 /// and the first-army tutorial, in the play scene as the host builds it. Every test also checks that no exception was logged.
 /// </summary>
-public class CombatTests : GameTest, IDisposable
+public class CombatTests : GameTest
 {
-	readonly StringWriter log = new StringWriter();
-	readonly TextWriter stderr = Console.Error;
-
-	public CombatTests() => Console.SetError(log);
-
-	void IDisposable.Dispose()
-	{
-		Console.SetError(stderr);
-		Dispose();
-		Assert.DoesNotContain("Exception", log.ToString());
-	}
-
 	static ZombieSaveGame Prizes => ZombieSaveGame.InstancePrizes;
 	static int Money => ZombieSaveGame.Instance.Money;
 	static PlayerView Player => Find<PlayerView>();

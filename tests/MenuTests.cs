@@ -8,20 +8,8 @@ using Xunit;
 /// The menu jobs (issue 6), each through the menu scene as the host builds it, by taps on its buttons. Every test also
 /// checks that the game logged no exception on the way.
 /// </summary>
-public class MenuTests : GameTest, IDisposable
+public class MenuTests : GameTest
 {
-	readonly StringWriter log = new StringWriter();
-	readonly TextWriter stderr = Console.Error;
-
-	public MenuTests() => Console.SetError(log);
-
-	void IDisposable.Dispose()
-	{
-		Console.SetError(stderr);
-		Dispose();
-		Assert.DoesNotContain("Exception", log.ToString());
-	}
-
 	static ZombieSaveGame Save => ZombieSaveGame.Instance;
 
 	/// <summary>The player quits (PlayerPrefs are written) and starts the game again.</summary>
@@ -89,8 +77,8 @@ public class MenuTests : GameTest, IDisposable
 		Click("ButtonMoreGame");
 		Wait(1f);
 		Assert.True(!Shown("SettingScreen") && !Shown("AboutScreen"));
-		Assert.Contains("Application.OpenURL market://search?q=pub:Sample+Studio", log.ToString());
-		Assert.Contains("Application.Quit", log.ToString());
+		Assert.Contains("Application.OpenURL market://search?q=pub:Sample+Studio", Log.ToString());
+		Assert.Contains("Application.Quit", Log.ToString());
 	}
 
 	[Fact]

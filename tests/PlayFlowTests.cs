@@ -9,20 +9,8 @@ using Xunit;
 /// A level from its start to its end (issue 8): the intro, win and its rewards, lose, pause, restart, retreat, back to menu,
 /// the labels; by taps on the play scene's buttons as the host builds it. Every test also checks that no exception was logged.
 /// </summary>
-public class PlayFlowTests : GameTest, IDisposable
+public class PlayFlowTests : GameTest
 {
-	readonly StringWriter log = new StringWriter();
-	readonly TextWriter stderr = Console.Error;
-
-	public PlayFlowTests() => Console.SetError(log);
-
-	void IDisposable.Dispose()
-	{
-		Console.SetError(stderr);
-		Dispose();
-		Assert.DoesNotContain("Exception", log.ToString());
-	}
-
 	static PlaySystemLevelManagerView LevelManager => Find<PlaySystemLevelManagerView>();
 	static PlayerView Player => Find<PlayerView>();
 	static int Money => ZombieSaveGame.Instance.Money;

@@ -12,29 +12,20 @@ using Xunit;
 /// The menu's shop, ads and Facebook (issue 7), through the menu scene as the host builds it and the services' stand-ins.
 /// Every test also checks that the game logged no exception on the way.
 /// </summary>
-public class ShopTests : GameTest, IDisposable
+public class ShopTests : GameTest
 {
 	const string Interstitial = "[Ads stand-in] would show an interstitial";
-	readonly StringWriter log = new StringWriter();
-	readonly TextWriter stderr = Console.Error;
+	public ShopTests() => Environment.SetEnvironmentVariable(FB.FileVariable, null);
 
-	public ShopTests()
+	public override void Dispose()
 	{
-		Console.SetError(log);
 		Environment.SetEnvironmentVariable(FB.FileVariable, null);
-	}
-
-	void IDisposable.Dispose()
-	{
-		Console.SetError(stderr);
-		Environment.SetEnvironmentVariable(FB.FileVariable, null);
-		Dispose();
-		Assert.DoesNotContain("Exception", log.ToString());
+		base.Dispose();
 	}
 
 	static int Money => ZombieSaveGame.Instance.Money;
 	static int Diamonds => ZombieSaveGame.Instance.Diamonds;
-	int Interstitials => Regex.Matches(log.ToString(), Regex.Escape(Interstitial)).Count;
+	int Interstitials => Regex.Matches(Log.ToString(), Regex.Escape(Interstitial)).Count;
 
 	/// <summary>Opens the menu and lets its load coroutine (2 s) and the store's set-up end.</summary>
 	static void Open() { Load(Scenes.Menu); Wait(2.5f); }
@@ -55,7 +46,7 @@ public class ShopTests : GameTest, IDisposable
 		foreach (var p in packs) { Assert.Equal($"{p.obj} {p.method}", Tap(p.obj, p.method)); Wait(0.2f); }
 		Assert.Equal((money, diamonds), (Money, Diamonds));
 		Assert.True(removeAds.activeSelf);
-		Assert.Equal(packs.Length, Regex.Matches(log.ToString(), "Product Purchase Failed").Count);
+		Assert.Equal(packs.Length, Regex.Matches(Log.ToString(), "Product Purchase Failed").Count);
 
 		BillingStandIn.AnswerPaid = true;
 		foreach (var p in packs)
@@ -83,7 +74,7 @@ public class ShopTests : GameTest, IDisposable
 
 		Wait(3f);
 		Tap("ButtonTeamInfo", "OnClick");
-		Assert.Contains("[AdMob stand-in] would show banner", log.ToString());
+		Assert.Contains("[AdMob stand-in] would show banner", Log.ToString());
 	}
 
 	[Fact]
@@ -91,7 +82,7 @@ public class ShopTests : GameTest, IDisposable
 	{
 		Open();
 		OpenTeamScreen();
-		Assert.Contains("[AdMob stand-in] would show banner", log.ToString());
+		Assert.Contains("[AdMob stand-in] would show banner", Log.ToString());
 		Assert.Equal(0, Interstitials);
 
 		// AUManager reads the wall clock against the saved first run: a player who first ran the game 61 s ago gets one at

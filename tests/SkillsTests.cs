@@ -9,20 +9,8 @@ using Xunit;
 /// tapped, with their upgrades, cooldowns and prizes, and the skill hints; in the play scene as the host builds it. Every
 /// test also checks that no exception was logged.
 /// </summary>
-public class SkillsTests : GameTest, IDisposable
+public class SkillsTests : GameTest
 {
-	readonly StringWriter log = new StringWriter();
-	readonly TextWriter stderr = Console.Error;
-
-	public SkillsTests() => Console.SetError(log);
-
-	void IDisposable.Dispose()
-	{
-		Console.SetError(stderr);
-		Dispose();
-		Assert.DoesNotContain("Exception", log.ToString());
-	}
-
 	static ZombieSaveGame Upgrades => ZombieSaveGame.InstanceUpgrade;
 	static ZombieSaveGame Prizes => ZombieSaveGame.InstancePrizes;
 

@@ -10,14 +10,18 @@ using Xunit;
 
 /// <summary>
 /// Each test starts like a fresh install of the game: its own PlayerPrefs folder, a reset engine and the game's statics as a
-/// new process has them. Restart() is a new process on the same saved data.
+/// new process has them. Restart() is a new process on the same saved data. What the game logs is kept in Log, and every
+/// test also checks that no exception was logged.
 /// </summary>
 public abstract class GameTest : IDisposable
 {
 	protected readonly string PrefsDir = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+	protected readonly StringWriter Log = new StringWriter();
+	readonly TextWriter stderr = Console.Error;
 
 	protected GameTest()
 	{
+		Console.SetError(Log);
 		Directory.CreateDirectory(PrefsDir);
 		Environment.SetEnvironmentVariable("PLAYERPREFS_DIR", PrefsDir);
 		Restart();
@@ -54,9 +58,11 @@ public abstract class GameTest : IDisposable
 
 	protected static string Tap(string objectName, string method, params string[] args) => Program.Tap(objectName, method, args);
 
-	public void Dispose()
+	public virtual void Dispose()
 	{
+		Console.SetError(stderr);
 		Engine.Reset();
 		try { Directory.Delete(PrefsDir, true); } catch (IOException) { }
+		Assert.DoesNotContain("Exception", Log.ToString());
 	}
 }

@@ -42,13 +42,17 @@ public class GameManager : MonoBehaviour
 {
     private SceneManager _sceneManager;
 
-    static GameManager() { Engine.Resetting += () => Container = null; }
+    static GameManager() { Engine.Resetting += () => { Container = null; Loading = false; }; }
 
     /// <summary>The current scene's container.</summary>
     public static DependencyContainer Container { get; private set; }
 
+    /// <summary>True from a scene's Awake until its load sequence has ended (the player's loading screen).</summary>
+    public static bool Loading { get; private set; }
+
     private void Awake()
     {
+        Loading = true;
         Container = new DependencyContainer();
         _sceneManager = FindObjectOfType<SceneManager>();
         if (_sceneManager != null) _sceneManager.Setup();
@@ -66,6 +70,7 @@ public class GameManager : MonoBehaviour
         scene.OnLoading();
         scene.OnLoaded();
         scene.Initialize();
+        Loading = false;
     }
 
     private void OnDestroy()
