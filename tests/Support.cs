@@ -27,19 +27,16 @@ public abstract class GameTest : IDisposable
 		Restart();
 	}
 
-	/// <summary>A new process on the same saved data: engine reset and the game assembly's statics back to their start values.</summary>
+	/// <summary>A new process on the same saved data: engine reset and the game's statics cleared (none has another start value).</summary>
 	protected static void Restart()
 	{
 		Engine.Reset();
-		// UniRx's statics are the library's constants (Disposable.Empty's instance), not game state: a type initializer
-		// runs only once in .NET, so they could not be set again once cleared.
+		// UniRx's statics are the library's constants (Disposable.Empty's instance), not game state, and a type initializer
+		// runs only once in .NET, so they are left alone.
 		foreach (var type in typeof(ZombieSaveGame).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition && t.Namespace != "UniRx"))
 		{
-			var statics = type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-				.Where(f => !f.IsLiteral && !f.IsInitOnly).ToArray();
-			if (statics.Length == 0) continue;
-			foreach (var f in statics) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-			type.TypeInitializer?.Invoke(null, null);
+			foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
 		}
 		Scenes.Install();
 	}

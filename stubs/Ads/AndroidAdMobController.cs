@@ -11,7 +11,7 @@ public class AndroidAdMobController : SA_Singleton<AndroidAdMobController> {
 	public void SetInterstisialsUnitID(string unitId) { _interstitialUnit = unitId; }
 
 	public void LoadInterstitialAd() {
-		ServiceQueue.Later(() => { _interstitialLoaded = true; dispatch("on_interstitial_ad_loaded"); });
+		UniRx.FrameClock.Post(() => { _interstitialLoaded = true; dispatch("on_interstitial_ad_loaded"); });
 	}
 
 	/// <summary>Shows the loaded interstitial once; without one loaded nothing happens.</summary>
@@ -19,7 +19,7 @@ public class AndroidAdMobController : SA_Singleton<AndroidAdMobController> {
 		if (!_interstitialLoaded) { Debug.Log("[AdMob stand-in] no interstitial loaded"); return; }
 		_interstitialLoaded = false;
 		Debug.Log("[AdMob stand-in] would show interstitial " + _interstitialUnit);
-		ServiceQueue.Later(() => dispatch("on_interstitial_ad_opened"));
+		UniRx.FrameClock.Post(() => dispatch("on_interstitial_ad_opened"));
 	}
 
 	public GoogleMobileAdBanner CreateAdBanner(TextAnchor anchor, GADBannerSize size) {

@@ -43,7 +43,7 @@ public class AndroidInAppPurchaseManager : SA_Singleton<AndroidInAppPurchaseMana
 		Answer("on_product_consumed", new BillingResult(Ok, "Consumed (test)", p));
 	}
 
-	void Answer(string eventName, BillingResult r) { ServiceQueue.Later(() => dispatch(eventName, r)); }
+	void Answer(string eventName, BillingResult r) { UniRx.FrameClock.Post(() => dispatch(eventName, r)); }
 }
 
 public class AndroidInventory {

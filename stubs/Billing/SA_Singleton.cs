@@ -52,18 +52,3 @@ public class CEvent {
 	public object data { get; }
 	public CEvent(string name, object data) { this.name = name; this.data = data; }
 }
-
-/// <summary>Delivers the services' answers on the next engine frame, as native callbacks would arrive.</summary>
-internal static class ServiceQueue {
-	static readonly List<Action> Pending = new List<Action>();
-	static ServiceQueue() { Engine.FrameTick += Flush; Engine.Resetting += Pending.Clear; }
-
-	public static void Later(Action a) { Pending.Add(a); }
-
-	static void Flush() {
-		if (Pending.Count == 0) return;
-		var now = Pending.ToArray();
-		Pending.Clear();
-		foreach (var a in now) Engine.SafeCall(a);
-	}
-}

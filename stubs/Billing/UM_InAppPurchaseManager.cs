@@ -15,7 +15,7 @@ public class UM_InAppPurchaseManager : SA_Singleton<UM_InAppPurchaseManager> {
 	public bool IsInited { get; private set; }
 
 	public void Init() {
-		ServiceQueue.Later(() => { IsInited = true; OnBillingConnectFinishedAction?.Invoke(new UM_BillingConnectionResult(true)); });
+		UniRx.FrameClock.Post(() => { IsInited = true; OnBillingConnectFinishedAction?.Invoke(new UM_BillingConnectionResult(true)); });
 	}
 
 	public bool IsProductPurchased(string id) { return _bought.Contains(id); }
@@ -24,7 +24,7 @@ public class UM_InAppPurchaseManager : SA_Singleton<UM_InAppPurchaseManager> {
 		bool paid = BillingStandIn.AnswerPaid;
 		if (paid) _bought.Add(id);
 		var r = new UM_PurchaseResult(paid, new UM_InAppProduct(id));
-		ServiceQueue.Later(() => {
+		UniRx.FrameClock.Post(() => {
 			UnityEngine.Engine.SafeCall(() => OnPurchaseFlowFinishedAction?.Invoke(r));
 			dispatch("on_purchase_flow_finished", r);
 		});

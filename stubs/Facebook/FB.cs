@@ -35,10 +35,10 @@ public static class FB {
 
 	public static bool IsLoggedIn { get { return _graph != null; } }
 
-	public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity) { ServiceQueue.Later(() => onInitComplete()); }
+	public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity) { UniRx.FrameClock.Post(() => onInitComplete()); }
 
 	public static void Login(string scope, FacebookDelegate callback) {
-		ServiceQueue.Later(() => {
+		UniRx.FrameClock.Post(() => {
 			var path = Environment.GetEnvironmentVariable(FileVariable);
 			_graph = string.IsNullOrEmpty(path) || !File.Exists(path) ? null : Json.Deserialize(File.ReadAllText(path)) as Dictionary<string, object>;
 			var r = _graph != null ? new FBResult("{\"is_logged_in\":true}")
@@ -51,7 +51,7 @@ public static class FB {
 
 	/// <summary>Answers the query's path from the file; a "limit" parameter caps the answer's "data" list.</summary>
 	public static void API(string query, HttpMethod method, FacebookDelegate callback) {
-		ServiceQueue.Later(() => callback?.Invoke(Answer(query)));
+		UniRx.FrameClock.Post(() => callback?.Invoke(Answer(query)));
 	}
 
 	static FBResult Answer(string query) {

@@ -57,12 +57,12 @@ namespace UniRx
 			return e;
 		}
 
-		/// <summary>Queues an action from any thread for the next frame tick.</summary>
+		/// <summary>Queues an action from any thread for the next frame tick (also the service stand-ins' answers).</summary>
 		public static void Post(Action a) => posted.Enqueue(a);
 
 		static void Tick()
 		{
-			while (posted.TryDequeue(out var a)) Engine.SafeCall(a);
+			for (int n = posted.Count; n > 0 && posted.TryDequeue(out var a); n--) Engine.SafeCall(a);
 			foreach (var e in updates.ToArray())
 			{
 				if (e.Disposed || e.Frame == Time.frameCount) continue;

@@ -39,7 +39,7 @@ namespace UnityEngine
 
 	public class BoxCollider2D : Collider2D
 	{
-		public Vector2 size = Vector2.one;
+		public Vector2 size = new Vector2(1f, 1f);
 
 		internal override (Vector2, Vector2, float) Shape()
 		{
@@ -76,8 +76,6 @@ namespace UnityEngine
 	public class Rigidbody2D : Component
 	{
 		public Vector2 velocity;
-		public float gravityScale;
-		public bool isKinematic;
 	}
 
 	public class Camera : Behaviour
@@ -113,14 +111,12 @@ namespace UnityEngine
 	{
 		public readonly List<string> triggers = new List<string>();
 		public void SetTrigger(string name) => triggers.Add(name);
-		public string lastTrigger => triggers.LastOrDefault();
 	}
 
 	public class Renderer : Component
 	{
 		public bool enabled = true;
 		public string sortingLayerName = "Default";
-		public int sortingOrder;
 	}
 
 	public class SpriteRenderer : Renderer

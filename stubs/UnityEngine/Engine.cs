@@ -296,15 +296,6 @@ namespace UnityEngine
 
 		public static GameObject FindPrefab(string name) => name != null && prefabs.TryGetValue(name, out var g) ? g : null;
 
-		/// <summary>Runs code that builds objects the way a scene load does: Awake waits until it returns.</summary>
-		public static void Build(Action build)
-		{
-			building++;
-			try { build(); }
-			finally { building--; }
-			if (building == 0) FlushAwake();
-		}
-
 		public static void Reset()
 		{
 			foreach (var g in objects.Where(g => g.transform.parent == null).ToArray()) DestroyNow(g);
@@ -413,7 +404,7 @@ namespace UnityEngine
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
-			var co = new Coroutine { owner = owner, routine = routine };
+			var co = new Coroutine { owner = owner };
 			co.stack.Push(routine);
 			Step(co);
 			if (!co.done) coroutines.Add(co);
@@ -451,13 +442,7 @@ namespace UnityEngine
 			coroutines.RemoveAll(c => c.done);
 		}
 
-		internal static void StopCoroutines(MonoBehaviour owner)
-		{
-			foreach (var co in coroutines.Where(c => c.owner == owner)) co.done = true;
-		}
-
 		internal static void Invoke(MonoBehaviour b, string method, float time) => invokes.Add((b, method, Time.time + time));
-		internal static void CancelInvokes(MonoBehaviour b) => invokes.RemoveAll(i => i.b == b);
 
 		// ---- 2D triggers ----
 

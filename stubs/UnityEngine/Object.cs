@@ -31,11 +31,9 @@ namespace UnityEngine
 		}
 
 		public static Object Instantiate(Object original) => Engine.Clone(original, default, default, false);
-		public static T Instantiate<T>(T original) where T : Object => (T)Engine.Clone(original, default, default, false);
 
 		/// <summary>Deferred to the end of the frame, or after t seconds of game time.</summary>
 		public static void Destroy(Object obj, float t = 0f) => Engine.Destroy(obj, t);
-		public static void DestroyImmediate(Object obj) => Engine.DestroyNow(obj);
 		public static void DontDestroyOnLoad(Object target) => Engine.KeepOnLoad(target);
 
 		public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
@@ -63,11 +61,6 @@ namespace UnityEngine
 			var t = new Transform();
 			Attach(t);
 			Engine.Created(this);
-		}
-
-		public GameObject(string name, params Type[] types) : this(name)
-		{
-			foreach (var type in types) AddComponent(type);
 		}
 
 		public Transform transform => (Transform)components[0];
@@ -117,16 +110,6 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) =>
 			SelfAndDescendants(includeInactive).SelectMany(g => g.GetComponents<T>()).ToArray();
 
-		public T GetComponentInParent<T>()
-		{
-			for (var t = transform; t != null; t = t.parent)
-			{
-				var c = t.gameObject.GetComponent<T>();
-				if (c != null) return c;
-			}
-			return default;
-		}
-
 		/// <summary>Calls the named method (private ones too) on every MonoBehaviour of this object.</summary>
 		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
 		{
@@ -143,7 +126,6 @@ namespace UnityEngine
 
 		public static GameObject Find(string name) => Engine.LiveObjects.FirstOrDefault(g => g.activeInHierarchy && g.name == name);
 		public static GameObject FindGameObjectWithTag(string tag) => Engine.LiveObjects.FirstOrDefault(g => g.activeInHierarchy && g.tag == tag);
-		public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
 		public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.LiveObjects.Where(g => g.activeInHierarchy && g.tag == tag).ToArray();
 	}
 
@@ -161,7 +143,6 @@ namespace UnityEngine
 		public T[] GetComponents<T>() => owner.GetComponents<T>();
 		public T GetComponentInChildren<T>(bool includeInactive = false) => owner.GetComponentInChildren<T>(includeInactive);
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) => owner.GetComponentsInChildren<T>(includeInactive);
-		public T GetComponentInParent<T>() => owner.GetComponentInParent<T>();
 		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => owner.SendMessage(methodName, value, options);
 		public void SendMessage(string methodName, SendMessageOptions options) => owner.SendMessage(methodName, null, options);
 		public bool CompareTag(string t) => owner.tag == t;
@@ -196,7 +177,6 @@ namespace UnityEngine
 
 	public sealed class Coroutine : YieldInstruction
 	{
-		internal IEnumerator routine;
 		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal MonoBehaviour owner;
 		internal float resumeAt = float.NegativeInfinity;
@@ -218,14 +198,10 @@ namespace UnityEngine
 			return m == null ? null : StartCoroutine((IEnumerator)m.Invoke(this, value == null ? null : new[] { value }));
 		}
 
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-		public void StopAllCoroutines() => Engine.StopCoroutines(this);
 		public void Invoke(string methodName, float time) => Engine.Invoke(this, methodName, time);
-		public void CancelInvoke() => Engine.CancelInvokes(this);
-		public static void print(object message) => Debug.Log(message);
 	}
 
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		Vector3 localPos;
 		Quaternion localRot = Quaternion.identity;
@@ -251,11 +227,7 @@ namespace UnityEngine
 			set => localRot = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value;
 		}
 
-		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-		public Vector3 localEulerAngles { get => localRot.eulerAngles; set => localRot = Quaternion.Euler(value); }
-
 		public Vector3 right => rotation * Vector3.right;
-		public Vector3 up => rotation * Vector3.up;
 
 		public Vector3 TransformPoint(Vector3 p) => position + rotation * Vector3.Scale(lossyScale, p);
 
@@ -291,10 +263,6 @@ namespace UnityEngine
 			if (wasActive != owner.activeInHierarchy) Engine.ActiveChanged(owner, owner.activeInHierarchy);
 		}
 
-		public int childCount => children.Count;
-		public Transform GetChild(int index) => children[index];
-		public Transform Find(string n) => children.FirstOrDefault(c => c.name == n);
 		public Transform root => parentT == null ? this : parentT.root;
-		public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
 	}
 }

@@ -18,7 +18,6 @@ namespace UnityEngine
 		public static float fixedTime { get; internal set; }
 		public static float fixedDeltaTime = 0.02f;
 		public static int frameCount { get; internal set; }
-		public static float realtimeSinceStartup => unscaledTime;
 
 		internal static void Reset()
 		{
@@ -75,8 +74,6 @@ namespace UnityEngine
 		public static void SetInt(string key, int value) => Values[key] = value;
 		public static void SetFloat(string key, float value) => Values[key] = value;
 		public static void SetString(string key, string value) => Values[key] = value ?? "";
-		public static bool HasKey(string key) => Values.ContainsKey(key);
-		public static void DeleteKey(string key) => Values.Remove(key);
 		public static void DeleteAll() => Values.Clear();
 
 		public static void Save()
@@ -107,7 +104,6 @@ namespace UnityEngine
 		public static string loadedLevelName => Engine.LoadedScene;
 		public static void OpenURL(string url) => Debug.Log("Application.OpenURL " + url);
 		public static void Quit() => Debug.Log("Application.Quit");
-		public static bool isPlaying => true;
 	}
 
 	public static class Screen

@@ -46,13 +46,6 @@ internal sealed class Listeners<T>
     }
 }
 
-internal sealed class ActionDisposable : IDisposable
-{
-    private Action _dispose;
-    public ActionDisposable(Action dispose) { _dispose = dispose; }
-    public void Dispose() { var d = _dispose; _dispose = null; d?.Invoke(); }
-}
-
 /// <summary>
 /// Observable property. Every assignment notifies, also of an equal value; it is also an observer
 /// (OnNext assigns Value).
@@ -82,7 +75,7 @@ public class P<T> : IObservableProperty, IObserver<T>
     {
         var subs = dependents.Select(d => d.ObserveChanges(() => Value = compute())).ToList();
         Value = compute();
-        return new ActionDisposable(() => subs.ForEach(s => s.Dispose()));
+        return new UniRx.CallbackDisposable(() => subs.ForEach(s => s.Dispose()));
     }
 
     public void OnNext(T value) { Value = value; }

@@ -1,6 +1,8 @@
 // Replacement for uFrame: ViewBindings (property, command and collection bindings; DisposeWith helpers).
 using System;
 using System.Collections.Generic;
+using UniRx;
+using UniRx.Triggers;
 using UnityEngine;
 
 /// <summary>Binding helpers, usable as extension methods or as ViewBindings.X(receiver, ...).</summary>
@@ -67,9 +69,8 @@ public static class ViewBindings
     /// <summary>Disposed when the GameObject is destroyed.</summary>
     public static IDisposable DisposeWith(this IDisposable disposable, GameObject gameObject)
     {
-        var owner = gameObject.GetComponent<DisposeOnDestroy>();
-        if (owner == null) owner = gameObject.AddComponent<DisposeOnDestroy>();
-        owner.Items.Add(disposable);
+        var trigger = gameObject.GetComponent<ObservableDestroyTrigger>() ?? gameObject.AddComponent<ObservableDestroyTrigger>();
+        trigger.OnDestroyAsObservable().Subscribe(_ => disposable.Dispose());
         return disposable;
     }
 
@@ -85,17 +86,5 @@ public static class ViewBindings
     public static T GetView<T>(this GameObject gameObject) where T : ViewBase
     {
         return gameObject.GetComponent<T>();
-    }
-}
-
-/// <summary>Disposes what DisposeWith(GameObject) attached when its GameObject is destroyed.</summary>
-public class DisposeOnDestroy : MonoBehaviour
-{
-    internal readonly List<IDisposable> Items = new List<IDisposable>();
-
-    private void OnDestroy()
-    {
-        foreach (var d in Items.ToArray()) d.Dispose();
-        Items.Clear();
     }
 }
