@@ -183,5 +183,6 @@ public class PlaySystemGameView : PlaySystemGameViewViewBase
 	{
 		base.ExecuteRestartScene ();
 		AudioController.Play ("Button Click");
+		Time.timeScale = 1f;
 	}
 }

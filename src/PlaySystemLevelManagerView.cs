@@ -129,7 +129,7 @@ public class PlaySystemLevelManagerView : PlaySystemLevelManagerViewViewBase
 			.Interval (System.TimeSpan.FromMilliseconds (1000))
 			.Subscribe (l => {
 			// The slider gains 1000/_TimeToPassLevel per second, so _TimeToPassLevel is in
-			// milliseconds; 60000 fills it in 60 s. It ticks on real time and ignores pause.
+			// milliseconds; 60000 fills it in 60 s. It ticks on game time and stops while the game is paused.
 			SliderTime.value += 1000f / _TimeToPassLevel;
 		});
 

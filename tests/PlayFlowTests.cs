@@ -53,10 +53,19 @@ public class PlayFlowTests : GameTest
 		TalkThrough();
 	}
 
-	/// <summary>Ends the level won, by the level manager's PassLevel command (the boss's way), after the base took that damage.</summary>
-	static void Win(int level, float damage = 0f)
+	/// <summary>
+	/// Ends the level won, by the level manager's PassLevel command (the boss's way), after the base took that damage. A replay
+	/// starts it again from the end screen, as the player does.
+	/// </summary>
+	static void Win(int level, float damage = 0f, bool replay = false)
 	{
-		Play(level);
+		if (replay)
+		{
+			Click("ButtonReplay");
+			Wait(1f);
+			TalkThrough();
+		}
+		else Play(level);
 		if (damage > 0f) Player.ExecuteApplyDamage(damage);
 		LevelManager.ExecutePassLevel();
 		Wait(0.5f);
@@ -77,6 +86,8 @@ public class PlayFlowTests : GameTest
 		Assert.True(Shown("InfomationGame"));
 		Assert.Equal(100f, Player.Player.Health);
 		for (int i = 0; i < 100 && Object.FindObjectsOfType<EnemyView>().Length == 0; i++) Wait(0.1f);
+		// An enemy goes into the container in its Start, the frame after it spawned.
+		Wait(0.1f);
 		Assert.NotEmpty(Object.FindObjectsOfType<EnemyView>());
 		Assert.All(Object.FindObjectsOfType<EnemyView>(), e => Assert.Same(scene.EnemyContainer.transform, e.transform.parent));
 	}
@@ -126,8 +137,7 @@ public class PlayFlowTests : GameTest
 		Assert.Equal("280", Label("LBReward"));
 		Assert.Equal(3, PlayerPrefs.GetInt("Level"));
 
-		Click("ButtonReplay");
-		Win(3);
+		Win(3, replay: true);
 		Assert.Equal("100", Label("LBReward"));
 		Assert.Equal(money + 100, Money);
 		Assert.Equal(3, PlayerPrefs.GetInt("Level"));
@@ -138,7 +148,7 @@ public class PlayFlowTests : GameTest
 	{
 		foreach (var (damage, diamonds, shown) in new[] { (95f, 1, 1), (50f, 2, 2), (0f, 3, 3), (50f, 3, 2) })
 		{
-			Win(2, damage);
+			Win(2, damage, replay: damage != 95f);
 			Assert.Equal(diamonds, Diamonds);
 			Assert.Equal(diamonds, PlayerPrefs.GetInt("LevelRange2"));
 			for (int i = 0; i < 3; i++) Assert.Equal(i < shown, Shown($"Diamonds[{i}]"));
@@ -173,24 +183,34 @@ public class PlayFlowTests : GameTest
 		Assert.Equal((money, 0, 0), (Money, Diamonds, PlayerPrefs.GetInt("Level")));
 	}
 
+	/// <summary>While paused no enemy moves or spawns and the level's clock (its slider) stands; all go on after Resume.</summary>
 	[Fact]
-	public void PauseFreezesTheFieldUntilResumed()
+	public void PauseFreezesTheFieldAndTheLevelsClockUntilResumed()
 	{
 		Play(1);
+		// Nobody fires, so the enemies stay on the field.
+		foreach (var soldier in new[] { "Purple", "Green" }) GameObject.Find(soldier).SetActive(false);
+		Wait(2f);
 		Click("ButtonPause");
 		Wait(0.5f);
 		var enemies = Object.FindObjectsOfType<EnemyView>().Select(e => (e.transform, e.transform.position.x)).ToArray();
+		float slider = LevelManager.SliderTime.value;
 		Assert.NotEmpty(enemies);
-		Wait(1f);
+		Wait(10f);
 		Assert.Equal(0f, Time.timeScale);
 		Assert.True(Shown("PauseMenu"));
+		Assert.Equal(enemies.Select(e => e.transform), Object.FindObjectsOfType<EnemyView>().Select(e => e.transform));
 		Assert.All(enemies, e => Assert.Equal(e.x, e.transform.position.x));
+		Assert.Equal(slider, LevelManager.SliderTime.value);
 
 		Click("ButtonResume");
 		Wait(0.5f);
 		Assert.Equal(1f, Time.timeScale);
 		Assert.False(Shown("PauseMenu"));
 		Assert.Contains(enemies, e => e.transform.position.x < e.x);
+		Wait(4.5f);
+		Assert.Contains(Object.FindObjectsOfType<EnemyView>(), e => !enemies.Any(p => p.transform == e.transform));
+		Assert.True(LevelManager.SliderTime.value > slider);
 	}
 
 	[Fact]
@@ -206,7 +226,12 @@ public class PlayFlowTests : GameTest
 		Assert.Equal((100f, 0), (Player.Player.Health, ZombieGetterandSetter.NumbersEnemy));
 		Assert.True(Shown("ButtonCharacterTalk"));
 		Assert.False(Shown("PauseMenu"));
+		Wait(1f);
+		TalkThrough();
+		for (int i = 0; i < 30 && Object.FindObjectsOfType<EnemyView>().Length == 0; i++) Wait(0.1f);
+		Assert.NotEmpty(Object.FindObjectsOfType<EnemyView>());
 
+		Click("ButtonPause");
 		Click("ButtonRetreat");
 		Wait(0.1f);
 		Assert.Equal(1f, Time.timeScale);

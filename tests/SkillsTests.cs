@@ -14,12 +14,15 @@ public class SkillsTests : GameTest
 	static ZombieSaveGame Upgrades => ZombieSaveGame.InstanceUpgrade;
 	static ZombieSaveGame Prizes => ZombieSaveGame.InstancePrizes;
 
-	/// <summary>Loads the level without its waves and the two soldiers that fire by themselves, and taps the talk through.</summary>
-	static void Play(int level)
+	/// <summary>
+	/// Loads the level without its waves and the two soldiers that fire by themselves, stays on the intro that long (the game
+	/// is paused 0.5 s in) and taps the talk through.
+	/// </summary>
+	static void Play(int level, float intro = 1f)
 	{
 		Load(Scenes.Level + level);
 		Object.Destroy(Find<PlaySystemLevelManagerView>().Enemy);
-		Wait(1f);
+		Wait(intro);
 		Tap("ButtonCharacterTalk", "OnClick");
 		Wait(0.5f);
 		Tap("ButtonCharacterTalk", "OnClick");
@@ -74,6 +77,8 @@ public class SkillsTests : GameTest
 	public void ARocketDroppedHitsTheStripAcrossTheLanesWithItsUpgradesAndItsButtonWaitsItsCooldown()
 	{
 		(Upgrades.RocketDamage, Upgrades.RocketAOE, Upgrades.RocketCooldown) = (1, 1, 1);
+		// The four reach the base within the cooldown: it holds, so the level goes on.
+		ZombieGameConfig.Instance().HealthPlayer = 1000;
 		Play(9);
 		// Its box is 3 wide and 10 high, half as much again with the AOE upgrade: a zombie 4.4 above it is hit, one 2.4 to
 		// its left only with the upgrade, one 3.5 to its left not. They walk away from it.
@@ -125,7 +130,7 @@ public class SkillsTests : GameTest
 		(Upgrades.StopTimeFirtDuration, Upgrades.StopTimeSecondDuration, Upgrades.StopTimeFirtCooldown, Upgrades.StopTimeSecondCooldown) = (1, 1, 1, 1);
 		Play(Scenes.BossLevel);
 		var boss = Find<BossView>();
-		Wait(8f);
+		Wait(9f);
 		var zombie = Place("zombie", 3f, 2f);
 		Wait(0.5f);
 		var x = (zombie.transform.position.x, boss.transform.position.x);
@@ -190,9 +195,11 @@ public class SkillsTests : GameTest
 	[Fact]
 	public void ASkillHintPausesTheGameOnceAndIsSavedSoItDoesNotShowAgain()
 	{
-		Play(10);
+		// Its 5 s count game time: a long intro does not bring it up.
+		Play(10, 6f);
+		Wait(3.8f);
 		Assert.DoesNotContain("screen HintSkillBomb: shown", Scenes.Show());
-		Wait(3.2f);
+		Wait(0.4f);
 		Assert.Equal(0f, Time.timeScale);
 		Assert.Contains("screen HintSkillBomb: shown", Scenes.Show());
 		Assert.Equal(1, PlayerPrefs.GetInt("TutorialSkillBomb"));

@@ -7,7 +7,7 @@ using UnityEngine;
 
 namespace UniRx
 {
-	/// <summary>Timers count unscaled time (they ignore pause) and fire in Engine.FrameTick; fixed streams fire in Engine.FixedTick.
+	/// <summary>Timers count game time (Time.time, so they stop while Time.timeScale is 0) and fire in Engine.FrameTick; fixed streams fire in Engine.FixedTick.
 	/// Each callback runs through Engine.SafeCall; disposing an entry, also from inside its own callback, stops it.</summary>
 	internal static class FrameClock
 	{
@@ -38,7 +38,7 @@ namespace UniRx
 
 		public static IDisposable AddTimer(IObserver<long> o, float due, float? period)
 		{
-			var e = new Entry { Next = o.OnNext, Done = o.OnCompleted, Due = Time.unscaledTime + Math.Max(0f, due), Period = period };
+			var e = new Entry { Next = o.OnNext, Done = o.OnCompleted, Due = Time.time + Math.Max(0f, due), Period = period };
 			timers.Add(e);
 			return e;
 		}
@@ -71,7 +71,7 @@ namespace UniRx
 			}
 			updates.RemoveAll(e => e.Disposed);
 
-			float now = Time.unscaledTime;
+			float now = Time.time;
 			foreach (var e in timers.Where(t => !t.Disposed && now >= t.Due - Eps).OrderBy(t => t.Due).ToArray())
 			{
 				if (e.Disposed) continue;

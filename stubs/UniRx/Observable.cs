@@ -17,11 +17,11 @@ namespace UniRx
 
 	public static class Observable
 	{
-		/// <summary>One value (0) after dueTime of unscaled time, then completes.</summary>
+		/// <summary>One value (0) after dueTime of game time, then completes.</summary>
 		public static IObservable<long> Timer(TimeSpan dueTime) =>
 			new AnonymousObservable<long>(o => FrameClock.AddTimer(o, (float)dueTime.TotalSeconds, null));
 
-		/// <summary>0, 1, 2... every period of unscaled time, at most once a frame, until disposed.</summary>
+		/// <summary>0, 1, 2... every period of game time, at most once a frame, until disposed.</summary>
 		public static IObservable<long> Interval(TimeSpan period) =>
 			new AnonymousObservable<long>(o => FrameClock.AddTimer(o, (float)period.TotalSeconds, (float)period.TotalSeconds));
 

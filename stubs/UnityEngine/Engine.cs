@@ -15,7 +15,7 @@ namespace UnityEngine
 		public static Func<string, bool> SceneBuilder;
 		/// <summary>Raised by Reset so libraries drop their static queues.</summary>
 		public static event Action Resetting;
-		/// <summary>Once a frame after Update and coroutines, for library dispatchers on the unscaled clock.</summary>
+		/// <summary>Once a frame after Update and coroutines, for library dispatchers (timers, tweens).</summary>
 		public static event Action FrameTick;
 		/// <summary>Once a fixed step, after the FixedUpdate messages.</summary>
 		public static event Action FixedTick;
