@@ -20,6 +20,11 @@ public class CoinsPurchaseController : MonoBehaviour {
 
 	public static GameObject gameObj1;
 
+	// This component sits on the remove-ads button, which the store's answer shows or hides.
+	void Awake () {
+		gameObj1 = gameObject;
+	}
+
 	public static void init () {
 		if (ListnersAdded) {
 			return;

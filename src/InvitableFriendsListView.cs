@@ -59,7 +59,8 @@ public class InvitableFriendsListView : MonoBehaviour {
 
 	public void SetData (List<Friend> friends)
 	{
-		// Each call adds new child items under Container, and earlier items are not removed.
+		// Each call replaces the earlier items under Container.
+		if (_FriendViews != null) foreach (var old in _FriendViews) Destroy (old.gameObject);
 		_FriendViews = new List<FriendView>();
 		foreach (var item in friends)
 		{

@@ -31,6 +31,6 @@ public class InvitableFriendsPopup : MonoBehaviour {
 
 	public void OnClickedSend ()
 	{
-		
+		FBManager.Instance.SendInvitableFriend (ListView.SelectedIdFriends.ToArray ());
 	}
 }

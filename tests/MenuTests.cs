@@ -81,11 +81,13 @@ public class MenuTests : GameTest
 		Assert.Contains("Application.Quit", Log.ToString());
 	}
 
+	/// <summary>A volume below full, set again from its save at start, does not undo the saved mute.</summary>
 	[Fact]
 	public void VolumeAndMuteAreSavedAndReadBackOnTheNextStart()
 	{
 		Open();
 		Tap("MusicSlider", "set_value", "0.4");
+		Tap("SoundSlider", "set_value", "0.6");
 		Click("ButtonMuteSound");
 		Assert.Equal(0.4f, AudioController.GetCategoryVolume("Music"));
 		Assert.Equal(0f, AudioController.GetCategoryVolume("Sound"));
@@ -95,9 +97,11 @@ public class MenuTests : GameTest
 
 		Quit();
 		Open();
-		Assert.Equal(0.4f, Find<UISlider>("MusicSlider").value);
+		Assert.Equal((0.4f, 0.6f), (Find<UISlider>("MusicSlider").value, Find<UISlider>("SoundSlider").value));
 		Assert.Equal(0.4f, AudioController.GetCategoryVolume("Music"));
-		Assert.Equal(0f, AudioController.GetCategoryVolume("Sound"));
+		Assert.Equal((0f, 0), (AudioController.GetCategoryVolume("Sound"), PlayerPrefs.GetInt("MuteSound")));
+		Click("ButtonMuteSound");
+		Assert.Equal((0.6f, 1), (AudioController.GetCategoryVolume("Sound"), PlayerPrefs.GetInt("MuteSound")));
 	}
 
 	[Fact]

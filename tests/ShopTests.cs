@@ -103,7 +103,7 @@ public class ShopTests : GameTest
 	}
 
 	[Fact]
-	public void FacebookLogsInFromTheFileSavesAndListsThreeFriendsThenLogsOut()
+	public void FacebookLogsInFromTheFileSavesListsAndInvitesTheCheckedFriendsThenLogsOut()
 	{
 		Open();
 		var label = Find<UILabel>("FacebookLabel");
@@ -124,10 +124,17 @@ public class ShopTests : GameTest
 		var rows = UnityEngine.Object.FindObjectsOfType<FriendView>();
 		Assert.Equal(new[] { "Ann", "Ben", "Cy" }, rows.Select(r => r.NameLabel.text));
 		Assert.All(rows, r => Assert.True(r.IsChecked));
+		rows[1].CheckBox.value = false;
+		Tap("FriendsPopup", "OnClickedSend");
+		Assert.Contains("would send app request \"Hello\" to f1,f3", Log.ToString());
 
 		Tap("FacebookButton", "OnClickedButton");
 		Wait(0.2f);
 		Assert.Equal("Connect", label.text);
 		Assert.False(FBManager.Instance.IsLoggedIn());
+		// A second log-in lists each friend once.
+		Tap("FacebookButton", "OnClickedButton");
+		Wait(0.2f);
+		Assert.Equal(new[] { "Ann", "Ben", "Cy" }, UnityEngine.Object.FindObjectsOfType<FriendView>().Select(r => r.NameLabel.text));
 	}
 }
