@@ -58,7 +58,8 @@ public static partial class Scenes
 		game._Spawn = waves[0];
 		game.NumbersCharacter = 3;
 		game.ButtonCharacterTalk = Screen(PlayButton("ButtonCharacterTalk", game, game, "CharacterTalk").gameObject);
-		PlayButton("ButtonPause", game, game, "PauseGame");
+		// The pause button's collider: a skill hint turns it off while it is up (NGUI then refuses the tap).
+		var pause = PlayButton("ButtonPause", game, game, "PauseGame").gameObject.AddComponent<BoxCollider2D>();
 		Wire(game);
 		Screen(game.TweenPositionPauseGame.gameObject).name = "PauseMenu";
 		Screen(game.InfomationGame.gameObject);
@@ -129,7 +130,7 @@ public static partial class Scenes
 		tap.onClick.Add(new EventDelegate(time, "Active"));
 		tap.onClick.Add(new EventDelegate(time, "CoolDown"));
 		foreach (var (skill, hintLevel) in new (Component, int)[] { (bomb, 10), (rocket, 11), (time, 12) })
-			if (level == hintLevel) Hint(skill, game);
+			if (level == hintLevel) Hint(skill, game, pause);
 
 		if (level == BossLevel) Boss(levelManager);
 
@@ -266,20 +267,23 @@ public static partial class Scenes
 	}
 
 	/// <summary>
-	/// A skill's hint (ZombieTuttorialSkill, its key "Tutorial" + the button's name): 5 s into the level it pauses the game
-	/// and shows its box once; the box's button resumes the game and closes it.
+	/// A skill's hint (ZombieTuttorialSkill, its key "Tutorial" + the button's name): 5 s into the level it pauses the game,
+	/// turns the pause button's collider off and shows its box once; the box's button resumes the game, turns the pause
+	/// button back on and closes it.
 	/// </summary>
-	static void Hint(Component skill, PlaySystemGameView game)
+	static void Hint(Component skill, PlaySystemGameView game, BoxCollider2D pause)
 	{
 		var hint = Add<ZombieTuttorialSkill>("Hint", skill);
 		hint.KEYSave = "Tutorial" + skill.name;
 		hint.TimeToShowTut = 5f;
+		hint.ColliderButtonPause = pause;
 		Wire(hint);
 		Screen(hint.TutPrefab).name = "Hint" + skill.name;
 		hint.TutPrefab.SetActive(false);
 		hint.Background.SetActive(false);
 		PlayButton("ButtonCloseHint", hint.TutPrefab.transform, game, "ResumeGame").onClick.Add(new EventDelegate(() =>
 		{
+			pause.enabled = true;
 			hint.TutPrefab.SetActive(false);
 			hint.Background.SetActive(false);
 		}));
@@ -322,7 +326,9 @@ public static partial class Scenes
 		var boss = Add<BossView>("Boss");
 		boss.transform.position = new Vector3(7f, 0f, 0f);
 		boss.gameObject.AddComponent<Animator>();
-		boss.gameObject.AddComponent<BoxCollider2D>().size = new Vector2(2f, 4f);
+		// Its box reaches from 2 below its pivot to 6 above, so the point green rockets aim at (3 above the pivot) is on it.
+		var body = boss.gameObject.AddComponent<BoxCollider2D>();
+		(body.size, body.offset) = (new Vector2(2f, 8f), new Vector2(0f, 2f));
 		boss._PlaySystemLevelManager = levelManager;
 		boss._Health = 1000f;
 		boss._DelayMove = 10000f;

@@ -21,12 +21,12 @@ public static partial class Scenes
 	static partial void BuildMenu();
 	static partial void BuildPlay(int level);
 
-	static bool Build(string name)
+	static Action Build(string name)
 	{
-		screens.Clear();
-		if (name == Menu) { BuildMenu(); return true; }
-		if (name.StartsWith(Level) && int.TryParse(name.Substring(Level.Length), out int n) && n >= 1 && n <= 20) { BuildPlay(n); return true; }
-		return false;
+		if (name == Menu) return () => { screens.Clear(); BuildMenu(); };
+		if (name != null && name.StartsWith(Level) && int.TryParse(name.Substring(Level.Length), out int n) && n >= 1 && n <= 20)
+			return () => { screens.Clear(); BuildPlay(n); };
+		return null;
 	}
 
 	/// <summary>A new object holding one component, under parent if given.</summary>

@@ -315,23 +315,37 @@ public class CombatTests : GameTest
 	}
 
 	[Fact]
-	public void BulletsHurtTheBossAndItsDeathWinsTheLevel()
+	public void BulletsAndGreenRocketsHurtTheBossAndItsDeathWinsTheLevelOnce()
 	{
 		Play(Scenes.BossLevel, quiet: true);
-		Off("Purple", "Green");
+		Off("Purple");
 		Prefab<BulletView>("Bullet").CritChance = 0f;
+		Prefab<RPGBulletView>("RPGExplosion").CritChance = 0f;
 		var boss = Find<BossView>();
 		Shoot(7f, -1f);
 		Until(() => boss.Boss.Health < 1000f);
 		Assert.Equal(990f, boss.Boss.Health);
-		boss.ExecuteApplyDamage(975f);
-		Aim(7f, -1f);
+		// Green fires at a zombie, and the boss comes in the rocket's reach at its last stop (x 1). The zombie dies on the way:
+		// the rocket turns to the point it aims at on the boss, 3 above its pivot, and blasts it there.
+		var zombie = Place("zombie", -2f, 4f);
+		Wait(0.05f);
+		boss.transform.position = new Vector3(1f, 0f, 0f);
+		var rocket = Assert.Single(Object.FindObjectsOfType<RPGBulletDetectorView>());
+		Off("Green");
+		Until(() => rocket.transform.position.y > 2.5f, 2f);
+		zombie.ExecuteApplyDamage(100f);
+		Until(() => boss.Boss.Health < 990f, 2f);
+		int money = Money;
+		boss.ExecuteApplyDamage(boss.Boss.Health - 15f);
+		Aim(1f, -1f);
 		Press();
 		Until(() => boss.Boss.Health <= 1f, 3f);
 		Release();
 		Until(() => Shown("LevelEndMenu"), 3f);
+		// Paid once: the dead boss's timers stand still behind the end screen.
+		Wait(10f);
 		Assert.Equal("gameover_complete", Find<PlaySystemLevelManagerView>().PassorNotPass.spriteName);
-		Assert.Equal((20, 1050), (PlayerPrefs.GetInt("Level"), Money));
+		Assert.Equal((20, money + 1050), (PlayerPrefs.GetInt("Level"), Money));
 	}
 
 	// ---- 7. tomb stones ----
@@ -386,12 +400,12 @@ public class CombatTests : GameTest
 		Wait(4.9f);
 		var near = Place("zombie", healer.transform.position.x + 0.5f, 1f);
 		var away = Place("zombie", healer.transform.position.x + 0.5f, 4f);
-		near.ExecuteApplyDamage(15f);
-		away.ExecuteApplyDamage(15f);
+		foreach (var e in new[] { near, away, healer }) e.ExecuteApplyDamage(15f);
 		Until(() => healer.Enemy.SkillState, 1f);
 		float x = healer.transform.position.x;
 		Wait(0.2f);
-		Assert.Equal((25f, 15f), (near.Enemy.Health, away.Enemy.Health));
+		// Its aura is on its own body: it does not heal itself.
+		Assert.Equal((25f, 15f, 35f), (near.Enemy.Health, away.Enemy.Health, healer.Enemy.Health));
 		Wait(1.7f);
 		Assert.Equal(x, healer.transform.position.x);
 		Wait(0.3f);

@@ -157,7 +157,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void ALockedLevelShowsTheLockedPopup()
+	public void ALockedLevelShowsTheLockedPopupAndNoSceneLoadsFromIt()
 	{
 		ToMap();
 		Click("ButtonLevel_2");
@@ -165,6 +165,13 @@ public class MenuTests : GameTest
 		Wait(1f);
 		Assert.True(Shown("LockedLevelPopup") && !Shown("LevelPopup"));
 		Assert.False(Enabled("ButtonLevel_3"));
+
+		// The start button is reached anyway: the scene with no name is not loaded, and the menu goes on.
+		Click("ButtonStartLevel");
+		Wait(3f);
+		Assert.Contains("Scene '' couldn't be loaded", Log.ToString());
+		Assert.Equal(Scenes.Menu, Engine.LoadedScene);
+		Assert.NotNull(Find<MainMenuView>());
 	}
 
 	[Fact]

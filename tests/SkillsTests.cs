@@ -203,10 +203,18 @@ public class SkillsTests : GameTest
 		Assert.Equal(0f, Time.timeScale);
 		Assert.Contains("screen HintSkillBomb: shown", Scenes.Show());
 		Assert.Equal(1, PlayerPrefs.GetInt("TutorialSkillBomb"));
+		// While it is up, the pause button is off: the pause menu stays shut.
+		Tap("ButtonPause", "OnClick");
+		Wait(0.5f);
+		Assert.DoesNotContain("screen PauseMenu: shown", Scenes.Show());
 
 		Tap("ButtonCloseHint", "OnClick");
 		Assert.Equal(1f, Time.timeScale);
 		Assert.DoesNotContain("screen HintSkillBomb: shown", Scenes.Show());
+		Tap("ButtonPause", "OnClick");
+		Wait(0.5f);
+		Assert.Contains("screen PauseMenu: shown", Scenes.Show());
+		Tap("ButtonResume", "OnClick");
 
 		PlayerPrefs.Save();
 		Restart();

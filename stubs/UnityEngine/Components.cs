@@ -18,6 +18,17 @@ namespace UnityEngine
 			return (transform.TransformPoint(offset), Scale / 2f, 0f);
 		}
 
+		/// <summary>The Rigidbody2D it is attached to: the one on its object or its nearest parent's, else null.</summary>
+		internal Rigidbody2D Body
+		{
+			get
+			{
+				for (var t = transform; t != null; t = t.parent)
+					if (t.GetComponent<Rigidbody2D>() is Rigidbody2D body) return body;
+				return null;
+			}
+		}
+
 		internal Vector2 Scale { get { var s = transform.lossyScale; return new Vector2(Math.Abs(s.x), Math.Abs(s.y)); } }
 
 		internal bool Overlaps(Collider2D other)

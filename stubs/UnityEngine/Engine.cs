@@ -11,8 +11,8 @@ namespace UnityEngine
 	{
 		public const float FrameTime = 1f / 60f;
 
-		/// <summary>Set by the host: builds the named scene's objects in code; false if it knows no such scene.</summary>
-		public static Func<string, bool> SceneBuilder;
+		/// <summary>Set by the host: what builds the named scene's objects in code; null if it knows no such scene.</summary>
+		public static Func<string, Action> SceneBuilder;
 		/// <summary>Raised by Reset so libraries drop their static queues.</summary>
 		public static event Action Resetting;
 		/// <summary>Once a frame after Update and coroutines, for library dispatchers (timers, tweens).</summary>
@@ -267,8 +267,11 @@ namespace UnityEngine
 		/// <summary>Loads the scene at once: the old scene's objects go, the builder makes the new ones, then every Awake runs.</summary>
 		public static void LoadSceneNow(string name, Action beforeAwake = null) => DoLoad(name, beforeAwake);
 
+		/// <summary>A scene it cannot load is logged as an error, and the current scene stays, as in Unity.</summary>
 		static void DoLoad(string name, Action beforeAwake)
 		{
+			var build = SceneBuilder?.Invoke(name);
+			if (build == null) { Debug.LogError("Scene '" + name + "' couldn't be loaded: there is no such scene"); return; }
 			foreach (var g in LiveObjects.Where(g => g.transform.parent == null && !g.keepOnLoad)) DestroyNow(g);
 			EndOfFrame();
 			contacts.Clear();
@@ -277,7 +280,7 @@ namespace UnityEngine
 			building++;
 			try
 			{
-				if (SceneBuilder == null || !SceneBuilder(name)) Debug.LogError("No scene named " + name);
+				build();
 				if (beforeAwake != null) SafeCall(beforeAwake);
 			}
 			finally { building--; }
@@ -454,9 +457,11 @@ namespace UnityEngine
 			var colliders = live.SelectMany(g => g.components.OfType<Collider2D>()).Where(c => c.enabled && !c.destroyed).ToArray();
 			var listening = colliders.Select(c => c.gameObject).Distinct().Where(Listens).ToHashSet();
 			var now = new HashSet<(Collider2D, Collider2D)>();
+			// Colliders attached to one Rigidbody2D are one body: no pair between them.
+			var bodies = colliders.ToDictionary(c => c, c => c.Body);
 			foreach (var a in colliders.Where(c => listening.Contains(c.gameObject)))
 				foreach (var b in colliders)
-					if (b.gameObject != a.gameObject && a.Overlaps(b)) now.Add(a.id < b.id ? (a, b) : (b, a));
+					if (b.gameObject != a.gameObject && (bodies[a] == null || bodies[a] != bodies[b]) && a.Overlaps(b)) now.Add(a.id < b.id ? (a, b) : (b, a));
 			foreach (var (a, b) in now.Where(p => !contacts.Contains(p)).ToArray())
 			{
 				Tell(a.gameObject, "OnTriggerEnter2D", b);
