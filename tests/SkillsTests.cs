@@ -214,7 +214,6 @@ public class SkillsTests : GameTest
 		Tap("ButtonPause", "OnClick");
 		Wait(0.5f);
 		Assert.Contains("screen PauseMenu: shown", Scenes.Show());
-		Tap("ButtonResume", "OnClick");
 
 		PlayerPrefs.Save();
 		Restart();
