@@ -188,7 +188,11 @@ public static partial class Scenes
 		(team.PriceGreenDamage, team.PriceGreenSpecial, team.PriceGreenReload, team.PriceGreenClip, team.PriceGreenFirerate) = (Prices(400), Prices(450), Prices(400), Prices(350), Prices(450));
 		Wire(team, ("ProgressDamage", 5), ("ProgressSpecial", 5), ("ProgressReload", 5), ("ProgressClip", 5), ("ProgressFirerate", 5),
 			("NotificationTeamInfo", 5), ("NotificationTeamInfoCharacter", 3), ("CharacterAnimation", 3));
-		mapMenu.characters = team.CharacterAnimation;
+		// The map shows and hides the characters' holder; the team screen picks which one is active inside it.
+		var characters = new GameObject("Characters");
+		characters.transform.SetParent(team.transform, false);
+		foreach (var animation in team.CharacterAnimation) animation.transform.SetParent(characters.transform, false);
+		mapMenu.characters = new[] { characters };
 
 		// Upgrades: 20 item buttons in the enum's order, the buy button, the two refusal popups.
 		var upgrade = Add<UpgradeView>("Upgrade", panel[1]);

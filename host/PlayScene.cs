@@ -134,8 +134,8 @@ public static partial class Scenes
 
 		if (level == BossLevel) Boss(levelManager);
 
-		// The first army's tutorial: a line across the middle of the field. The first enemy through it saves its flag; the
-		// first army through it pauses the game until its button (CompleteTutorial, then the game's ResumeGame) is tapped.
+		// The first army's tutorial: a line across the middle of the field. The first army through it saves its flag and
+		// pauses the game until its button (CompleteTutorial, then the game's ResumeGame) is tapped.
 		if (level == ArmyLevel)
 		{
 			var tutorial = Add<PlaySystemTutorialFirstArmyView>("TutorialFirstArmy");

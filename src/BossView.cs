@@ -146,9 +146,9 @@ public class BossView : BossViewViewBase
 				{
 					this.StopMove(this._TimeMove - ticks);
 				}
-				this.ExecuteStartBossSkillTombStone(ticks + this.timeTombStone);
-				this.ExecuteStartBossSkillEnemyWave(ticks + this.timeEnemyWave);
-				this.ExecuteStartBossSkillMove(ticks + this.timeMove);
+				this.ExecuteStartBossSkillTombStone(this.timeTombStone);
+				this.ExecuteStartBossSkillEnemyWave(this.timeEnemyWave);
+				this.ExecuteStartBossSkillMove(this.timeMove);
 			}).DisposeWith(base.gameObject);
 		}
 		this.moved = true;
@@ -279,7 +279,7 @@ public class BossView : BossViewViewBase
 				(
 					from l in Observable.Timer(TimeSpan.FromMilliseconds(1000))
 					select l).Subscribe<long>((long l) => UnityEngine.Object.Instantiate(this.TombStonePrefab, new Vector3(this.transform.position.x - 3f, this.transform.position.y, this.transform.position.z), Quaternion.identity)).DisposeWith(base.gameObject);
-			});
+			}).DisposeWith(base.gameObject);
 		}
 		base.ShouldCreateTombStoneChanged(value);
 	}

@@ -54,8 +54,8 @@ public class CharacterView : CharacterViewViewBase
                 angle = -100;
             }
                   
-            // from is set here, and OnRotation reads it, so rotation needs to start after control
-            // has run at least once.
+            // from is set here and in OnRotation, which reads it, so rotation may start before
+            // control has run.
             this.from = BodyCharacter.transform;
         }).DisposeWhenChanged(this.Character.CharacterStateMachineProperty, true);     
     }
@@ -92,6 +92,7 @@ public class CharacterView : CharacterViewViewBase
     public override void OnRotation()
     {
         base.OnRotation();
+        this.from = BodyCharacter.transform;
         Observable.EveryFixedUpdate().Subscribe(_ =>
         {
             // Each fixed step closes half of the remaining gap toward the target angle.

@@ -151,8 +151,8 @@ public class EnemyView : EnemyViewViewBase
         var instance = ZombieGameConfig.Instance();
         // The health bar scales by current over base health, so it shrinks to 0 at zero health.
         HealthBar.transform.localScale = new Vector3(value / _Health, 1, 1);
-        // Death runs only once health drops below zero; exactly zero leaves the enemy alive.
-        if (value < 0)
+        // Death runs once health reaches zero.
+        if (value <= 0)
         {
             // The (int) cast truncates the percentage before it multiplies, e.g.
             // ValueGoldDropAmountUpgrade 150 gives 1, so money = MoneyDrop * (1 +

@@ -66,7 +66,7 @@ public class FBManager
 	{
 		if (!_isSigningIn)
 		{
-			_isSigningIn = false;
+			_isSigningIn = true;
 			FB.Login("email,publish_actions", LoginCallback);
 		}
 	}

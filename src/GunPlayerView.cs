@@ -103,9 +103,9 @@ public class GunPlayerView : GunPlayerViewViewBase
 
     public override void ReloadStateChanged(bool value)
     {
-        AudioController.Play("RedReload");
        if (value)
        {
+           AudioController.Play("RedReload");
            // The reload animation and progress bar start 200 ms after reload begins.
            Observable.
                  Timer(TimeSpan.FromMilliseconds(200)).

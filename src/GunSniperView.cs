@@ -51,16 +51,6 @@ public class GunSniperView : GunSniperViewViewBase
             }
         }
 
-        // This loop repeats the PurpleReload cut from above, so each level's reduction is applied
-        // twice and compounds.
-        if (ZombieSaveGame.InstanceTeamInfo.PurpleReload >= 1)
-        {
-            for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleReload; i++)
-            {
-                ExecuteUpdateTImeReload(Gun.TimeReload*instance.ValuePurpleReloadTimeUpgrade/100*-1);
-            }
-        }
-
         if (ZombieSaveGame.InstanceTeamInfo.PurpleFireRate >= 1)
         {
             for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleFireRate; i++)
@@ -105,7 +95,7 @@ public class GunSniperView : GunSniperViewViewBase
             {
                 BulletEffect.SetActive(false);
                 return;
-            });
+            }).DisposeWith(gameObject);
 
             
 
@@ -122,9 +112,9 @@ public class GunSniperView : GunSniperViewViewBase
     {
         base.ReloadStateChanged(value);
 
-        AudioController.Play("PurpleReload");
         if (value)
         {
+            AudioController.Play("PurpleReload");
             Gun.ParentAutoCharacter.cmdReload.Execute(value);
             Observable.
                  Timer(TimeSpan.FromMilliseconds(200)).
@@ -134,7 +124,7 @@ public class GunSniperView : GunSniperViewViewBase
                  animator.SetTrigger("Reload");
 
                  return;
-             });
+             }).DisposeWith(gameObject);
         }
 
 
@@ -151,7 +141,7 @@ public class GunSniperView : GunSniperViewViewBase
                     {
                         Gun.ParentAutoCharacter.cmdReload.Execute(value);
                         return;
-                    });
+                    }).DisposeWith(gameObject);
 
             }
 

@@ -17,6 +17,7 @@ public class InvitableFriendsListView : MonoBehaviour {
 		get
 		{
 			var friends = new List<string>();
+			if (_FriendViews == null) return friends;
 			foreach (var item in _FriendViews)
 			{
 				if (item.IsChecked)

@@ -106,11 +106,13 @@ public partial class MainMenuView : MainMenuViewViewBase
 		{
 			// These tutorial listeners are attached only while the matching flag is still 0;
 			// MoneyChange and AddUpgradeTutorial set the flag and detach themselves, so each
-			// tutorial fires once.
+			// tutorial fires once. Each is detached first, so opening the map again attaches it once.
+			ZombieSaveGame.Instance.MoneyChangedNotification -= MoneyChange;
 			ZombieSaveGame.Instance.MoneyChangedNotification += MoneyChange;
 		}
 		if (PlayerPrefs.GetInt("UpgradeFirst", 0) == 0)
 		{
+			ZombieSaveGame.Instance.DiamondsChangedNotification -= DiamondsChange;
 			ZombieSaveGame.Instance.DiamondsChangedNotification += DiamondsChange;
 		}
 
@@ -280,7 +282,7 @@ public partial class MainMenuView : MainMenuViewViewBase
 			CoundownTimeDailyGiftDay(timeBonusDay);
 		}
 
-		// Attached here but never detached in OnDestroy; the handler body is empty.
+		// Detached in OnDestroy; the handler body is empty.
 		ZombieSaveGame.InstanceTeamInfo.RedDamageChangeNotification += OnRedDamageChanged;
 
 		// Get level of player from player prefs
@@ -307,6 +309,7 @@ public partial class MainMenuView : MainMenuViewViewBase
 
 		ZombieSaveGame.Instance.MoneyChangedNotification -= PrizesMoneyChange;
 		ZombieSaveGame.Instance.DiamondsChangedNotification -= PrizesDiamondsChange;
+		ZombieSaveGame.InstanceTeamInfo.RedDamageChangeNotification -= OnRedDamageChanged;
 	}
 
 	// Money and diamond change.
@@ -362,9 +365,12 @@ public partial class MainMenuView : MainMenuViewViewBase
 		else if (ZombieSaveGame.Instance.Diamonds >= 2)
 		{
 			GameObject ButtonClose = GameObject.FindGameObjectWithTag("ButtonTeamInfoClose");
-			// Requires an object tagged ButtonTeamInfoClose with a UIButton; FindGameObjectWithTag
-			// returns null when none is active.
-			EventDelegate.Add(ButtonClose.GetComponent<UIButton>().onClick, AddUpgradeTutorial);
+			// FindGameObjectWithTag returns null when no ButtonTeamInfoClose is active: the team info
+			// box is closed, so nothing can stack and the upgrade box comes at once.
+			if (ButtonClose == null)
+				AddUpgradeTutorial();
+			else
+				EventDelegate.Add(ButtonClose.GetComponent<UIButton>().onClick, AddUpgradeTutorial);
 		}
 	}
 
@@ -375,9 +381,10 @@ public partial class MainMenuView : MainMenuViewViewBase
 		NGUITools.AddChild(UIRoot, UpgradeTutorial);
 		GameObject ButtonClose = GameObject.FindGameObjectWithTag("ButtonTeamInfoClose");
 
-		// Detaches itself from the close button and the diamond notification so the upgrade box is
-		// added only once.
-		ButtonClose.GetComponent<UIButton>().onClick.Remove(new EventDelegate(AddUpgradeTutorial));
+		// Detaches itself from the close button, if one is active, and the diamond notification so
+		// the upgrade box is added only once.
+		if (ButtonClose != null)
+			ButtonClose.GetComponent<UIButton>().onClick.Remove(new EventDelegate(AddUpgradeTutorial));
 		// Remove listerner to deal with bug appear box more times
 		ZombieSaveGame.Instance.DiamondsChangedNotification -= DiamondsChange;
 	}

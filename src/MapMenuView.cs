@@ -44,6 +44,12 @@ public class MapMenuView : MapMenuViewViewBase
 		LabelDiamonds.text = ZombieSaveGame.Instance.Diamonds.ToString ();
 	}
 
+	public override void OnDestroy ()
+	{
+		base.OnDestroy ();
+		ZombieSaveGame.Instance.MoneyChangedNotification -= UpdateMoney;
+	}
+
 	public void UpdateMoney (int money)
 	{
 		ExecutecmdCheckTeamInfoandUpgrade ();
@@ -95,10 +101,9 @@ public class MapMenuView : MapMenuViewViewBase
 			_TweenPosition [i].PlayForward ();
 			TweenPositionTeamInfoDelay += 0.1f;
 		}
-		// This only touches characters that are already active in the hierarchy; inactive ones
-		// stay hidden.
+		// Shows again the characters that DisableTeamInfo hid.
 		foreach (GameObject character in characters)
-			if (character.activeInHierarchy)
+			if (!character.activeSelf)
 				character.SetActive (true);
 		ZombieGoogleAnalyticsEvent.GoogleAnalyticsScreenHit ("TeamInfoScreen");
 	}

@@ -51,7 +51,7 @@ public class PlaySystemGameView : PlaySystemGameViewViewBase
 
 	/// <summary>
 	/// Each call brings in the next character and pushes earlier ones up 150 units. The first call
-	/// freezes time after 500 ms, letting the first slide-in play at normal speed. Once the count
+	/// freezes time after 500 ms, unless the talk is over by then, letting the first slide-in play at normal speed. Once the count
 	/// reaches NumbersCharacter, time resumes and the talk button is destroyed after 3 s.
 	/// </summary>
 	public void CharacterTalk ()
@@ -60,7 +60,8 @@ public class PlaySystemGameView : PlaySystemGameViewViewBase
 		if (numberCharacter == 1) {
 			Observable.Timer (TimeSpan.FromMilliseconds (500))
 				.Subscribe (_ => {
-				ChangeTimeScale (0);
+				if (numberCharacter < NumbersCharacter)
+					ChangeTimeScale (0);
 			});
 			TweenPositionRed.from = new Vector3 (-1500f, -250f, 0f);
 			TweenPositionRed.to = new Vector3 (-750f, -250f, 0f);
@@ -86,13 +87,19 @@ public class PlaySystemGameView : PlaySystemGameViewViewBase
 			TweenPositionGreen.to = new Vector3 (-750f, -250f, 0f);
 			TweenPositionGreen.PlayForward ();
 		}
-		// If NumbersCharacter is 1, the first call resumes time at once, but the 500 ms timer then
-		// sets the scale back to 0.
+		// If the talk ends within 500 ms (or NumbersCharacter is 1), the pending timer leaves time running.
 		if (numberCharacter == NumbersCharacter) {
 			InfomationGame.PlayForward ();
 			GameObject.Destroy (ButtonCharacterTalk, 3f);
 			ChangeTimeScale (1);
 		}
+	}
+
+	public override void OnDestroy ()
+	{
+		base.OnDestroy ();
+		ZombieSaveGame.Instance.MoneyChangedNotification -= UpdateMoneyToLabel;
+		ZombieSaveGame.Instance.DiamondsChangedNotification -= UpdateDiamondsToLabel;
 	}
 
 	public void UpdateMoneyToLabel (int money)

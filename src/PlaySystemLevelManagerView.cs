@@ -131,7 +131,7 @@ public class PlaySystemLevelManagerView : PlaySystemLevelManagerViewViewBase
 			// The slider gains 1000/_TimeToPassLevel per second, so _TimeToPassLevel is in
 			// milliseconds; 60000 fills it in 60 s. It ticks on game time and stops while the game is paused.
 			SliderTime.value += 1000f / _TimeToPassLevel;
-		});
+		}).DisposeWith (gameObject);
 
 		ZombieGoogleAnalyticsEvent.GoogleAnalyticsScreenHit (_Level.ToString ());
 	}

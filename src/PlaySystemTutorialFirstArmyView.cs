@@ -23,10 +23,10 @@ public class PlaySystemTutorialFirstArmyView : PlaySystemTutorialFirstArmyViewVi
 		base.Bind ();
 
 		ExtendedCollisionBinding.BindViewTrigger2DWith<EnemyView> (this, CollisionEventType.Enter, enemyView => {
-			// The flag is saved on any enemy contact, even one that is not id 100.
-			PlayerPrefs.SetInt ("TutorialArmy", 1);
+			// The flag is saved when the tutorial shows, on the first contact with an id 100 unit.
 			EnemyViewBase enemyTutorial = enemyView.GetComponent<Collider2D> ().gameObject.GetView<EnemyViewBase> ();
 			if (enemyTutorial.__id == 100) {
+				PlayerPrefs.SetInt ("TutorialArmy", 1);
 				_enemyView = enemyView;
 				Time.timeScale = 0;
 				TutorialArmy.SetActive (true);

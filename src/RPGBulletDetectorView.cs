@@ -60,7 +60,7 @@ public class RPGBulletDetectorView : RPGBulletDetectorViewViewBase
         if (waitDetector == true)
         {
             // A destroyed enemy compares as false under Unity's null check, so the rocket moves on
-            // to the next entry.
+            // to the next entry while any sensed one is left.
             if (enemyView[i_2])
             {           
                 gameObject.transform.position = Vector3.MoveTowards(gameObject.transform.position, enemyView[i_2].gameObject.transform.position, 0.1f);
@@ -71,7 +71,7 @@ public class RPGBulletDetectorView : RPGBulletDetectorViewViewBase
                 angle = Mathf.Atan2(movement.y, movement.x) * Mathf.Rad2Deg;
                 transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(0, 0, angle), 0.05f);
             }
-            else if (enemyView[i_2+1])
+            else if (i_2 + 1 < i)
             {
                 i_2++;                
             }                   

@@ -109,7 +109,9 @@ public class RPGGunViewModel : RPGGunViewModelBase
 	/// </summary>
 	protected override void RPGBulletsCollectionChanged(NotifyCollectionChangedEventArgs args)
 	{
-		// OfType skips entries of any other type instead of failing the cast.
+		// NewItems is null for removals and resets. OfType skips entries of any other type instead
+		// of failing the cast.
+		if (args.NewItems == null) return;
 		using (IEnumerator<RPGBulletViewModel> enumerator = args.NewItems.OfType<RPGBulletViewModel>().GetEnumerator())
 		{
 			while (enumerator.MoveNext())

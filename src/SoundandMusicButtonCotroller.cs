@@ -38,7 +38,7 @@ public class SoundandMusicButtonCotroller : MonoBehaviour {
 		{
 			MusicBtn.spriteName = "Play_music";
 			BgMusicBtn.spriteName = "Play_buttonOn";
-			AudioController.SetCategoryVolume("Music",PlayerPrefs.GetFloat("MusicVolume"));
+			AudioController.SetCategoryVolume("Music",PlayerPrefs.GetFloat("MusicVolume", 1));
 
 		}
 		else
@@ -60,7 +60,7 @@ public class SoundandMusicButtonCotroller : MonoBehaviour {
 		{
 			SoundBtn.spriteName = "Play_volumes";
 			BgSoundBtn.spriteName = "Play_buttonOn";
-			AudioController.SetCategoryVolume("Sound",PlayerPrefs.GetFloat("SoundVolume"));
+			AudioController.SetCategoryVolume("Sound",PlayerPrefs.GetFloat("SoundVolume", 1));
 		}
 		else
 		{

@@ -269,7 +269,9 @@ public class SpawnWaveViewModel : SpawnWaveViewModelBase
 	/// </summary>
 	protected override void EnemyCollectionChanged(NotifyCollectionChangedEventArgs args)
 	{
-		// Entries that are not EnemyViewModel are skipped by OfType.
+		// NewItems is null for removals and resets. Entries that are not EnemyViewModel are skipped
+		// by OfType.
+		if (args.NewItems == null) return;
 		using (IEnumerator<EnemyViewModel> enumerator = args.NewItems.OfType<EnemyViewModel>().GetEnumerator())
 		{
 			while (enumerator.MoveNext())

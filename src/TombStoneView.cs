@@ -30,7 +30,7 @@ using UnityEngine;
                 .Subscribe(l =>
             {
                 ExecutecmdLifeEnd();
-            });
+            }).DisposeWith(gameObject);
         }
 		
 		public override void HealthChanged (float value)
@@ -41,8 +41,8 @@ using UnityEngine;
             // 0.3.
             HealthBar.transform.localScale = new Vector3(value/_Health, 1f, 1f);
 
-            // Strictly below zero, so health of exactly 0 leaves the gravestone alive.
-            if(value < 0)
+            // The gravestone crumbles once its health reaches zero.
+            if(value <= 0)
             {
                 GameObject destroy = (GameObject) GameObject.Instantiate(DiePrefab, this.gameObject.transform.position, Quaternion.identity);
 

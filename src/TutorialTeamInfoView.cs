@@ -22,6 +22,7 @@ using System.Collections.Generic;
         private GameObject buttonTrain;
 
         private GameObject characterCamera;
+        private IDisposable arrowTimer;
 
         public TutorialTeamInfoView()
         {
@@ -39,7 +40,7 @@ using System.Collections.Generic;
             // Hidden until the red character step turns it back on.
             characterCamera.SetActive(false);
 
-            Observable
+            arrowTimer = Observable
                 .Timer(TimeSpan.FromMilliseconds(2000))
                 .Subscribe(_ =>
                 {
@@ -61,7 +62,8 @@ using System.Collections.Generic;
 
           
 
-            // Registered immediately, so the button can be clicked before the arrow moves.
+            // Registered immediately, so the button can be clicked before the arrow moves; the click
+            // cancels that move.
             EventDelegate.Add(buttonTeaminfo.GetComponent<UIButton>().onClick, new EventDelegate.Callback(ButtonTeamInfoOnClick));
         
 
@@ -76,6 +78,7 @@ using System.Collections.Generic;
 
         void ButtonTeamInfoOnClick()
         {
+            arrowTimer.Dispose();
             // Arrow is hidden for 500 ms while the next screen opens.
             Arrow.SetActive(false);
 

@@ -19,6 +19,7 @@ using System.Collections.Generic;
         private GameObject buttonUpgrade;
         private GameObject buttonBombAOE;
         private GameObject buttonAcceptUpgrade;
+        private IDisposable arrowTimer;
 
         public TutorialUpgradeView()
         {
@@ -32,7 +33,7 @@ using System.Collections.Generic;
 
             buttonUpgrade = GameObject.FindGameObjectWithTag("ButtonUpgrade");
 
-          Observable
+          arrowTimer = Observable
                .Timer(TimeSpan.FromMilliseconds(3000))
                .Subscribe(_ =>
                {				
@@ -50,14 +51,16 @@ using System.Collections.Generic;
                .DisposeWith(this.gameObject);
 
 
-            // Clickable at once, even before the delayed highlight; clicking early still advances
-            // the steps.
+            // Clickable at once, even before the delayed highlight; clicking early cancels it and
+            // still advances the steps.
             EventDelegate.Add(buttonUpgrade.GetComponent<UIButton>().onClick, new EventDelegate.Callback(ButtonUpgradeOnClick));
        
         }
 
         void ButtonUpgradeOnClick()
         {
+            arrowTimer.Dispose();
+            Arrow.SetActive(true);
             // Drops the previous button below the highlight depth of 3000.
             buttonUpgrade.GetComponent<UIPanel>().depth = 1;
             // Looked up on click because this button is only present after the upgrade screen

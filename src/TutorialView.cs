@@ -12,6 +12,7 @@ using UnityEngine;
     public class TutorialView : TutorialViewViewBase
     {
         public GameObject SpriteArrow;
+        private IDisposable arrowTimer;
         public TutorialView()
         {
         }
@@ -23,8 +24,9 @@ using UnityEngine;
 
             GameObject buttonPlay = GameObject.FindGameObjectWithTag("ButtonPlay");
 
-            // Arrow moves after 4 seconds; the play button is raised and hooked right away.
-            Observable
+            // Arrow moves after 4 seconds unless play is clicked first; the play button is raised
+            // and hooked right away.
+            arrowTimer = Observable
                 .Timer(TimeSpan.FromMilliseconds(4000))
                 .Subscribe(_ => 
                 {
@@ -33,7 +35,7 @@ using UnityEngine;
                             buttonPlay.transform.localPosition.y + 300,
                             buttonPlay.transform.localPosition.z
                    );
-                });
+                }).DisposeWith(this.gameObject);
 
             buttonPlay.GetComponent<UIPanel>().depth = 3000;
 
@@ -43,6 +45,7 @@ using UnityEngine;
 
         void PlayOnclick()
         {
+            arrowTimer.Dispose();
             SpriteArrow.SetActive(false);
 
             // Waits 2.5 seconds for the level screen to open before looking up the level 1 button.

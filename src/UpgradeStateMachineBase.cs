@@ -1500,8 +1500,8 @@ public class UpgradeStateMachineBase : Invert.StateMachine.StateMachine
         // GoMoneyDropAmount is the one left out.
         this.PlayMoneyDropAmount.StateMachine = this;
         this.PlayMoneyDropAmount.GoStateReward = new Invert.StateMachine.StateTransition("GoStateReward", this.PlayMoneyDropAmount, this.PlayStateReward);
-        this.PlayMoneyDropAmount.GoIncreaseCritChange = new Invert.StateMachine.StateTransition("GoIncreaseCritChange", this.PlayMoneyDropAmount, this.PlayIncreaseBaseHP);
-        this.PlayMoneyDropAmount.GoIncreaseBaseHP = new Invert.StateMachine.StateTransition("GoIncreaseBaseHP", this.PlayMoneyDropAmount, this.PlayIncreaseCritChange);
+        this.PlayMoneyDropAmount.GoIncreaseCritChange = new Invert.StateMachine.StateTransition("GoIncreaseCritChange", this.PlayMoneyDropAmount, this.PlayIncreaseCritChange);
+        this.PlayMoneyDropAmount.GoIncreaseBaseHP = new Invert.StateMachine.StateTransition("GoIncreaseBaseHP", this.PlayMoneyDropAmount, this.PlayIncreaseBaseHP);
         this.PlayMoneyDropAmount.GoBombAOE = new Invert.StateMachine.StateTransition("GoBombAOE", this.PlayMoneyDropAmount, this.BombAOE);
         this.PlayMoneyDropAmount.GoBombDamage = new Invert.StateMachine.StateTransition("GoBombDamage", this.PlayMoneyDropAmount, this.BombDamage);
         this.PlayMoneyDropAmount.GoBombCooldown = new Invert.StateMachine.StateTransition("GoBombCooldown", this.PlayMoneyDropAmount, this.BombCooldown);
@@ -1547,8 +1547,8 @@ public class UpgradeStateMachineBase : Invert.StateMachine.StateMachine
         this.Sprint.StateMachine = this;
         this.Sprint.GoMoneyDropAmount = new Invert.StateMachine.StateTransition("GoMoneyDropAmount", this.Sprint, this.PlayMoneyDropAmount);
         this.Sprint.GoStateReward = new Invert.StateMachine.StateTransition("GoStateReward", this.Sprint, this.PlayStateReward);
-        this.Sprint.GoIncreaseCritChange = new Invert.StateMachine.StateTransition("GoIncreaseCritChange", this.Sprint, this.PlayIncreaseBaseHP);
-        this.Sprint.GoIncreaseBaseHP = new Invert.StateMachine.StateTransition("GoIncreaseBaseHP", this.Sprint, this.PlayIncreaseCritChange);
+        this.Sprint.GoIncreaseCritChange = new Invert.StateMachine.StateTransition("GoIncreaseCritChange", this.Sprint, this.PlayIncreaseCritChange);
+        this.Sprint.GoIncreaseBaseHP = new Invert.StateMachine.StateTransition("GoIncreaseBaseHP", this.Sprint, this.PlayIncreaseBaseHP);
         this.Sprint.GoBombAOE = new Invert.StateMachine.StateTransition("GoBombAOE", this.Sprint, this.BombAOE);
         this.Sprint.GoBombDamage = new Invert.StateMachine.StateTransition("GoBombDamage", this.Sprint, this.BombDamage);
         this.Sprint.GoBombCooldown = new Invert.StateMachine.StateTransition("GoBombCooldown", this.Sprint, this.BombCooldown);

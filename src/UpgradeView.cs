@@ -15,7 +15,7 @@ public class UpgradeView : UpgradeViewViewBase
     /// </summary>
     int price;
     /// <summary>
-    /// True when the selected item is affordable but its prerequisite is not bought yet.
+    /// True when the selected item's prerequisite is not bought yet.
     /// </summary>
     bool checkPreviousItem;
     /// <summary>
@@ -547,10 +547,9 @@ public class UpgradeView : UpgradeViewViewBase
             Upgraded();
         }
 
-        // checkPreviousItem is set when this item and its prerequisite are both unbought and the
-        // price is affordable; Upgrade then shows the locked popup instead of buying.
-        if(ZombieSaveGame.InstanceUpgrade.PlayStateReward == 0  && ZombieSaveGame.InstanceUpgrade.PlayMoneyDropAmount == 0
-           && price <= ZombieSaveGame.Instance.Diamonds)
+        // checkPreviousItem is set when this item and its prerequisite are both unbought; Upgrade
+        // then shows the locked popup instead of buying once the price is affordable.
+        if(ZombieSaveGame.InstanceUpgrade.PlayStateReward == 0  && ZombieSaveGame.InstanceUpgrade.PlayMoneyDropAmount == 0)
         {
             checkPreviousItem = true;
         }
@@ -575,7 +574,7 @@ public class UpgradeView : UpgradeViewViewBase
         {
             Upgraded();
         }
-        if(ZombieSaveGame.InstanceUpgrade.PlayIncreaseCritChange == 0 && ZombieSaveGame.InstanceUpgrade.PlayStateReward == 0 && price <= ZombieSaveGame.Instance.Diamonds)
+        if(ZombieSaveGame.InstanceUpgrade.PlayIncreaseCritChange == 0 && ZombieSaveGame.InstanceUpgrade.PlayStateReward == 0)
         {
             checkPreviousItem = true;
         }
@@ -599,8 +598,7 @@ public class UpgradeView : UpgradeViewViewBase
         {
             Upgraded();
         }
-        if(ZombieSaveGame.InstanceUpgrade.PlayInCreaseBaseHP == 0 && ZombieSaveGame.InstanceUpgrade.PlayIncreaseCritChange == 0 && 
-           price <= ZombieSaveGame.Instance.Diamonds)
+        if(ZombieSaveGame.InstanceUpgrade.PlayInCreaseBaseHP == 0 && ZombieSaveGame.InstanceUpgrade.PlayIncreaseCritChange == 0)
         {
             checkPreviousItem = true;
         }
@@ -647,8 +645,7 @@ public class UpgradeView : UpgradeViewViewBase
         {
             Upgraded();
         }
-        if (ZombieSaveGame.InstanceUpgrade.BombDamage == 0 && ZombieSaveGame.InstanceUpgrade.BombAOE == 0 && 
-            price <= ZombieSaveGame.Instance.Diamonds)
+        if (ZombieSaveGame.InstanceUpgrade.BombDamage == 0 && ZombieSaveGame.InstanceUpgrade.BombAOE == 0)
         {
             checkPreviousItem = true;
         }
@@ -672,8 +669,7 @@ public class UpgradeView : UpgradeViewViewBase
         {
             Upgraded();
         }
-        if (ZombieSaveGame.InstanceUpgrade.BombCooldown == 0 && ZombieSaveGame.InstanceUpgrade.BombDamage == 0 && 
-            price <= ZombieSaveGame.Instance.Diamonds)
+        if (ZombieSaveGame.InstanceUpgrade.BombCooldown == 0 && ZombieSaveGame.InstanceUpgrade.BombDamage == 0)
         {
             checkPreviousItem = true;
         }
@@ -698,8 +694,7 @@ public class UpgradeView : UpgradeViewViewBase
         {
             Upgraded();
         }
-        if (ZombieSaveGame.InstanceUpgrade.BombMiniStun == 0 && ZombieSaveGame.InstanceUpgrade.BombCooldown == 0 &&
-            price <= ZombieSaveGame.Instance.Diamonds)
+        if (ZombieSaveGame.InstanceUpgrade.BombMiniStun == 0 && ZombieSaveGame.InstanceUpgrade.BombCooldown == 0)
         {
             checkPreviousItem = true;
         }
@@ -744,8 +739,7 @@ public class UpgradeView : UpgradeViewViewBase
         {
             Upgraded();
         }
-        if (ZombieSaveGame.InstanceUpgrade.RocketDamage == 0 && ZombieSaveGame.InstanceUpgrade.RocketAOE == 0 &&
-            price <= ZombieSaveGame.Instance.Diamonds)
+        if (ZombieSaveGame.InstanceUpgrade.RocketDamage == 0 && ZombieSaveGame.InstanceUpgrade.RocketAOE == 0)
         {
             checkPreviousItem = true;
         }
@@ -769,8 +763,7 @@ public class UpgradeView : UpgradeViewViewBase
         {
             Upgraded();
         }
-        if (ZombieSaveGame.InstanceUpgrade.RocketCooldown == 0 && ZombieSaveGame.InstanceUpgrade.RocketDamage == 0 &&
-            price <= ZombieSaveGame.Instance.Diamonds)
+        if (ZombieSaveGame.InstanceUpgrade.RocketCooldown == 0 && ZombieSaveGame.InstanceUpgrade.RocketDamage == 0)
         {
             checkPreviousItem = true;
         }
@@ -794,8 +787,7 @@ public class UpgradeView : UpgradeViewViewBase
         {
             Upgraded();
         }
-        if (ZombieSaveGame.InstanceUpgrade.RocketDouble == 0 && ZombieSaveGame.InstanceUpgrade.RocketCooldown == 0 &&
-            price <= ZombieSaveGame.Instance.Diamonds)
+        if (ZombieSaveGame.InstanceUpgrade.RocketDouble == 0 && ZombieSaveGame.InstanceUpgrade.RocketCooldown == 0)
         {
             checkPreviousItem = true;
         }
@@ -841,8 +833,7 @@ public class UpgradeView : UpgradeViewViewBase
         {
             Upgraded();
         }
-        if (ZombieSaveGame.InstanceUpgrade.StopTimeFirtCooldown == 0 && ZombieSaveGame.InstanceUpgrade.StopTimeFirtDuration == 0 &&
-            price <= ZombieSaveGame.Instance.Diamonds)
+        if (ZombieSaveGame.InstanceUpgrade.StopTimeFirtCooldown == 0 && ZombieSaveGame.InstanceUpgrade.StopTimeFirtDuration == 0)
         {
             checkPreviousItem = true;
         }
@@ -866,8 +857,7 @@ public class UpgradeView : UpgradeViewViewBase
         {
             Upgraded();
         }
-        if (ZombieSaveGame.InstanceUpgrade.StopTimeSecondDuration == 0 && ZombieSaveGame.InstanceUpgrade.StopTimeFirtCooldown == 0 &&
-            price <= ZombieSaveGame.Instance.Diamonds)
+        if (ZombieSaveGame.InstanceUpgrade.StopTimeSecondDuration == 0 && ZombieSaveGame.InstanceUpgrade.StopTimeFirtCooldown == 0)
         {
             checkPreviousItem = true;
         }
@@ -891,8 +881,7 @@ public class UpgradeView : UpgradeViewViewBase
         {
             Upgraded();
         }
-        if(ZombieSaveGame.InstanceUpgrade.StopTimeSecondCooldown == 0 && ZombieSaveGame.InstanceUpgrade.StopTimeSecondDuration == 0 &&
-           price <= ZombieSaveGame.Instance.Diamonds)
+        if(ZombieSaveGame.InstanceUpgrade.StopTimeSecondCooldown == 0 && ZombieSaveGame.InstanceUpgrade.StopTimeSecondDuration == 0)
         {
             checkPreviousItem = true;
         }
@@ -936,8 +925,7 @@ public class UpgradeView : UpgradeViewViewBase
         {
             Upgraded();
         }
-        if (ZombieSaveGame.InstanceUpgrade.Vanguard == 0 && ZombieSaveGame.InstanceUpgrade.Sprint == 0 &&
-            price <= ZombieSaveGame.Instance.Diamonds)
+        if (ZombieSaveGame.InstanceUpgrade.Vanguard == 0 && ZombieSaveGame.InstanceUpgrade.Sprint == 0)
         {
             checkPreviousItem = true;
         }
@@ -961,8 +949,7 @@ public class UpgradeView : UpgradeViewViewBase
         {
             Upgraded();
         }
-        if (ZombieSaveGame.InstanceUpgrade.Captain == 0 && ZombieSaveGame.InstanceUpgrade.Vanguard == 0  &&
-            price <= ZombieSaveGame.Instance.Diamonds)
+        if (ZombieSaveGame.InstanceUpgrade.Captain == 0 && ZombieSaveGame.InstanceUpgrade.Vanguard == 0)
         {
             checkPreviousItem = true;
         }
@@ -986,8 +973,7 @@ public class UpgradeView : UpgradeViewViewBase
         {
             Upgraded();
         }
-        if (ZombieSaveGame.InstanceUpgrade.ComeToUs == 0 && ZombieSaveGame.InstanceUpgrade.Captain == 0  &&
-            price <= ZombieSaveGame.Instance.Diamonds)
+        if (ZombieSaveGame.InstanceUpgrade.ComeToUs == 0 && ZombieSaveGame.InstanceUpgrade.Captain == 0)
         {
             checkPreviousItem = true;
         }
@@ -1016,6 +1002,8 @@ public class UpgradeView : UpgradeViewViewBase
 
     private void NotPassUpgrade()
     {
+        // As in PassUpgrade; the item's own handler sets it again when its prerequisite is missing.
+        checkPreviousItem = false;
         ButtonUpgradeBoxCollider.enabled = true;
         ButtonUpgrade.spriteName = buttonNotUpgrade;
         LabelButtonUpgrade.text = I2.Loc.ScriptLocalization.Get("upgrade");

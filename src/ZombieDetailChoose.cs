@@ -204,9 +204,9 @@ public class ZombieDetailChoose : MonoBehaviour {
 	public void ChooseCloseBtn() { 
 		ZombieSprite.spriteName = "zombile_icon_9";
 		LabelNameShowing.text = I2.Loc.ScriptLocalization.Get ("book_zombie_name_1");
-		LabelHealth.text = "150";
+		LabelHealth.text = "260";
 		LabelAmmor.text = "1000";
-		LabelSpeed.text = "40";
+		LabelSpeed.text = "58";
 		LabelDescriptionDetailShowing.text = I2.Loc.ScriptLocalization.Get ("book_zombie_description_1");
 	}
 

@@ -176,22 +176,26 @@ public class CombatTests : GameTest
 	// ---- 3. purple ----
 
 	[Theory]
-	[InlineData(0, 30f)]
-	[InlineData(1, 0f)]
-	public void PurpleFiresByItselfAtWhatItsSensorMeetsAndItsSpecialBulletPiercesOneMore(int special, float behind)
+	[InlineData(0, 30f, 1)]
+	[InlineData(1, 0f, 2)]
+	public void PurpleFiresByItselfAtWhatItsSensorMeetsAndItsSpecialBulletPiercesOneMore(int special, float behind, int kills)
 	{
 		ZombieSaveGame.InstanceTeamInfo.PurpleSpecial = special;
+		ZombieSaveGame.InstanceTeamInfo.PurpleReload = 1;
 		ZombieGameConfig.Instance().PurpleSpecialPercent = 100;
 		Play(1, quiet: true);
 		Off("Green");
+		// One level of reload training cuts 10% once.
+		Assert.Equal(1800f, Find<GunSniperView>().Gun.TimeReload, 3);
 		Prefab<PurpleBulletView>("PurpleBullet").CritChance = 0f;
 		var front = Place("zombie", 0f, 0.6f);
 		var back = Place("zombie", 2.5f, 0.6f);
 		Until(() => front.Enemy.Health < 30f, 2f);
 		Wait(0.3f);
+		// A hit that brings health to exactly 0 kills.
 		Assert.Equal((0f, behind), (front.Enemy.Health, back.Enemy.Health));
-		Until(() => !front);
-		Assert.Equal((1, 5), (Prizes.PrizesTrueAssassin, Money));
+		Assert.False(front);
+		Assert.Equal((kills, 5 * kills), (Prizes.PrizesTrueAssassin, Money));
 	}
 
 	// ---- 4. green ----
@@ -214,6 +218,22 @@ public class CombatTests : GameTest
 		Until(() => !a && !b, 3f);
 		Assert.Equal(50f, away.Enemy.Health);
 		Assert.Equal((2, 10), (Prizes.PrizesRocky, Money));
+	}
+
+	[Fact]
+	public void ARocketWhoseFirstTargetsAreGoneFliesOnToTheNextItSensed()
+	{
+		Play(1, quiet: true);
+		Off("Red", "Purple");
+		var a = Place("zombie", 1f, 0f);
+		var b = Place("zombie", 1f, 1f);
+		Wait(0.05f);
+		var c = Place("zombie", 1f, -1f);
+		Wait(0.03f);
+		Object.Destroy(a.gameObject);
+		Object.Destroy(b.gameObject);
+		// The next rocket is 1.5 s away: this is the first one.
+		Until(() => c.Enemy.Health < 30f, 1f);
 	}
 
 	[Theory]
@@ -419,10 +439,10 @@ public class CombatTests : GameTest
 	{
 		Play(Scenes.ArmyLevel);
 		Off("Red", "Purple", "Green");
-		Until(() => PlayerPrefs.GetInt("TutorialArmy") == 1, 10f);
-		Assert.Equal(1f, Time.timeScale);
-		Assert.False(Shown("TutorialArmy"));
+		Until(() => Enemies.Any(e => e.__id != 100 && e.transform.position.x < 1.5f), 10f);
+		Assert.Equal((0, 1f), (PlayerPrefs.GetInt("TutorialArmy"), Time.timeScale));
 		Until(() => Time.timeScale == 0f, 20f);
+		Assert.Equal(1, PlayerPrefs.GetInt("TutorialArmy"));
 		var army = Enemies.Single(e => e.__id == 100 && e.transform.position.x < 3.1f);
 		Assert.True(Shown("TutorialArmy"));
 		Assert.Equal("ArmyTutorial", army.GetComponent<SpriteRenderer>().sortingLayerName);

@@ -86,6 +86,11 @@ public class MenuTests : GameTest
 	public void VolumeAndMuteAreSavedAndReadBackOnTheNextStart()
 	{
 		Open();
+		// First start, no volume saved yet: full volume, and the music button turns it off and on again.
+		Assert.Equal("Play_music", Find<UISprite>("ButtonMusic").spriteName);
+		Click("ButtonMusic");
+		Click("ButtonMusic");
+		Assert.Equal(1f, AudioController.GetCategoryVolume("Music"));
 		Tap("MusicSlider", "set_value", "0.4");
 		Tap("SoundSlider", "set_value", "0.6");
 		Click("ButtonMuteSound");
@@ -196,6 +201,11 @@ public class MenuTests : GameTest
 		Click("ButtonTrain");
 		Assert.Equal(800, Save.Money);
 		Assert.IsType<RedCharacter>(Find<TeamInfoView>().TeamInfo.TeamInfoState);
+
+		Click("ButtonTeamInfoClose");
+		Assert.False(Find<TeamInfoView>().CharacterAnimation[0].activeInHierarchy);
+		Click("ButtonTeamInfo");
+		Assert.True(Find<TeamInfoView>().CharacterAnimation[0].activeInHierarchy);
 	}
 
 	[Fact]
@@ -251,6 +261,19 @@ public class MenuTests : GameTest
 		Assert.True(Shown("NotEnoughPopup"));
 		Assert.Equal(1, Save.Diamonds);
 		Assert.Equal(0, ZombieSaveGame.InstanceUpgrade.PlayMoneyDropAmount);
+
+		// From the first item, the crit item's button selects that item.
+		Click("ButtonPlayIncreaseCritChange");
+		Assert.Equal(("6", "upgrade_info_PlayIncreaseCritChange"), (Text("UpgradePrice"), Text("LabelInfo")));
+
+		// A locked item chosen while too dear stays locked once the diamonds are there.
+		Click("ButtonBombDamage");
+		Wait(0.2f);
+		Save.Diamonds = 10;
+		Click("ButtonAcceptUprade");
+		Wait(1f);
+		Assert.True(Shown("UpgradeOrderPopup"));
+		Assert.Equal((10, 0), (Save.Diamonds, ZombieSaveGame.InstanceUpgrade.BombDamage));
 	}
 
 	[Fact]
@@ -283,6 +306,19 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
+	public void TheTeamInfoTutorialComesOnceHoweverOftenTheMapWasOpened()
+	{
+		Save.Money = 100;
+		ToMap();
+		Click("ButtonMenu");
+		Wait(5f);
+		Click("ButtonPlay");
+		Wait(5f);
+		Save.Money = 300;
+		Assert.Single(UnityEngine.Object.FindObjectsOfType<TutorialTeamInfoView>());
+	}
+
+	[Fact]
 	public void TutorialsRunOnceEach()
 	{
 		Save.Money = 300;
@@ -296,6 +332,11 @@ public class MenuTests : GameTest
 		Click("ButtonTeamInfoClose");
 		Assert.NotNull(UnityEngine.Object.FindObjectOfType<TutorialUpgradeView>());
 		Assert.Equal((1, 1), (PlayerPrefs.GetInt("TeamInfoTrainFirst"), PlayerPrefs.GetInt("UpgradeFirst")));
+		// Upgrade tapped before the tutorial's 3 s highlight: its step is over and stays so.
+		Wait(0.5f);
+		Click("ButtonUpgrade");
+		Wait(3.5f);
+		Assert.Equal((1, 3000), (Find<UIPanel>("ButtonUpgrade").depth, Find<UIPanel>("ButtonBombAOE").depth));
 
 		Quit();
 		ToMap();

@@ -90,6 +90,13 @@ public class PlayFlowTests : GameTest
 		Wait(0.1f);
 		Assert.NotEmpty(Object.FindObjectsOfType<EnemyView>());
 		Assert.All(Object.FindObjectsOfType<EnemyView>(), e => Assert.Same(scene.EnemyContainer.transform, e.transform.parent));
+
+		// Talk tapped through before the intro's 500 ms pause comes: the game runs on.
+		Load(Scenes.Level + 1);
+		Click("ButtonCharacterTalk");
+		Click("ButtonCharacterTalk");
+		Wait(1f);
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Theory]

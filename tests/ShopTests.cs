@@ -116,8 +116,15 @@ public class ShopTests : GameTest
 		File.WriteAllText(file, @"{""me"": {""id"": ""1"", ""name"": ""Me"", ""email"": ""me@example.com"", ""gender"": ""female""},
 			""me/invitable_friends"": {""data"": [{""id"": ""f1"", ""name"": ""Ann""}, {""id"": ""f2"", ""name"": ""Ben""}, {""id"": ""f3"", ""name"": ""Cy""}]}}");
 		Environment.SetEnvironmentVariable(FB.FileVariable, file);
+		int answers = 0;
+		FBManager.OnLoginCallBack count = _ => answers++;
+		FBManager.Instance.OnLoginCallBackEvent += count;
+		// A second tap while signing in starts no second log-in.
+		Tap("FacebookButton", "OnClickedButton");
 		Tap("FacebookButton", "OnClickedButton");
 		Wait(0.2f);
+		FBManager.Instance.OnLoginCallBackEvent -= count;
+		Assert.Equal(1, answers);
 		Assert.Equal("Disconnect", label.text);
 		var saved = JsonNode.Parse(File.ReadAllText(Path.Combine(PrefsDir, "es2.json")))["InvitableFriends"].AsArray();
 		Assert.Equal(new[] { "Ann", "Ben", "Cy" }, saved.Select(f => (string)f["Name"]));

@@ -85,7 +85,7 @@ public class P<T> : IObservableProperty, IObserver<T>
 
 /// <summary>
 /// Observable list. Add and AddRange raise CollectionChanged (action Add, NewItems = the added items);
-/// Clear empties it and raises nothing, because handlers read NewItems without a null check.
+/// Clear empties it and raises a Reset (NewItems null).
 /// </summary>
 public class ModelCollection<T> : IEnumerable<T>, IObservableProperty
 {
@@ -107,7 +107,11 @@ public class ModelCollection<T> : IEnumerable<T>, IObservableProperty
         _added.Raise(list);
     }
 
-    public void Clear() { _items.Clear(); }
+    public void Clear()
+    {
+        _items.Clear();
+        CollectionChanged?.Invoke(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
+    }
 
     /// <summary>Calls added with each batch of added items, after CollectionChanged.</summary>
     internal IDisposable ListenAdded(Action<IList<T>> added) { return _added.Add(added); }
