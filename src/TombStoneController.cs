@@ -40,7 +40,7 @@ public class TombStoneController : TombStoneControllerBase
 		base.CreateEnemy (tombStone);
 		// Cleared before the next timer is set, so each spawn schedules at most one later spawn.
 		tombStone.ShouldCreateEnemy = false;
-		if (tombStone.Health < 0 || Enumerable.Count(tombStone.Enemy) >= tombStone.NumbersEnemy)
+		if (tombStone.Health <= 0 || Enumerable.Count(tombStone.Enemy) >= tombStone.NumbersEnemy)
 		{
 			return;
 		}

@@ -316,6 +316,12 @@ public class MenuTests : GameTest
 		Wait(5f);
 		Save.Money = 300;
 		Assert.Single(UnityEngine.Object.FindObjectsOfType<TutorialTeamInfoView>());
+
+		// Team info tapped before the tutorial's 2 s highlight: its step is over and stays so.
+		Wait(0.1f);
+		Click("ButtonTeamInfo");
+		Wait(2.5f);
+		Assert.Equal((1, 3000), (Find<UIPanel>("ButtonTeamInfo").depth, Find<UIPanel>("ButtonCharacterRed").depth));
 	}
 
 	[Fact]

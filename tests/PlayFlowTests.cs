@@ -85,6 +85,8 @@ public class PlayFlowTests : GameTest
 		Assert.False(Shown("ButtonCharacterTalk"));
 		Assert.True(Shown("InfomationGame"));
 		Assert.Equal(100f, Player.Player.Health);
+		// The soldiers that fire by themselves are taken off, so the first enemy lives to be looked at.
+		foreach (var soldier in new[] { "Purple", "Green" }) GameObject.Find(soldier).SetActive(false);
 		for (int i = 0; i < 100 && Object.FindObjectsOfType<EnemyView>().Length == 0; i++) Wait(0.1f);
 		// An enemy goes into the container in its Start, the frame after it spawned.
 		Wait(0.1f);
