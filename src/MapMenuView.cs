@@ -103,8 +103,7 @@ public class MapMenuView : MapMenuViewViewBase
 		}
 		// Shows again the characters that DisableTeamInfo hid.
 		foreach (GameObject character in characters)
-			if (!character.activeSelf)
-				character.SetActive (true);
+			character.SetActive (true);
 		ZombieGoogleAnalyticsEvent.GoogleAnalyticsScreenHit ("TeamInfoScreen");
 	}
 

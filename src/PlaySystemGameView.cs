@@ -51,8 +51,9 @@ public class PlaySystemGameView : PlaySystemGameViewViewBase
 
 	/// <summary>
 	/// Each call brings in the next character and pushes earlier ones up 150 units. The first call
-	/// freezes time after 500 ms, unless the talk is over by then, letting the first slide-in play at normal speed. Once the count
-	/// reaches NumbersCharacter, time resumes and the talk button is destroyed after 3 s.
+	/// freezes time after 500 ms, unless the talk is over by then, letting the first slide-in play
+	/// at normal speed. Once the count reaches NumbersCharacter, time resumes and the talk button
+	/// is destroyed after 3 s.
 	/// </summary>
 	public void CharacterTalk ()
 	{
