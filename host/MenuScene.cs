@@ -1,4 +1,4 @@
-// The host's menu scene: the objects the menu's code implies (shared/gaps/jobs.md §2.1, J1-J14), with NGUI buttons wired to the game's methods.
+// The host's menu scene: the objects the menu's code implies, with NGUI buttons wired to the game's methods.
 using System;
 using UnityEngine;
 

@@ -1,4 +1,4 @@
-// The play scene of each level ("PlaySceneManagerLevel1".."20"), built as the code implies it (shared/gaps/jobs.md §2.2, §2.2b).
+// The play scene of each level ("PlaySceneManagerLevel1".."20"), built as the code implies it.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -16,7 +16,7 @@ public static partial class Scenes
 
 	/// <summary>
 	/// One layout for every level, world units with the camera at the origin (x from -8.9 to 8.9): the base on the left,
-	/// the soldiers just in front of it, enemies spawning on the right and walking left. Views come in §2.2b's order.
+	/// the soldiers just in front of it, enemies spawning on the right and walking left.
 	/// </summary>
 	static partial void BuildPlay(int level)
 	{

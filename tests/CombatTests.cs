@@ -7,7 +7,7 @@ using Object = UnityEngine.Object;
 using Xunit;
 
 /// <summary>
-/// The fight in a running level (issue 9): waves, the three guns, bullets and enemies, the boss, tomb stones, the enemy heal
+/// The fight in a running level: waves, the three guns, bullets and enemies, the boss, tomb stones, the enemy heal
 /// and the first-army tutorial, in the play scene as the host builds it. Every test also checks that no exception was logged.
 /// </summary>
 public class CombatTests : GameTest
@@ -71,7 +71,7 @@ public class CombatTests : GameTest
 		Release();
 	}
 
-	// ---- 1. waves (the army's upgrades: seam S5) ----
+	// ---- waves (the army's upgrades) ----
 
 	[Fact]
 	public void WavesSendTheirEnemiesFromTheirPointsWithinTheirIntervalsCountedUntilTheyReachTheBase()
@@ -127,7 +127,7 @@ public class CombatTests : GameTest
 		Assert.InRange(fast / slow, 0.64f, 0.69f);
 	}
 
-	// ---- 2. red gun ----
+	// ---- red gun ----
 
 	[Fact]
 	public void RedFiresTowardThePointerAtItsRateWhileHeldAndAnEmptyClipReloads()
@@ -173,7 +173,7 @@ public class CombatTests : GameTest
 		Assert.Equal(30f - 12.1f, zombie.Enemy.Health, 3);
 	}
 
-	// ---- 3. purple ----
+	// ---- purple ----
 
 	[Theory]
 	[InlineData(0, 30f, 1)]
@@ -198,7 +198,7 @@ public class CombatTests : GameTest
 		Assert.Equal((kills, 5 * kills), (Prizes.PrizesTrueAssassin, Money));
 	}
 
-	// ---- 4. green ----
+	// ---- green ----
 
 	[Fact]
 	public void GreenFiresAHomingRocketAtAnEnemyInRangeWhoseBlastHurtsAllAroundIt()
@@ -251,7 +251,7 @@ public class CombatTests : GameTest
 		Assert.Equal(rockets, Object.FindObjectsOfType<RPGBulletDetectorView>().Length);
 	}
 
-	// ---- 5. bullets and enemies: damage, crit, mini-stun, death, the drop and the kill counts ----
+	// ---- bullets and enemies: damage, crit, mini-stun, death, the drop and the kill counts ----
 
 	[Theory]
 	[InlineData(0f, 20f)]
@@ -304,7 +304,7 @@ public class CombatTests : GameTest
 		Assert.Contains("+8 Gold", Scenes.Show());
 	}
 
-	// ---- 6. boss: its kill-all at its last move loses, its death wins ----
+	// ---- boss: its kill-all at its last move loses, its death wins ----
 
 	[Fact]
 	public void TheBossMovesRaisesStonesAndWavesAgainAndAgainAndAtItsLastMoveKillsAllAndTheLevelIsLost()
@@ -368,7 +368,7 @@ public class CombatTests : GameTest
 		Assert.Equal((20, money + 1050), (PlayerPrefs.GetInt("Level"), Money));
 	}
 
-	// ---- 7. tomb stones ----
+	// ---- tomb stones ----
 
 	/// <summary>A tomb stone raised where the boss would raise one; the boss itself taken off (its OnDestroy ends its skills).</summary>
 	static TombStoneView Stone(float x, float y)
@@ -409,7 +409,7 @@ public class CombatTests : GameTest
 		Assert.Empty(Enemies);
 	}
 
-	// ---- 8. enemy heal ----
+	// ---- enemy heal ----
 
 	[Fact]
 	public void AHealerStopsEveryFewSecondsToHealTheEnemiesInItsAura()
@@ -432,7 +432,7 @@ public class CombatTests : GameTest
 		Assert.True(healer.transform.position.x < x);
 	}
 
-	// ---- 9. first-army tutorial ----
+	// ---- first-army tutorial ----
 
 	[Fact]
 	public void TheFirstArmyPausesTheGameOnceForItsTutorialAndItsFlagIsSaved()

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Issue 5's framework checks through the game's classes as MenuSceneManager.Setup joins them in the host's menu scene.
+/// The framework checks through the game's classes as MenuSceneManager.Setup joins them in the host's menu scene.
 /// The first, a view model's command reaching its controller with its argument, is MenuTests' training test: the team
 /// screen's cmdTrain(price) takes exactly that price from ZombieSaveGame.
 /// </summary>

@@ -5,7 +5,7 @@ using UniRx;
 using Xunit;
 
 /// <summary>
-/// The menu jobs (issue 6), each through the menu scene as the host builds it, by taps on its buttons. Every test also
+/// The menu jobs, each through the menu scene as the host builds it, by taps on its buttons. Every test also
 /// checks that the game logged no exception on the way.
 /// </summary>
 public class MenuTests : GameTest

@@ -6,7 +6,7 @@ using Object = UnityEngine.Object;
 using Xunit;
 
 /// <summary>
-/// A level from its start to its end (issue 8): the intro, win and its rewards, lose, pause, restart, retreat, back to menu,
+/// A level from its start to its end: the intro, win and its rewards, lose, pause, restart, retreat, back to menu,
 /// the labels; by taps on the play scene's buttons as the host builds it. Every test also checks that no exception was logged.
 /// </summary>
 public class PlayFlowTests : GameTest

@@ -9,7 +9,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The menu's shop, ads and Facebook (issue 7), through the menu scene as the host builds it and the services' stand-ins.
+/// The menu's shop, ads and Facebook, through the menu scene as the host builds it and the services' stand-ins.
 /// Every test also checks that the game logged no exception on the way.
 /// </summary>
 public class ShopTests : GameTest

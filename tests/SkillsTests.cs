@@ -5,7 +5,7 @@ using Object = UnityEngine.Object;
 using Xunit;
 
 /// <summary>
-/// The skills in a running level (issue 10): the bomb and the rocket dropped on the field (`drop` in the host), stop time
+/// The skills in a running level: the bomb and the rocket dropped on the field (`drop` in the host), stop time
 /// tapped, with their upgrades, cooldowns and prizes, and the skill hints; in the play scene as the host builds it. Every
 /// test also checks that no exception was logged.
 /// </summary>
