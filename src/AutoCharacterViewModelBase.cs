@@ -36,7 +36,7 @@ public class AutoCharacterViewModelBase : ViewModel
 
     protected CommandWithSenderAndArgument<AutoCharacterViewModel, System.Boolean> _cmdFireRate;
 
-    public AutoCharacterViewModelBase(AutoCharacterControllerBase controller, bool initialize = true) : base((Controller)controller, initialize)
+    public AutoCharacterViewModelBase(AutoCharacterControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

@@ -27,8 +27,7 @@ public class BombView : BombViewViewBase
 		// Each bomb raises the prize counter, as long as the counter is not negative.
 		if (ZombieSaveGame.InstancePrizes.PrizesBomberMan >= 0)
 		{
-			var instancePrizes = ZombieSaveGame.InstancePrizes;
-			instancePrizes.PrizesBomberMan = instancePrizes.PrizesBomberMan + 1;
+			ZombieSaveGame.InstancePrizes.PrizesBomberMan++;
 		}
 		if (ZombieSaveGame.InstanceUpgrade.BombDamage == 1)
 		{

@@ -24,7 +24,7 @@ public class BombViewModelBase : DamageSkillsViewModel
 
     protected CommandWithSenderAndArgument<BombViewModel, System.Single> _cmdTimeStun;
 
-    public BombViewModelBase(BombControllerBase controller, bool initialize = true) : base((DamageSkillsControllerBase)controller, initialize)
+    public BombViewModelBase(BombControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

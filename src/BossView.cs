@@ -66,7 +66,7 @@ public class BossView : BossViewViewBase
 		SpriteRenderer[] components = this.GetComponentsInChildren<SpriteRenderer>();
 		for (int i = 0; i < components.Length; i++)
 		{
-			components[i].DOColor(new Color(1f, 0f, 0f, 1f), 0.2f).OnComplete(new TweenCallback(this.DefaulValueColor));
+			components[i].DOColor(new Color(1f, 0f, 0f, 1f), 0.2f).OnComplete(this.DefaulValueColor);
 		}
 	}
 
@@ -132,9 +132,7 @@ public class BossView : BossViewViewBase
 		base.TimeStopChanged(value);
 		if (this.moved)
 		{
-			(
-				from l in Observable.Timer(TimeSpan.FromMilliseconds((double)value))
-				select l).Subscribe<long>((long l) => {
+			Observable.Timer(TimeSpan.FromMilliseconds(value)).Subscribe<long>((long l) => {
 				this.speed = 1f;
 				this.animator.enabled = true;
 				// DateTime ticks are 100 ns each, so dividing by 10 000 gives milliseconds.
@@ -164,7 +162,7 @@ public class BossView : BossViewViewBase
 		this.animator.enabled = false;
 		this.timerStop.Dispose();
 		this.speed = 0f;
-		this.tickStop = (double)DateTime.Now.Ticks;
+		this.tickStop = DateTime.Now.Ticks;
 		this.moved = true;
 	}
 
@@ -177,20 +175,14 @@ public class BossView : BossViewViewBase
 		{
 			this.timeWaitNextAnimationCallEnemyWave = 7f;
 			this.timeWaitNextAnimationCallTombStone = 7f;
-			(
-				from _ in Observable.Timer(TimeSpan.FromSeconds((double)this.timeWaitNextAnimationMove))
-				select _).Subscribe<long>((long _) => {
+			Observable.Timer(TimeSpan.FromSeconds(this.timeWaitNextAnimationMove)).Subscribe<long>((long _) => {
 				this.timeWaitNextAnimationCallEnemyWave = 0f;
 				this.timeWaitNextAnimationCallTombStone = 0f;
 			}).DisposeWith(base.gameObject);
-			(
-				from _ in Observable.Timer(TimeSpan.FromSeconds((double)this.timeWaitNextAnimationMove))
-				select _).Subscribe<long>((long _) => {
+			Observable.Timer(TimeSpan.FromSeconds(this.timeWaitNextAnimationMove)).Subscribe<long>((long _) => {
 				this.moving = true;
 				this.animator.SetTrigger("Move");
-				this.intervalMove = (
-					from l in Observable.Interval(TimeSpan.FromMilliseconds(10))
-					select l).Subscribe<long>((long l) => this.gameObject.transform.Translate(-Vector3.right * this.speed * Time.deltaTime));
+				this.intervalMove = Observable.Interval(TimeSpan.FromMilliseconds(10)).Subscribe<long>((long l) => this.gameObject.transform.Translate(-Vector3.right * this.speed * Time.deltaTime));
 				this.intervalMove.DisposeWith(base.gameObject);
 				this.StopMove(this._TimeMove);
 			}).DisposeWith(base.gameObject);
@@ -203,9 +195,7 @@ public class BossView : BossViewViewBase
 	/// </summary>
 	private void StopMove(float time)
 	{
-		this.timerStop = (
-			from x in Observable.Timer(TimeSpan.FromMilliseconds((double)time))
-			select x).Subscribe<long>((long x) => {
+		this.timerStop = Observable.Timer(TimeSpan.FromMilliseconds(time)).Subscribe<long>((long x) => {
 			this.moving = false;
 			this.ExecutecmdNumbersMoveChange(1);
 			this.timeMove = 0f;
@@ -236,19 +226,14 @@ public class BossView : BossViewViewBase
 		{
 			// The counter is raised before indexing, so the first wave spawned is EnemyWave[1].
 			// EnemyWave needs more elements than the number of waves called.
-			int num = this.numbersCreateEnemyWave + 1;
-			this.numbersCreateEnemyWave = num;
+			this.numbersCreateEnemyWave++;
 			this.timeWaitNextAnimationCallTombStone = 5f;
 			this.timeWaitNextAnimationMove = 5f;
-			(
-				from _ in Observable.Timer(TimeSpan.FromSeconds((double)this.timeWaitNextAnimationCallEnemyWave))
-				select _).Subscribe<long>((long _) => {
+			Observable.Timer(TimeSpan.FromSeconds(this.timeWaitNextAnimationCallEnemyWave)).Subscribe<long>((long _) => {
 				this.timeWaitNextAnimationCallTombStone = 0f;
 				this.timeWaitNextAnimationMove = 0f;
 			}).DisposeWith(base.gameObject);
-			(
-				from x in Observable.Timer(TimeSpan.FromSeconds((double)this.timeWaitNextAnimationCallEnemyWave))
-				select x).Subscribe<long>((long _) => {
+			Observable.Timer(TimeSpan.FromSeconds(this.timeWaitNextAnimationCallEnemyWave)).Subscribe<long>((long _) => {
 				this.animator.SetTrigger("CallEnemy");
 				this.enemyWave = (GameObject)UnityEngine.Object.Instantiate(this.EnemyWave[this.numbersCreateEnemyWave], Vector3.zero, Quaternion.identity);
 				UnityEngine.Object.Destroy(this.enemyWave, this.TimeDestroyEnemyWave);
@@ -266,19 +251,13 @@ public class BossView : BossViewViewBase
 		{
 			this.timeWaitNextAnimationCallEnemyWave = 3f;
 			this.timeWaitNextAnimationMove = 3f;
-			(
-				from _ in Observable.Timer(TimeSpan.FromSeconds((double)this.timeWaitNextAnimationCallTombStone))
-				select _).Subscribe<long>((long _) => {
+			Observable.Timer(TimeSpan.FromSeconds(this.timeWaitNextAnimationCallTombStone)).Subscribe<long>((long _) => {
 				this.timeWaitNextAnimationCallEnemyWave = 0f;
 				this.timeWaitNextAnimationMove = 0f;
 			}).DisposeWith(base.gameObject);
-			(
-				from _ in Observable.Timer(TimeSpan.FromSeconds((double)this.timeWaitNextAnimationCallTombStone))
-				select _).Subscribe<long>((long _) => {
+			Observable.Timer(TimeSpan.FromSeconds(this.timeWaitNextAnimationCallTombStone)).Subscribe<long>((long _) => {
 				this.animator.SetTrigger("CallTombStone");
-				(
-					from l in Observable.Timer(TimeSpan.FromMilliseconds(1000))
-					select l).Subscribe<long>((long l) => UnityEngine.Object.Instantiate(this.TombStonePrefab, new Vector3(this.transform.position.x - 3f, this.transform.position.y, this.transform.position.z), Quaternion.identity)).DisposeWith(base.gameObject);
+				Observable.Timer(TimeSpan.FromMilliseconds(1000)).Subscribe<long>((long l) => UnityEngine.Object.Instantiate(this.TombStonePrefab, new Vector3(this.transform.position.x - 3f, this.transform.position.y, this.transform.position.z), Quaternion.identity)).DisposeWith(base.gameObject);
 			}).DisposeWith(base.gameObject);
 		}
 		base.ShouldCreateTombStoneChanged(value);
@@ -296,13 +275,11 @@ public class BossView : BossViewViewBase
 		this.ChangeColorSprite();
 		// HealthBar shows the fraction of _Health left; at 1 or less the boss dies and the level
 		// is passed 2 s later.
-		this.HealthBar.value = value / (float)this._Health;
+		this.HealthBar.value = value / this._Health;
 		if (value <= 1f)
 		{
 			this.animator.SetTrigger("Die");
-			(
-				from _ in Observable.Timer(TimeSpan.FromSeconds(2))
-				select _).Subscribe<long>((long _) => this.ExecutePassLevel()).DisposeWith(base.gameObject);
+			Observable.Timer(TimeSpan.FromSeconds(2)).Subscribe<long>((long _) => this.ExecutePassLevel()).DisposeWith(base.gameObject);
 		}
 	}
 }

@@ -58,25 +58,25 @@ public class BossViewModelBase : DamageadbleViewModel
         base.Bind();
         // Each name string is passed exactly as written, including "ChekcBossMove". Renaming a C#
         // field does not change these strings.
-        _DelayMoveProperty = new P<float>((ViewModel)this, "DelayMove");
-        _SpeedProperty = new P<float>((ViewModel)this, "Speed");
-        _CooldownEnemyWaveProperty = new P<float>((ViewModel)this, "CooldownEnemyWave");
-        _CooldownTombStoneProperty = new P<float>((ViewModel)this, "CooldownTombStone");
-        _ShouldCreateEnemyWaveProperty = new P<bool>((ViewModel)this, "ShouldCreateEnemyWave");
-        _ShouldCreateTombStoneProperty = new P<bool>((ViewModel)this, "ShouldCreateTombStone");
-        _ShouldMoveProperty = new P<bool>((ViewModel)this, "ShouldMove");
-        _PlaySystemLevelManagerProperty = new P<PlaySystemLevelManagerViewModel>((ViewModel)this, "PlaySystemLevelManager");
+        _DelayMoveProperty = new P<float>(this, "DelayMove");
+        _SpeedProperty = new P<float>(this, "Speed");
+        _CooldownEnemyWaveProperty = new P<float>(this, "CooldownEnemyWave");
+        _CooldownTombStoneProperty = new P<float>(this, "CooldownTombStone");
+        _ShouldCreateEnemyWaveProperty = new P<bool>(this, "ShouldCreateEnemyWave");
+        _ShouldCreateTombStoneProperty = new P<bool>(this, "ShouldCreateTombStone");
+        _ShouldMoveProperty = new P<bool>(this, "ShouldMove");
+        _PlaySystemLevelManagerProperty = new P<PlaySystemLevelManagerViewModel>(this, "PlaySystemLevelManager");
         // This property is an int while most timing values are floats. _cmdNumbersMoveChange
         // likewise takes an int argument.
-        _NumbersMoveProperty = new P<int>((ViewModel)this, "NumbersMove");
-        _NotPassLevelChangeProperty = new P<bool>((ViewModel)this, "NotPassLevelChange");
-        _TimeMoveProperty = new P<float>((ViewModel)this, "TimeMove");
-        _TimeStopProperty = new P<float>((ViewModel)this, "TimeStop");
-        _TimeTombStoneProperty = new P<float>((ViewModel)this, "TimeTombStone");
-        _TimeEnemyWaveProperty = new P<float>((ViewModel)this, "TimeEnemyWave");
-        _TimeBossMoveProperty = new P<float>((ViewModel)this, "TimeBossMove");
-        _StopCheckProperty = new P<bool>((ViewModel)this, "StopCheck");
-        _CheckCreateEnemyWaveProperty = new P<bool>((ViewModel)this, "CheckCreateEnemyWave");
-        _ChekcBossMoveProperty = new P<bool>((ViewModel)this, "ChekcBossMove");
+        _NumbersMoveProperty = new P<int>(this, "NumbersMove");
+        _NotPassLevelChangeProperty = new P<bool>(this, "NotPassLevelChange");
+        _TimeMoveProperty = new P<float>(this, "TimeMove");
+        _TimeStopProperty = new P<float>(this, "TimeStop");
+        _TimeTombStoneProperty = new P<float>(this, "TimeTombStone");
+        _TimeEnemyWaveProperty = new P<float>(this, "TimeEnemyWave");
+        _TimeBossMoveProperty = new P<float>(this, "TimeBossMove");
+        _StopCheckProperty = new P<bool>(this, "StopCheck");
+        _CheckCreateEnemyWaveProperty = new P<bool>(this, "CheckCreateEnemyWave");
+        _ChekcBossMoveProperty = new P<bool>(this, "ChekcBossMove");
     }
 }

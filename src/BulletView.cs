@@ -81,10 +81,9 @@ public class BulletView : BulletViewViewBase
 			view.ExecuteApplyDamage(this.Damageadble.Damage);
 			if (this.miniStun)
 			{
-				EnemyView enemyView1 = enemyView.GetComponent<Collider2D>().gameObject.GetView<EnemyView>();
 				// The stun lasts 500 and is spawned at the bullet's position; the bomb uses the
 				// enemy's position instead.
-				enemyView1.ExecuteStop(500f);
+				enemyView.GetComponent<Collider2D>().gameObject.GetView<EnemyView>().ExecuteStop(500f);
 				UnityEngine.Object.Instantiate(this.MiniStun, base.gameObject.transform.position, Quaternion.identity);
 			}
 			if (this.checkEffectCrit)
@@ -106,7 +105,7 @@ public class BulletView : BulletViewViewBase
 
 	{
 		yield return new WaitForSeconds(0.01f);
-		base.GetComponent<Rigidbody2D>().velocity = base.transform.right * (float)this._Velocity;
+		base.GetComponent<Rigidbody2D>().velocity = base.transform.right * this._Velocity;
 		UnityEngine.Object.Destroy(base.gameObject, 5f);
 	}
 
@@ -117,7 +116,7 @@ public class BulletView : BulletViewViewBase
 	public override void Start()
 	{
 		base.Start();
-		base.GetComponent<Rigidbody2D>().velocity = base.transform.right * (float)this._Velocity;
+		base.GetComponent<Rigidbody2D>().velocity = base.transform.right * this._Velocity;
 		UnityEngine.Object.Destroy(base.gameObject, 5f);
 	}
 }

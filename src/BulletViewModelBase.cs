@@ -17,7 +17,7 @@ public class BulletViewModelBase : DamageadbleViewModel
 
     protected CommandWithSenderAndArgument<BulletViewModel, System.Single> _UpdateDamage;
 
-    public BulletViewModelBase(BulletControllerBase controller, bool initialize = true) : base((DamageadbleControllerBase)controller, initialize)
+    public BulletViewModelBase(BulletControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

@@ -49,7 +49,7 @@ public class CharacterViewModelBase : ViewModel
 
     protected CommandWithSender<CharacterViewModel> _Reload;
 
-    public CharacterViewModelBase(CharacterControllerBase controller, bool initialize = true) : base((Controller)controller, initialize)
+    public CharacterViewModelBase(CharacterControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

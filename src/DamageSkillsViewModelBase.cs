@@ -24,7 +24,7 @@ public class DamageSkillsViewModelBase : ViewModel
 
     protected CommandWithSender<DamageSkillsViewModel> _Command;
 
-    public DamageSkillsViewModelBase(DamageSkillsControllerBase controller, bool initialize = true) : base((Controller)controller, initialize)
+    public DamageSkillsViewModelBase(DamageSkillsControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

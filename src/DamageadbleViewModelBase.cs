@@ -20,7 +20,7 @@ public class DamageadbleViewModelBase : ViewModel
     /// </summary>
     protected CommandWithSenderAndArgument<DamageadbleViewModel, System.Single> _ApplyDamage;
 
-    public DamageadbleViewModelBase(DamageadbleControllerBase controller, bool initialize = true) : base((Controller)controller, initialize)
+    public DamageadbleViewModelBase(DamageadbleControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

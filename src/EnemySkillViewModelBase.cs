@@ -26,7 +26,7 @@ public class EnemySkillViewModelBase : ViewModel
 
     protected CommandWithSender<EnemySkillViewModel> _Command;
 
-    public EnemySkillViewModelBase(EnemySkillControllerBase controller, bool initialize = true) : base((Controller)controller, initialize)
+    public EnemySkillViewModelBase(EnemySkillControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

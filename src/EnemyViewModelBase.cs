@@ -69,7 +69,7 @@ public class EnemyViewModelBase : DamageadbleViewModel
 
     protected CommandWithSenderAndArgument<EnemyViewModel, System.Int32> _MoneyChange;
 
-    public EnemyViewModelBase(EnemyControllerBase controller, bool initialize = true) : base((DamageadbleControllerBase)controller, initialize)
+    public EnemyViewModelBase(EnemyControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

@@ -56,7 +56,7 @@ public class GunViewModelBase : ViewModel
 
     protected CommandWithSenderAndArgument<GunViewModel, System.Int32> _UpdateBulletsRemaining;
 
-    public GunViewModelBase(GunControllerBase controller, bool initialize = true) : base((Controller)controller, initialize)
+    public GunViewModelBase(GunControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

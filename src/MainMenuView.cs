@@ -459,7 +459,6 @@ public partial class MainMenuView : MainMenuViewViewBase
 	/// <param name="_time">Time.</param>
 	public void CoundownTimeDailyGiftDay(long _time)
 	{
-		var GameConfig = ZombieGameConfig.Instance();
 		ButtonDailyGiftDayBackground.spriteName = "button_deactive";
 
 		// Deal with event at got

@@ -17,7 +17,7 @@ public class MainMenuViewModelBase : ViewModel
 
     protected CommandWithSender<MainMenuViewModel> _Test;
 
-    public MainMenuViewModelBase(MainMenuControllerBase controller, bool initialize = true) : base((Controller)controller, initialize)
+    public MainMenuViewModelBase(MainMenuControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

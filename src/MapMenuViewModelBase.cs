@@ -32,10 +32,10 @@ public class MapMenuViewModelBase : ViewModel
     public override void Bind ()
     {
         base.Bind();
-        _TeamInfoProperty = new P<TeamInfoViewModel>((ViewModel)this, "TeamInfo");
-        _UpgradeProperty = new P<UpgradeViewModel>((ViewModel)this, "Upgrade");
-        _PrizesProperty = new P<PrizesViewModel>((ViewModel)this, "Prizes");
-        _TutorialProperty = new P<TutorialViewModel>((ViewModel)this, "Tutorial");
-        _CollectionProperty = new ModelCollection<string>((ViewModel)this, "Collection");
+        _TeamInfoProperty = new P<TeamInfoViewModel>(this, "TeamInfo");
+        _UpgradeProperty = new P<UpgradeViewModel>(this, "Upgrade");
+        _PrizesProperty = new P<PrizesViewModel>(this, "Prizes");
+        _TutorialProperty = new P<TutorialViewModel>(this, "Tutorial");
+        _CollectionProperty = new ModelCollection<string>(this, "Collection");
     }
 }

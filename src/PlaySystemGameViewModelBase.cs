@@ -21,6 +21,6 @@ public class PlaySystemGameViewModelBase : ViewModel
     {
         // The base binding runs before the Spawn property is created.
         base.Bind();
-        _SpawnProperty = new P<SpawnWaveViewModel>((ViewModel)this, "Spawn");
+        _SpawnProperty = new P<SpawnWaveViewModel>(this, "Spawn");
     }
 }

@@ -28,9 +28,9 @@ public class PlaySystemLevelManagerViewModelBase : ViewModel
     {
         // The base binding runs before the four properties below are created.
         base.Bind();
-        _TimeToPassLevelProperty = new P<float>((ViewModel)this, "TimeToPassLevel");
-        _TimePassLevelStateProperty = new P<bool>((ViewModel)this, "TimePassLevelState");
-        _LevelProperty = new P<int>((ViewModel)this, "Level");
-        _BonusMoneyProperty = new P<int>((ViewModel)this, "BonusMoney");
+        _TimeToPassLevelProperty = new P<float>(this, "TimeToPassLevel");
+        _TimePassLevelStateProperty = new P<bool>(this, "TimePassLevelState");
+        _LevelProperty = new P<int>(this, "Level");
+        _BonusMoneyProperty = new P<int>(this, "BonusMoney");
     }
 }

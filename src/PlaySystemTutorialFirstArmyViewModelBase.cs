@@ -4,7 +4,7 @@
 [DiagramInfoAttribute("ZombieRising")]
 public class PlaySystemTutorialFirstArmyViewModelBase : ViewModel
 {
-    public PlaySystemTutorialFirstArmyViewModelBase(PlaySystemTutorialFirstArmyControllerBase controller, bool initialize = true) : base((Controller)controller, initialize)
+    public PlaySystemTutorialFirstArmyViewModelBase(PlaySystemTutorialFirstArmyControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

@@ -23,7 +23,7 @@ public class PlayerView : PlayerViewViewBase
 		ExecutecmdUpdateHealth (gameConfig.HealthPlayer);
 		// The upgrade passes a percentage of the health set just above to cmdUpdateHealth.
 		if (ZombieSaveGame.InstanceUpgrade.PlayInCreaseBaseHP == 1) {
-			ExecutecmdUpdateHealth ((int)((float)Player.Health * gameConfig.ValueIncreaseBaseHPChangeUpgrade / 100f));
+			ExecutecmdUpdateHealth ((int)(Player.Health * gameConfig.ValueIncreaseBaseHPChangeUpgrade / 100f));
 		}
 	}
 

@@ -34,7 +34,7 @@ public class PlayerViewModelBase : DamageadbleViewModel
     /// </summary>
     protected CommandWithSenderAndArgument<PlayerViewModel, System.Int32> _cmdUpdateHealth;
 
-    public PlayerViewModelBase(PlayerControllerBase controller, bool initialize = true) : base((DamageadbleControllerBase)controller, initialize)
+    public PlayerViewModelBase(PlayerControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

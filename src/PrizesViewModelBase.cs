@@ -47,7 +47,7 @@ public class PrizesViewModelBase : ViewModel
     protected CommandWithSender<PrizesViewModel> _cmdTrueFriend;
     protected CommandWithSender<PrizesViewModel> _cmdDestroyer;
 
-    public PrizesViewModelBase(PrizesControllerBase controller, bool initialize = true) : base((Controller)controller, initialize)
+    public PrizesViewModelBase(PrizesControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

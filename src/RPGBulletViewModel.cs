@@ -77,7 +77,7 @@ public class RPGBulletViewModel : RPGBulletViewModelBase
 		RPGBulletControllerBase rPGBulletControllerBase = controller as RPGBulletControllerBase;
 		// The controller is cast with "as", so a controller of another type leaves a null here and
 		// the delegate creation throws instead of wiring a dead command.
-		this.UpdateDamage = new CommandWithSenderAndArgument<RPGBulletViewModel, float>(this, new Action<RPGBulletViewModel, float>(rPGBulletControllerBase.UpdateDamage));
+		this.UpdateDamage = new CommandWithSenderAndArgument<RPGBulletViewModel, float>(this, rPGBulletControllerBase.UpdateDamage);
 	}
 	/// <summary>
 	/// Write and Read must list the same keys in the same order, and each calls base first so the

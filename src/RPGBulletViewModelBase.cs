@@ -17,7 +17,7 @@ public class RPGBulletViewModelBase : ViewModel
     
     protected CommandWithSenderAndArgument<RPGBulletViewModel, System.Single> _UpdateDamage;
 
-    public RPGBulletViewModelBase(RPGBulletControllerBase controller, bool initialize = true) : base((Controller)controller, initialize)
+    public RPGBulletViewModelBase(RPGBulletControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

@@ -57,7 +57,7 @@ public class RPGGunViewModel : RPGGunViewModelBase
 		// added.
 		base.WireCommands(controller);
 		RPGGunControllerBase rPGGunControllerBase = controller as RPGGunControllerBase;
-		this.RPGFire = new CommandWithSender<RPGGunViewModel>(this, new Action<RPGGunViewModel>(rPGGunControllerBase.RPGFire));
+		this.RPGFire = new CommandWithSender<RPGGunViewModel>(this, rPGGunControllerBase.RPGFire);
 	}
 	public override void Write(ISerializerStream stream)
 	{
@@ -86,7 +86,7 @@ public class RPGGunViewModel : RPGGunViewModelBase
 		base.Unbind();
 		// Removes the collection handler so a discarded launcher no longer reparents bullets added
 		// later.
-		this._RPGBulletsProperty.CollectionChanged -= new System.Collections.ObjectModel.NotifyCollectionChangedEventHandler(this.RPGBulletsCollectionChanged);
+		this._RPGBulletsProperty.CollectionChanged -= this.RPGBulletsCollectionChanged;
 	}
 	protected override void FillProperties(List<ViewModelPropertyInfo> list)
 	{
@@ -116,8 +116,7 @@ public class RPGGunViewModel : RPGGunViewModelBase
 		{
 			while (enumerator.MoveNext())
 			{
-				RPGBulletViewModel current = enumerator.Current;
-				current.ParentRPGGun = this;
+				enumerator.Current.ParentRPGGun = this;
 			}
 		}
 	}

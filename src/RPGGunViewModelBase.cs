@@ -18,7 +18,7 @@ public class RPGGunViewModelBase : GunViewModel
     
     protected CommandWithSender<RPGGunViewModel> _RPGFire;
 
-    public RPGGunViewModelBase(RPGGunControllerBase controller, bool initialize = true) : base((GunControllerBase)controller, initialize)
+    public RPGGunViewModelBase(RPGGunControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

@@ -14,7 +14,7 @@ public class RocketView : RocketViewViewBase
 		base.Start();  RocketCollider.size = new Vector2(RocketCollider.size.x  + (RocketCollider.size.x * Rocket.Range / 100),RocketCollider.size.y  + (RocketCollider.size.y * Rocket.Range / 100));  AudioController.Play ("NuclearExp");  Destroy (this.gameObject, 3.5f);  Observable.Timer(TimeSpan.FromSeconds(1)).Subscribe(l => {RocketCollider.enabled= false;});
 	}	public override void Bind()
 	{
-		this.BindViewTrigger2DWith<EnemyView>(CollisionEventType.Enter, (enemyView) => { var _view = enemyView.GetComponent<Collider2D>().gameObject.GetView<DamageadbleViewBase>();			_view.ExecuteApplyDamage(Rocket.Damage);});    this.BindViewTrigger2DWith<BossView>(CollisionEventType.Enter, (bossView) => { var _view = bossView.GetComponent<Collider2D>().gameObject.GetView<DamageadbleViewBase>();			_view.ExecuteApplyDamage(Rocket.Damage);});      base.Bind();
+		this.BindViewTrigger2DWith<EnemyView>(CollisionEventType.Enter, (enemyView) => { enemyView.GetComponent<Collider2D>().gameObject.GetView<DamageadbleViewBase>().ExecuteApplyDamage(Rocket.Damage);});    this.BindViewTrigger2DWith<BossView>(CollisionEventType.Enter, (bossView) => { bossView.GetComponent<Collider2D>().gameObject.GetView<DamageadbleViewBase>().ExecuteApplyDamage(Rocket.Damage);});      base.Bind();
 	}
 	
 }

@@ -58,8 +58,8 @@ public class RocketViewModel : RocketViewModelBase
 		// Base commands are wired before this class adds its own two.
 		base.WireCommands(controller);
 		RocketControllerBase rocketControllerBase = controller as RocketControllerBase;
-		this.Double = new CommandWithSender<RocketViewModel>(this, new Action<RocketViewModel>(rocketControllerBase.Double));
-		this.Command = new CommandWithSender<RocketViewModel>(this, new Action<RocketViewModel>(rocketControllerBase.Command));
+		this.Double = new CommandWithSender<RocketViewModel>(this, rocketControllerBase.Double);
+		this.Command = new CommandWithSender<RocketViewModel>(this, rocketControllerBase.Command);
 	}
 	public override void Write(ISerializerStream stream)
 	{

@@ -17,7 +17,7 @@ public class RocketViewModelBase : DamageSkillsViewModel
 
     protected CommandWithSender<RocketViewModel> _Command;
 
-    public RocketViewModelBase(RocketControllerBase controller, bool initialize = true) : base((DamageSkillsControllerBase)controller, initialize)
+    public RocketViewModelBase(RocketControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

@@ -17,7 +17,7 @@ public class SkillsViewModelBase : ViewModel
 
     protected CommandWithSender<SkillsViewModel> _Command;
 
-    public SkillsViewModelBase(SkillsControllerBase controller, bool initialize = true) : base((Controller)controller, initialize)
+    public SkillsViewModelBase(SkillsControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

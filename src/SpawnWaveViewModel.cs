@@ -186,9 +186,9 @@ public class SpawnWaveViewModel : SpawnWaveViewModelBase
 	{
 		// Base wiring is not called here, so any commands the base class would add stay unset.
 		SpawnWaveControllerBase spawnWaveControllerBase = controller as SpawnWaveControllerBase;
-		this.CreateEnemy = new CommandWithSender<SpawnWaveViewModel>(this, new Action<SpawnWaveViewModel>(spawnWaveControllerBase.CreateEnemy));
-		this.PauseCreateEnemy = new CommandWithSender<SpawnWaveViewModel>(this, new Action<SpawnWaveViewModel>(spawnWaveControllerBase.PauseCreateEnemy));
-		this.ResumeCreateEnemy = new CommandWithSender<SpawnWaveViewModel>(this, new Action<SpawnWaveViewModel>(spawnWaveControllerBase.ResumeCreateEnemy));
+		this.CreateEnemy = new CommandWithSender<SpawnWaveViewModel>(this, spawnWaveControllerBase.CreateEnemy);
+		this.PauseCreateEnemy = new CommandWithSender<SpawnWaveViewModel>(this, spawnWaveControllerBase.PauseCreateEnemy);
+		this.ResumeCreateEnemy = new CommandWithSender<SpawnWaveViewModel>(this, spawnWaveControllerBase.ResumeCreateEnemy);
 	}
 	/// <summary>
 	/// Six scalars are written in a fixed order under their own keys, and Read reads back the same
@@ -231,7 +231,7 @@ public class SpawnWaveViewModel : SpawnWaveViewModelBase
 	{
 		base.Unbind();
 		// Removes the change handler so an unbound wave stops claiming enemies added later.
-		this._EnemyProperty.CollectionChanged -= new System.Collections.ObjectModel.NotifyCollectionChangedEventHandler(this.EnemyCollectionChanged);
+		this._EnemyProperty.CollectionChanged -= this.EnemyCollectionChanged;
 	}
 	protected override void FillProperties(List<ViewModelPropertyInfo> list)
 	{
@@ -276,8 +276,7 @@ public class SpawnWaveViewModel : SpawnWaveViewModelBase
 		{
 			while (enumerator.MoveNext())
 			{
-				EnemyViewModel current = enumerator.Current;
-				current.ParentSpawnWave = this;
+				enumerator.Current.ParentSpawnWave = this;
 			}
 		}
 	}

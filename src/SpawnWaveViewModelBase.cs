@@ -34,7 +34,7 @@ public class SpawnWaveViewModelBase : ViewModel
 
     protected CommandWithSender<SpawnWaveViewModel> _ResumeCreateEnemy;
 
-    public SpawnWaveViewModelBase(SpawnWaveControllerBase controller, bool initialize = true) : base((Controller)controller, initialize)
+    public SpawnWaveViewModelBase(SpawnWaveControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

@@ -47,7 +47,7 @@ public class StopTimeViewModel : StopTimeViewModelBase
 		// A controller of another type gives null here, so building the delegate throws at wiring
 		// time.
 		StopTimeControllerBase stopTimeControllerBase = controller as StopTimeControllerBase;
-		this.Command = new CommandWithSender<StopTimeViewModel>(this, new Action<StopTimeViewModel>(stopTimeControllerBase.Command));
+		this.Command = new CommandWithSender<StopTimeViewModel>(this, stopTimeControllerBase.Command);
 	}
 	public override void Write(ISerializerStream stream)
 	{

@@ -15,7 +15,7 @@ public class StopTimeViewModelBase : ViewModel
     
     protected CommandWithSender<StopTimeViewModel> _Command;
 
-    public StopTimeViewModelBase(StopTimeControllerBase controller, bool initialize = true) : base((Controller)controller, initialize)
+    public StopTimeViewModelBase(StopTimeControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

@@ -254,7 +254,6 @@ public class TeamInfoView : TeamInfoViewViewBase
     public override void RedDamageChanged(float value)
     {
         base.RedDamageChanged(value);
-        int num = (int)value;
         // Indices 0-4 are red, 5-9 purple and 10-14 green, matching the priceTeamInfo layout.
         this.SetIteamTeamInfo(value, this.PriceRedDamage[(int)value], 0);
     }
@@ -262,7 +261,6 @@ public class TeamInfoView : TeamInfoViewViewBase
     public override void RedSpecialChanged(float value)
     {
         base.RedSpecialChanged(value);
-        int num = (int)value;
         this.SetIteamTeamInfo(value, this.PriceRedSpecial[(int)value], 1);
     }
 
@@ -595,7 +593,7 @@ public class TeamInfoView : TeamInfoViewViewBase
                 // upgrade at level 2 becomes 100 → 110 → 121, and the label shows "100(+21)". The
                 // comparison with the float level means a fractional level counts only its whole
                 // steps, so 2.5 runs twice.
-                for (int i = 1; (float)i <= ZombieSaveGame.InstanceTeamInfo.RedDamage; i++)
+                for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.RedDamage; i++)
                 {
                     num += num * zombieGameConfig.ValueRedDamageUpgrade / 100f;
                 }
@@ -604,28 +602,28 @@ public class TeamInfoView : TeamInfoViewViewBase
             {
                 // Clip gains are flat rather than compounding. For example, level 3 with an
                 // upgrade of 5 gives "(+15)".
-                for (int i = 1; (float)i <= ZombieSaveGame.InstanceTeamInfo.RedClip; i++)
+                for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.RedClip; i++)
                 {
                     num2 += zombieGameConfig.ValueRedClipUpgrade;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.RedFireRate >= 1)
             {
-                for (int i = 1; (float)i <= ZombieSaveGame.InstanceTeamInfo.RedFireRate; i++)
+                for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.RedFireRate; i++)
                 {
                     num3 += num3 * zombieGameConfig.ValueRedFirerateUpgrade / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.RedReload >= 1)
             {
-                for (int i = 1; (float)i <= ZombieSaveGame.InstanceTeamInfo.RedReload; i++)
+                for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.RedReload; i++)
                 {
                     num5 += num5 * zombieGameConfig.ValueRedReloadTimeUpgrade / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.RedSpecial >= 1)
             {
-                for (int i = 1; (float)i <= ZombieSaveGame.InstanceTeamInfo.RedSpecial; i++)
+                for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.RedSpecial; i++)
                 {
                     num4 += num4 * zombieGameConfig.ValueRedSpecialPercentUpgrade / 100f;
                 }
@@ -648,35 +646,35 @@ public class TeamInfoView : TeamInfoViewViewBase
             float num5 = zombieGameConfig.PurpleRedloadTime;
             if (ZombieSaveGame.InstanceTeamInfo.PurpleDamage >= 1)
             {
-                for (int i = 1; (float)i <= ZombieSaveGame.InstanceTeamInfo.PurpleDamage; i++)
+                for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleDamage; i++)
                 {
                     num += num * zombieGameConfig.ValuePurpleDamageUpgrade / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.PurpleClip >= 1)
             {
-                for (int i = 1; (float)i <= ZombieSaveGame.InstanceTeamInfo.PurpleClip; i++)
+                for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleClip; i++)
                 {
                     num2 += zombieGameConfig.ValuePurpleClipUpgrade;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.PurpleFireRate >= 1)
             {
-                for (int i = 1; (float)i <= ZombieSaveGame.InstanceTeamInfo.PurpleFireRate; i++)
+                for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleFireRate; i++)
                 {
                     num3 += num3 * zombieGameConfig.ValuePurpleFirerate / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.PurpleReload >= 1)
             {
-                for (int i = 1; (float)i <= ZombieSaveGame.InstanceTeamInfo.PurpleReload; i++)
+                for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleReload; i++)
                 {
                     num5 += num5 * zombieGameConfig.ValuePurpleReloadTimeUpgrade / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.PurpleSpecial >= 1)
             {
-                for (int i = 1; (float)i <= ZombieSaveGame.InstanceTeamInfo.PurpleSpecial; i++)
+                for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleSpecial; i++)
                 {
                     num4 += num4 * zombieGameConfig.ValuePurpleSpecialPercent / 100f;
                 }
@@ -696,35 +694,35 @@ public class TeamInfoView : TeamInfoViewViewBase
             float num5 = zombieGameConfig.GreenReloadTime;
             if (ZombieSaveGame.InstanceTeamInfo.GreenDamage >= 1)
             {
-                for (int i = 1; (float)i <= ZombieSaveGame.InstanceTeamInfo.GreenDamage; i++)
+                for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.GreenDamage; i++)
                 {
                     num += num * zombieGameConfig.ValueGreenDamageUpgrade / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.GreenClip >= 1)
             {
-                for (int i = 1; (float)i <= ZombieSaveGame.InstanceTeamInfo.GreenClip; i++)
+                for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.GreenClip; i++)
                 {
                     num2 += zombieGameConfig.ValueGreenClipUpgrade;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.GreenFireRate >= 1)
             {
-                for (int i = 1; (float)i <= ZombieSaveGame.InstanceTeamInfo.GreenFireRate; i++)
+                for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.GreenFireRate; i++)
                 {
                     num3 += num3 * zombieGameConfig.ValueGreenFirerate / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.GreenReload >= 1)
             {
-                for (int i = 1; (float)i <= ZombieSaveGame.InstanceTeamInfo.GreenReload; i++)
+                for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.GreenReload; i++)
                 {
                     num5 += num5 * zombieGameConfig.ValueGreenReloadTime / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.GreenSpecial >= 1)
             {
-                for (int i = 1; (float)i <= ZombieSaveGame.InstanceTeamInfo.GreenSpecial; i++)
+                for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.GreenSpecial; i++)
                 {
                     num4 += num4 * zombieGameConfig.ValueGreenSpecialPercent / 100f;
                 }

@@ -86,40 +86,40 @@ public class TeamInfoViewModelBase : ViewModel
     public override void Bind ()
     {
         base.Bind();
-        _CharacterIntentionProperty = new P<CharacterIntention>((ViewModel)this, "CharacterIntention");
+        _CharacterIntentionProperty = new P<CharacterIntention>(this, "CharacterIntention");
         // The state machines are created before the computed properties, because the AddComputer
         // calls below reach their transitions.
-        _TeamInfoStateProperty = new TeamInfoStateMachine((ViewModel)this, "TeamInfoState");
-        _TrainIntentionProperty = new P<TrainIntention>((ViewModel)this, "TrainIntention");
-        _TeamInfoTrainStateProperty = new TeamInfoTrainStateMachine((ViewModel)this, "TeamInfoTrainState");
-        _DamageProperty = new P<float>((ViewModel)this, "Damage");
-        _SpecialProperty = new P<float>((ViewModel)this, "Special");
-        _ReloadProperty = new P<float>((ViewModel)this, "Reload");
-        _ClipProperty = new P<float>((ViewModel)this, "Clip");
-        _FirerateProperty = new P<float>((ViewModel)this, "Firerate");
-        _RedDamageProperty = new P<float>((ViewModel)this, "RedDamage");
-        _RedSpecialProperty = new P<float>((ViewModel)this, "RedSpecial");
-        _RedReloadProperty = new P<float>((ViewModel)this, "RedReload");
-        _RedClipProperty = new P<float>((ViewModel)this, "RedClip");
-        _RedFirerateProperty = new P<float>((ViewModel)this, "RedFirerate");
-        _PurpleDamageProperty = new P<float>((ViewModel)this, "PurpleDamage");
-        _PurpleSpecialProperty = new P<float>((ViewModel)this, "PurpleSpecial");
-        _PurpleReloadProperty = new P<float>((ViewModel)this, "PurpleReload");
-        _PurpleClipProperty = new P<float>((ViewModel)this, "PurpleClip");
-        _PurpleFirerateProperty = new P<float>((ViewModel)this, "PurpleFirerate");
-        _GreenDamageProperty = new P<float>((ViewModel)this, "GreenDamage");
-        _GreenSpecialProperty = new P<float>((ViewModel)this, "GreenSpecial");
-        _GreenReloadProperty = new P<float>((ViewModel)this, "GreenReload");
-        _GreenClipProperty = new P<float>((ViewModel)this, "GreenClip");
-        _GreenFirerateProperty = new P<float>((ViewModel)this, "GreenFirerate");
-        _TeamInfoComputedPropertyRedCharacterProperty = new P<bool>((ViewModel)this, "TeamInfoComputedPropertyRedCharacter");
-        _TeamInfoComputedPropertyPurpleCharacterProperty = new P<bool>((ViewModel)this, "TeamInfoComputedPropertyPurpleCharacter");
-        _TeamInfoComputedPropertyGreenCharacterProperty = new P<bool>((ViewModel)this, "TeamInfoComputedPropertyGreenCharacter");
-        _TeamInfoComputedPropertyTrainDamageProperty = new P<bool>((ViewModel)this, "TeamInfoComputedPropertyTrainDamage");
-        _TeamInfoComputedPropertyTrainSpecialProperty = new P<bool>((ViewModel)this, "TeamInfoComputedPropertyTrainSpecial");
-        _TeamInfoComputedPropertyTrainReloadProperty = new P<bool>((ViewModel)this, "TeamInfoComputedPropertyTrainReload");
-        _TeamInfoComputedPropertyTrainClipProperty = new P<bool>((ViewModel)this, "TeamInfoComputedPropertyTrainClip");
-        _TeamInfoComputedPropertyTrainFirerateProperty = new P<bool>((ViewModel)this, "TeamInfoComputedPropertyTrainFirerate");
+        _TeamInfoStateProperty = new TeamInfoStateMachine(this, "TeamInfoState");
+        _TrainIntentionProperty = new P<TrainIntention>(this, "TrainIntention");
+        _TeamInfoTrainStateProperty = new TeamInfoTrainStateMachine(this, "TeamInfoTrainState");
+        _DamageProperty = new P<float>(this, "Damage");
+        _SpecialProperty = new P<float>(this, "Special");
+        _ReloadProperty = new P<float>(this, "Reload");
+        _ClipProperty = new P<float>(this, "Clip");
+        _FirerateProperty = new P<float>(this, "Firerate");
+        _RedDamageProperty = new P<float>(this, "RedDamage");
+        _RedSpecialProperty = new P<float>(this, "RedSpecial");
+        _RedReloadProperty = new P<float>(this, "RedReload");
+        _RedClipProperty = new P<float>(this, "RedClip");
+        _RedFirerateProperty = new P<float>(this, "RedFirerate");
+        _PurpleDamageProperty = new P<float>(this, "PurpleDamage");
+        _PurpleSpecialProperty = new P<float>(this, "PurpleSpecial");
+        _PurpleReloadProperty = new P<float>(this, "PurpleReload");
+        _PurpleClipProperty = new P<float>(this, "PurpleClip");
+        _PurpleFirerateProperty = new P<float>(this, "PurpleFirerate");
+        _GreenDamageProperty = new P<float>(this, "GreenDamage");
+        _GreenSpecialProperty = new P<float>(this, "GreenSpecial");
+        _GreenReloadProperty = new P<float>(this, "GreenReload");
+        _GreenClipProperty = new P<float>(this, "GreenClip");
+        _GreenFirerateProperty = new P<float>(this, "GreenFirerate");
+        _TeamInfoComputedPropertyRedCharacterProperty = new P<bool>(this, "TeamInfoComputedPropertyRedCharacter");
+        _TeamInfoComputedPropertyPurpleCharacterProperty = new P<bool>(this, "TeamInfoComputedPropertyPurpleCharacter");
+        _TeamInfoComputedPropertyGreenCharacterProperty = new P<bool>(this, "TeamInfoComputedPropertyGreenCharacter");
+        _TeamInfoComputedPropertyTrainDamageProperty = new P<bool>(this, "TeamInfoComputedPropertyTrainDamage");
+        _TeamInfoComputedPropertyTrainSpecialProperty = new P<bool>(this, "TeamInfoComputedPropertyTrainSpecial");
+        _TeamInfoComputedPropertyTrainReloadProperty = new P<bool>(this, "TeamInfoComputedPropertyTrainReload");
+        _TeamInfoComputedPropertyTrainClipProperty = new P<bool>(this, "TeamInfoComputedPropertyTrainClip");
+        _TeamInfoComputedPropertyTrainFirerateProperty = new P<bool>(this, "TeamInfoComputedPropertyTrainFirerate");
         // These calls must follow the creation of the computed properties above. Each Reset reads
         // its property and the intention property it depends on, and earlier those fields are
         // still null.

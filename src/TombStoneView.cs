@@ -44,7 +44,7 @@ using UnityEngine;
             // The gravestone crumbles once its health reaches zero.
             if(value <= 0)
             {
-                GameObject destroy = (GameObject) GameObject.Instantiate(DiePrefab, this.gameObject.transform.position, Quaternion.identity);
+                GameObject.Instantiate(DiePrefab, this.gameObject.transform.position, Quaternion.identity);
 
                 GameObject.Destroy(this.gameObject);
             }

@@ -25,14 +25,14 @@ public class TombStoneViewModelBase : DamageadbleViewModel
     public override void Bind ()
     {
         base.Bind();
-        _LifeTimeProperty = new P<float>((ViewModel)this, "LifeTime");
-        _NumbersEnemyProperty = new P<int>((ViewModel)this, "NumbersEnemy");
-        _ShouldCreateEnemyProperty = new P<bool>((ViewModel)this, "ShouldCreateEnemy");
-        _CooldownProperty = new P<float>((ViewModel)this, "Cooldown");
-        _EnemyProperty = new ModelCollection<EnemyViewModel>((ViewModel)this, "Enemy");
+        _LifeTimeProperty = new P<float>(this, "LifeTime");
+        _NumbersEnemyProperty = new P<int>(this, "NumbersEnemy");
+        _ShouldCreateEnemyProperty = new P<bool>(this, "ShouldCreateEnemy");
+        _CooldownProperty = new P<float>(this, "Cooldown");
+        _EnemyProperty = new ModelCollection<EnemyViewModel>(this, "Enemy");
         // The handler is attached right after the collection is created. A later Bind builds a new
         // collection, and the handler is attached once to that new one.
-        _EnemyProperty.CollectionChanged += new System.Collections.ObjectModel.NotifyCollectionChangedEventHandler(EnemyCollectionChanged);
+        _EnemyProperty.CollectionChanged += EnemyCollectionChanged;
     }
 
     /// <summary>

@@ -6,7 +6,7 @@ public class TutorialViewModelBase : ViewModel
 {
     protected CommandWithSender<TutorialViewModel> _Command;
 
-    public TutorialViewModelBase(TutorialControllerBase controller, bool initialize = true) : base((Controller)controller, initialize)
+    public TutorialViewModelBase(TutorialControllerBase controller, bool initialize = true) : base(controller, initialize)
     {
     }
 

@@ -874,13 +874,11 @@ public class TeamInfoViewViewBase : TeamInfoViewBase
         base.Bind();
         if (this._BindTeamInfoState)
         {
-            // The property is cast to P<State> so it fits BindProperty<State>. That cast throws if
-            // the property is not a P<State>.
-            ViewBindings.BindProperty<State>(this, (P<State>)this.TeamInfo._TeamInfoStateProperty, this.TeamInfoStateChanged, true);
+            ViewBindings.BindProperty<State>(this, this.TeamInfo._TeamInfoStateProperty, this.TeamInfoStateChanged, true);
         }
         if (this._BindTeamInfoTrainState)
         {
-            ViewBindings.BindProperty<State>(this, (P<State>)this.TeamInfo._TeamInfoTrainStateProperty, this.TeamInfoTrainStateChanged, true);
+            ViewBindings.BindProperty<State>(this, this.TeamInfo._TeamInfoTrainStateProperty, this.TeamInfoTrainStateChanged, true);
         }
         if (this._BindDamage)
         {
