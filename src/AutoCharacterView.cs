@@ -67,7 +67,7 @@ public class AutoCharacterView : AutoCharacterViewViewBase
                
                 // Firing waits 10 ms after the body is turned; the body snaps back to zero
                 // rotation 500 ms after the shot.
-                Observable.Timer(TimeSpan.FromMilliseconds(10)).Subscribe(obs =>
+                Observable.Timer(TimeSpan.FromMilliseconds(10)).Subscribe(_ =>
                 {
                     this.ExecuteFire();
 

@@ -42,8 +42,8 @@ public class BombView : BombViewViewBase
 	public override void Bind()
 	{
 		base.Bind();
-		this.BindViewTrigger2DWith<EnemyView>(ExtendedCollisionBinding.CollisionEventType.Enter, (EnemyView bombView) => {
-			EnemyView view = bombView.GetComponent<Collider2D>().gameObject.GetView<EnemyView>();
+		this.BindViewTrigger2DWith<EnemyView>(ExtendedCollisionBinding.CollisionEventType.Enter, (EnemyView enemyView) => {
+			EnemyView view = enemyView.GetComponent<Collider2D>().gameObject.GetView<EnemyView>();
 			view.ExecuteApplyDamage(this.Bomb.Damage);
 			// Enemies are stunned only with the mini-stun upgrade; the boss always takes the
 			// damage without the stun.

@@ -84,7 +84,7 @@ public class BossController : BossControllerBase
 		ticksTombStone = DateTime.Now.Ticks;
 		// The period is the cooldown minus arg in ms, so a cooldown of 5000 with arg 1500 gives
 		// 3500 ms.
-		intervalCreateEnemyWave = Observable.Interval(TimeSpan.FromMilliseconds(boss.CooldownTombStone - arg)).Subscribe(x=>{
+		intervalCreateTombStone = Observable.Interval(TimeSpan.FromMilliseconds(boss.CooldownTombStone - arg)).Subscribe(x=>{
 			ticksTombStone = DateTime.Now.Ticks;
 			boss.ShouldCreateTombStone = true;
 			// A nonzero arg marks a resumed timer. After one shortened period it raises the check
@@ -96,7 +96,7 @@ public class BossController : BossControllerBase
 				timeTombStone = 0;
 			}
 		});
-		ViewBindings.DisposeWhenChanged(intervalCreateEnemyWave, boss.StopCheckProperty, true);
+		ViewBindings.DisposeWhenChanged(intervalCreateTombStone, boss.StopCheckProperty, true);
 	}
 
 	public override void StartBossSkillEnemyWave (BossViewModel boss, float arg)

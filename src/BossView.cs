@@ -136,13 +136,13 @@ public class BossView : BossViewViewBase
 				this.speed = 1f;
 				this.animator.enabled = true;
 				// DateTime ticks are 100 ns each, so dividing by 10 000 gives milliseconds.
-				float ticks = (float)((DateTime.Now.Ticks - this.tickStop) / 10000d);
-				this.timeTombStone = this.timeTombStone + ticks;
-				this.timeEnemyWave = this.timeEnemyWave + ticks;
-				this.timeMove = this.timeMove + ticks;
+				float stoppedMs = (float)((DateTime.Now.Ticks - this.tickStop) / 10000d);
+				this.timeTombStone = this.timeTombStone + stoppedMs;
+				this.timeEnemyWave = this.timeEnemyWave + stoppedMs;
+				this.timeMove = this.timeMove + stoppedMs;
 				if (this.moving)
 				{
-					this.StopMove(this._TimeMove - ticks);
+					this.StopMove(this._TimeMove - stoppedMs);
 				}
 				this.ExecuteStartBossSkillTombStone(this.timeTombStone);
 				this.ExecuteStartBossSkillEnemyWave(this.timeEnemyWave);
@@ -213,8 +213,8 @@ public class BossView : BossViewViewBase
 			DamageadbleViewBase view = bulletView.GetComponent<Collider2D>().gameObject.GetView<DamageadbleViewBase>();
 			view.ExecuteApplyDamage(1f);
 		});
-		this.BindViewTrigger2DWith<PurpleBulletView>(ExtendedCollisionBinding.CollisionEventType.Enter, (PurpleBulletView _purpleBulletView) => {
-			DamageadbleViewBase view = _purpleBulletView.GetComponent<Collider2D>().gameObject.GetView<DamageadbleViewBase>();
+		this.BindViewTrigger2DWith<PurpleBulletView>(ExtendedCollisionBinding.CollisionEventType.Enter, (PurpleBulletView purpleBulletView) => {
+			DamageadbleViewBase view = purpleBulletView.GetComponent<Collider2D>().gameObject.GetView<DamageadbleViewBase>();
 			view.ExecuteApplyDamage(1f);
 		});
 	}

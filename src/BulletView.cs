@@ -52,21 +52,21 @@ public class BulletView : BulletViewViewBase
 		{
 			// Next(1, 100) returns 1 to 99. Integer math compounds the stun chance, so 10% with a
 			// 50% upgrade over 2 levels gives 15, then 22.
-			int num3 = random.Next(1, 100);
-			int num4 = zombieGameConfig.RedSpecialPercent;
+			int stunRoll = random.Next(1, 100);
+			int stunChance = zombieGameConfig.RedSpecialPercent;
 			for (int j = 1; j <= ZombieSaveGame.InstanceTeamInfo.RedSpecial; j++)
 			{
-				num4 = num4 + num4 * zombieGameConfig.ValueRedSpecialPercentUpgrade / 100;
+				stunChance = stunChance + stunChance * zombieGameConfig.ValueRedSpecialPercentUpgrade / 100;
 			}
-			if (num3 <= num4)
+			if (stunRoll <= stunChance)
 			{
 				this.miniStun = true;
 			}
 		}
-		int num5 = random.Next(1, 100);
+		int critRoll = random.Next(1, 100);
 		// The crit threshold is CritChance plus upgrade level × upgrade value × 12 / 100. A crit
 		// adds 1.5× damage, so the total is 2.5×.
-		if (num5 <= this.CritChance + ZombieSaveGame.InstanceUpgrade.PlayIncreaseCritChange * (float)zombieGameConfig.ValueIncreseCritChangeUpgrade * 12f / 100f)
+		if (critRoll <= this.CritChance + ZombieSaveGame.InstanceUpgrade.PlayIncreaseCritChange * (float)zombieGameConfig.ValueIncreseCritChangeUpgrade * 12f / 100f)
 		{
 			this.ExecuteUpdateDamage(this.Bullet.Damage * 2.5f - this.Bullet.Damage);
 			this.checkEffectCrit = true;
@@ -95,8 +95,8 @@ public class BulletView : BulletViewViewBase
 			DamageadbleViewBase view = bossView.GetComponent<Collider2D>().gameObject.GetView<DamageadbleViewBase>();
 			view.ExecuteApplyDamage(this.Damageadble.Damage);
 		});
-		this.BindViewTrigger2DWith<TombStoneView>(ExtendedCollisionBinding.CollisionEventType.Enter, (TombStoneView tombStonView) => {
-			DamageadbleViewBase view = tombStonView.GetComponent<Collider2D>().gameObject.GetView<DamageadbleViewBase>();
+		this.BindViewTrigger2DWith<TombStoneView>(ExtendedCollisionBinding.CollisionEventType.Enter, (TombStoneView tombStoneView) => {
+			DamageadbleViewBase view = tombStoneView.GetComponent<Collider2D>().gameObject.GetView<DamageadbleViewBase>();
 			view.ExecuteApplyDamage(this.Damageadble.Damage);
 		});
 	}

@@ -13,15 +13,15 @@ public class CharacterView : CharacterViewViewBase
 {
     public GameObject BodyCharacter;
 
-    private Transform from;
+    private Transform bodyTransform;
 
     private bool checkFire = true;
 
-    private bool conditionTouchMove;
+    private bool controlButtonHeld;
 
     protected Vector2 movement;
 
-    private Vector3 convertScreenToWorldPoint;
+    private Vector3 pointerWorldPoint;
 
     private float angle;
 
@@ -40,8 +40,8 @@ public class CharacterView : CharacterViewViewBase
         {
             this.ExecuteFire();
             // At nearClipPlane depth, an orthographic camera maps the mouse straight to world XY.
-            convertScreenToWorldPoint = this.cameraMain.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.cameraMain.nearClipPlane));
-            movement = convertScreenToWorldPoint - gameObject.transform.position;
+            pointerWorldPoint = this.cameraMain.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.cameraMain.nearClipPlane));
+            movement = pointerWorldPoint - gameObject.transform.position;
             angle = Mathf.Atan2(movement.y , movement.x) * Mathf.Rad2Deg;
 
             // Aim is clamped between -100 and 85 degrees.
@@ -54,9 +54,9 @@ public class CharacterView : CharacterViewViewBase
                 angle = -100;
             }
                   
-            // from is set here and in OnRotation, which reads it, so rotation may start before
+            // bodyTransform is set here and in OnRotation, which reads it, so rotation may start before
             // control has run.
-            this.from = BodyCharacter.transform;
+            this.bodyTransform = BodyCharacter.transform;
         }).DisposeWhenChanged(this.Character.CharacterStateMachineProperty, true);     
     }
 
@@ -67,17 +67,17 @@ public class CharacterView : CharacterViewViewBase
 
     public void OnPressButton()
     {
-        conditionTouchMove = true;
+        controlButtonHeld = true;
 
     }   
     public void OnReleaseButton()
     {
-        conditionTouchMove = false;
+        controlButtonHeld = false;
     }
 
     protected override ControlItention CalculateControlIntention()
     {
-        if (this.conditionTouchMove)
+        if (this.controlButtonHeld)
         {
             return ControlItention.Control;
         }
@@ -92,11 +92,11 @@ public class CharacterView : CharacterViewViewBase
     public override void OnRotation()
     {
         base.OnRotation();
-        this.from = BodyCharacter.transform;
+        this.bodyTransform = BodyCharacter.transform;
         Observable.EveryFixedUpdate().Subscribe(_ =>
         {
             // Each fixed step closes half of the remaining gap toward the target angle.
-            BodyCharacter.transform.rotation = Quaternion.Slerp(from.rotation,Quaternion.Euler(new Vector3(0f, 0f, angle)), 0.5f);
+            BodyCharacter.transform.rotation = Quaternion.Slerp(bodyTransform.rotation,Quaternion.Euler(new Vector3(0f, 0f, angle)), 0.5f);
         }).DisposeWhenChanged(this.Character.CharacterStateRotationProperty, true);
     }
 

@@ -104,7 +104,7 @@ public class EnemyView : EnemyViewViewBase
     public override void Awake()
     {
         base.Awake();
-        var instance = ZombieGameConfig.Instance();
+        var config = ZombieGameConfig.Instance();
         animator = gameObject.GetComponent<Animator>();
 
         // Upgrades apply only to the friendly unit (__id 100). Each adds a percentage of the base
@@ -113,17 +113,17 @@ public class EnemyView : EnemyViewViewBase
         {
             if (ZombieSaveGame.InstanceUpgrade.Sprint == 1)
             {
-                ExecuteSpeedChange((_Speed * instance.ValueSprintUpgrade / 100));
+                ExecuteSpeedChange((_Speed * config.ValueSprintUpgrade / 100));
             }
 
             if (ZombieSaveGame.InstanceUpgrade.Vanguard == 1)
             {
-                ExecuteHealthChange((_Health * instance.ValueVanguardUpgrade / 100));
+                ExecuteHealthChange((_Health * config.ValueVanguardUpgrade / 100));
             }
 
             if (ZombieSaveGame.InstanceUpgrade.Captain == 1)
             {
-                ExecuteMoneyChange((int) (_Money * instance.ValueCaptainUpgrade / 100));
+                ExecuteMoneyChange((int) (_Money * config.ValueCaptainUpgrade / 100));
             }
         }
     }
@@ -148,7 +148,7 @@ public class EnemyView : EnemyViewViewBase
     {
         base.HealthChanged(value);
         ChangeColorSprite();
-        var instance = ZombieGameConfig.Instance();
+        var config = ZombieGameConfig.Instance();
         // The health bar scales by current over base health, so it shrinks to 0 at zero health.
         HealthBar.transform.localScale = new Vector3(value / _Health, 1, 1);
         // Death runs once health reaches zero.
@@ -157,7 +157,7 @@ public class EnemyView : EnemyViewViewBase
             // The (int) cast truncates the percentage before it multiplies, e.g.
             // ValueGoldDropAmountUpgrade 150 gives 1, so money = MoneyDrop * (1 +
             // PlayMoneyDropAmount).
-            var money = MoneyDrop + MoneyDrop * ZombieSaveGame.InstanceUpgrade.PlayMoneyDropAmount * (int)(instance.ValueGoldDropAmountUpgrade/100);
+            var money = MoneyDrop + MoneyDrop * ZombieSaveGame.InstanceUpgrade.PlayMoneyDropAmount * (int)(config.ValueGoldDropAmountUpgrade/100);
             if (MoneyDrop >= 0)
             {
                 ZombieGetterandSetter.MoneyDrop = ZombieGetterandSetter.MoneyDrop + money;

@@ -30,21 +30,21 @@ public class GunPlayerView : GunPlayerViewViewBase
     public override void Awake()
     {
         base.Awake();
-        var instance = ZombieGameConfig.Instance();
+        var config = ZombieGameConfig.Instance();
 
         // Base values must be set before the upgrade loops, because reload and fire-rate cuts are
         // percentages of the current Gun value.
-        ExecuteUpdateClip(instance.RedClip);
+        ExecuteUpdateClip(config.RedClip);
 
-        ExecuteUpdateFirerate(instance.RedFirerate);
-        ExecuteUpdateTImeReload(instance.RedRealoadTime);
+        ExecuteUpdateFirerate(config.RedFirerate);
+        ExecuteUpdateTImeReload(config.RedRealoadTime);
 
         #region Upgrade
         if (ZombieSaveGame.InstanceTeamInfo.RedClip >= 1)
         {
             for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.RedClip; i++)
             {
-                ExecuteUpdateClip(instance.ValueRedClipUpgrade);
+                ExecuteUpdateClip(config.ValueRedClipUpgrade);
             }
         }
 
@@ -54,7 +54,7 @@ public class GunPlayerView : GunPlayerViewViewBase
             {
                 // Each level cuts the current reload time by a percentage, so the cuts compound:
                 // 1000 ms at 10 % over two levels gives 900 then 810.
-                ExecuteUpdateTImeReload(Gun.TimeReload*instance.ValueRedReloadTimeUpgrade/100*-1);
+                ExecuteUpdateTImeReload(Gun.TimeReload*config.ValueRedReloadTimeUpgrade/100*-1);
             }     
         }
 
@@ -62,7 +62,7 @@ public class GunPlayerView : GunPlayerViewViewBase
         {
             for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.RedFireRate; i++)
             {
-                ExecuteUpdateFirerate(Gun.FireRate * instance.ValueRedFirerateUpgrade / 100 * -1);
+                ExecuteUpdateFirerate(Gun.FireRate * config.ValueRedFirerateUpgrade / 100 * -1);
             }
         }
 

@@ -27,11 +27,11 @@ public class GunSniperView : GunSniperViewViewBase
     public override void Awake()
     {
         base.Awake();
-        var instance = ZombieGameConfig.Instance();
+        var config = ZombieGameConfig.Instance();
 
-        ExecuteUpdateClip(instance.PurpleClip);
-        ExecuteUpdateFirerate(instance.PurpleFirerate);
-        ExecuteUpdateTImeReload(instance.PurpleRedloadTime);
+        ExecuteUpdateClip(config.PurpleClip);
+        ExecuteUpdateFirerate(config.PurpleFirerate);
+        ExecuteUpdateTImeReload(config.PurpleRedloadTime);
 
         #region Upgrade
 
@@ -39,7 +39,7 @@ public class GunSniperView : GunSniperViewViewBase
         {
             for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleReload; i++)
             {
-                ExecuteUpdateTImeReload(Gun.TimeReload * instance.ValuePurpleReloadTimeUpgrade / 100 * -1);
+                ExecuteUpdateTImeReload(Gun.TimeReload * config.ValuePurpleReloadTimeUpgrade / 100 * -1);
             }
         }
 
@@ -47,7 +47,7 @@ public class GunSniperView : GunSniperViewViewBase
         {
             for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleClip; i++)
             {
-                ExecuteUpdateClip(instance.ValuePurpleClipUpgrade);
+                ExecuteUpdateClip(config.ValuePurpleClipUpgrade);
             }
         }
 
@@ -57,7 +57,7 @@ public class GunSniperView : GunSniperViewViewBase
             {
                 // Fire-rate cuts use ValuePurpleFirerate rather than a separate upgrade value,
                 // compounding on the current rate each level.
-                ExecuteUpdateFirerate(Gun.FireRate*instance.ValuePurpleFirerate/100*-1);
+                ExecuteUpdateFirerate(Gun.FireRate*config.ValuePurpleFirerate/100*-1);
             }
         }
 

@@ -26,7 +26,7 @@ public class PlaySystemGameView : PlaySystemGameViewViewBase
 	public int NumbersCharacter;
 	public TweenAlpha InfomationGame;
 
-	private int numberCharacter;
+	private int shownCharacters;
 
 	/// <summary>
 	/// Per-level counters are reset in Awake so they are zero before any Start that reads them.
@@ -57,17 +57,17 @@ public class PlaySystemGameView : PlaySystemGameViewViewBase
 	/// </summary>
 	public void CharacterTalk ()
 	{
-		numberCharacter++;
-		if (numberCharacter == 1) {
+		shownCharacters++;
+		if (shownCharacters == 1) {
 			Observable.Timer (TimeSpan.FromMilliseconds (500))
 				.Subscribe (_ => {
-				if (numberCharacter < NumbersCharacter)
+				if (shownCharacters < NumbersCharacter)
 					ChangeTimeScale (0);
 			});
 			TweenPositionRed.from = new Vector3 (-1500f, -250f, 0f);
 			TweenPositionRed.to = new Vector3 (-750f, -250f, 0f);
 			TweenPositionRed.PlayForward ();
-		} else if (numberCharacter == 2) {
+		} else if (shownCharacters == 2) {
 			TweenPositionRed.ResetToBeginning ();
 			TweenPositionRed.from = new Vector3 (-750f, -250f, 0f);
 			TweenPositionRed.to = new Vector3 (-750f, -100f, 0f);
@@ -75,7 +75,7 @@ public class PlaySystemGameView : PlaySystemGameViewViewBase
 			TweenPositionPurple.from = new Vector3 (-1500f, -250f, 0f);
 			TweenPositionPurple.to = new Vector3 (-750f, -250f, 0f);
 			TweenPositionPurple.PlayForward ();
-		} else if (numberCharacter == 3) {
+		} else if (shownCharacters == 3) {
 			TweenPositionRed.ResetToBeginning ();
 			TweenPositionRed.from = new Vector3 (-750f, -100f, 0f);
 			TweenPositionRed.to = new Vector3 (-750f, 50f, 0f);
@@ -89,7 +89,7 @@ public class PlaySystemGameView : PlaySystemGameViewViewBase
 			TweenPositionGreen.PlayForward ();
 		}
 		// If the talk ends within 500 ms (or NumbersCharacter is 1), the pending timer leaves time running.
-		if (numberCharacter == NumbersCharacter) {
+		if (shownCharacters == NumbersCharacter) {
 			InfomationGame.PlayForward ();
 			GameObject.Destroy (ButtonCharacterTalk, 3f);
 			ChangeTimeScale (1);
@@ -157,9 +157,9 @@ public class PlaySystemGameView : PlaySystemGameViewViewBase
 		ChangeTimeScale (1);
 	}
 
-	void ChangeTimeScale (int time)
+	void ChangeTimeScale (int scale)
 	{
-		Time.timeScale = time;
+		Time.timeScale = scale;
 	}
 
 	public void MoreGame ()

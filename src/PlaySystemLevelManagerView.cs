@@ -22,8 +22,8 @@ public class PlaySystemLevelManagerView : PlaySystemLevelManagerViewViewBase
 	public UILabel LBArmy;
 	public GameObject[] Diamonds;
 	private System.IDisposable interval;
-	private float healthPlayer;
-	private int diamondsRange;
+	private float startHealth;
+	private int bestDiamonds;
 
 	private void EnableMenu ()
 	{
@@ -63,29 +63,29 @@ public class PlaySystemLevelManagerView : PlaySystemLevelManagerViewViewBase
 		EnableMenu ();
 
 		// Diamonds are tiered by health left: 1–10 gives 1, above 10 but below the starting health
-		// gives 2, and full health gives 3. Only the amount above the stored best (diamondsRange)
+		// gives 2, and full health gives 3. Only the amount above the stored best (bestDiamonds)
 		// is added.
 		if (PlaySystemLevelManager.ParentPlayer.Health > 0 && PlaySystemLevelManager.ParentPlayer.Health <= 10) {
 			Diamonds [0].SetActive (true);
-			if (diamondsRange < 1) {
+			if (bestDiamonds < 1) {
 				ZombieSaveGame.Instance.Diamonds += 1;
 				SetLevelRange (1);
 			}
 		}
-		if (PlaySystemLevelManager.ParentPlayer.Health < healthPlayer && PlaySystemLevelManager.ParentPlayer.Health > 10) {
+		if (PlaySystemLevelManager.ParentPlayer.Health < startHealth && PlaySystemLevelManager.ParentPlayer.Health > 10) {
 			Diamonds [0].SetActive (true);
 			Diamonds [1].SetActive (true);
-			if (diamondsRange < 2) {
-				ZombieSaveGame.Instance.Diamonds += 2 - diamondsRange;
+			if (bestDiamonds < 2) {
+				ZombieSaveGame.Instance.Diamonds += 2 - bestDiamonds;
 				SetLevelRange (2);
 			}
 		}
-		if (PlaySystemLevelManager.ParentPlayer.Health >= healthPlayer) {
+		if (PlaySystemLevelManager.ParentPlayer.Health >= startHealth) {
 			Diamonds [0].SetActive (true);
 			Diamonds [1].SetActive (true);
 			Diamonds [2].SetActive (true);
-			if (diamondsRange < 3) {
-				ZombieSaveGame.Instance.Diamonds += 3 - diamondsRange;
+			if (bestDiamonds < 3) {
+				ZombieSaveGame.Instance.Diamonds += 3 - bestDiamonds;
 				SetLevelRange (3);
 			}
 		}
@@ -93,9 +93,9 @@ public class PlaySystemLevelManagerView : PlaySystemLevelManagerViewViewBase
 		LBReward.text = reward.ToString ();
 		ZombieSaveGame.Instance.Money += reward;
 
-		// diamondsRange is read before SetLevelRange changes it, so this counts a perfect result
+		// bestDiamonds is read before SetLevelRange changes it, so this counts a perfect result
 		// only when the stored best was below 3.
-		if(PlaySystemLevelManager.ParentPlayer.Health >= healthPlayer && ZombieSaveGame.InstancePrizes.PrizesPerfectTeam >= 0 && 3-diamondsRange > 0){
+		if(PlaySystemLevelManager.ParentPlayer.Health >= startHealth && ZombieSaveGame.InstancePrizes.PrizesPerfectTeam >= 0 && 3-bestDiamonds > 0){
 			ZombieSaveGame.InstancePrizes.PrizesPerfectTeam += 1;
 		}
 
@@ -122,8 +122,8 @@ public class PlaySystemLevelManagerView : PlaySystemLevelManagerViewViewBase
 		ExecuteStartLevel ();
 		// The start health is sampled after base.Start, so the health upgrade applied in
 		// PlayerView.Awake is already included.
-		diamondsRange = PlayerPrefs.GetInt ("LevelRange" + _Level, 0);
-		healthPlayer = PlaySystemLevelManager.ParentPlayer.Health;
+		bestDiamonds = PlayerPrefs.GetInt ("LevelRange" + _Level, 0);
+		startHealth = PlaySystemLevelManager.ParentPlayer.Health;
 
 		Observable
 			.Interval (System.TimeSpan.FromMilliseconds (1000))

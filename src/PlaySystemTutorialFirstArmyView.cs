@@ -32,10 +32,10 @@ public class PlaySystemTutorialFirstArmyView : PlaySystemTutorialFirstArmyViewVi
 				TutorialArmy.SetActive (true);
 				Background.SetActive (true);
 				tutorialArmyReport = (GameObject)Instantiate (TutorialArmyReport, new Vector3 (enemyView.GetComponent<Collider2D> ().gameObject.transform.position.x, enemyView.GetComponent<Collider2D> ().gameObject.transform.position.y + 2f, 0f), Quaternion.identity);
-				SpriteRenderer[] charSpriteList = enemyView.GetComponent<Collider2D> ().gameObject.GetComponentsInChildren<SpriteRenderer> ();
+				SpriteRenderer[] enemySprites = enemyView.GetComponent<Collider2D> ().gameObject.GetComponentsInChildren<SpriteRenderer> ();
 				// Only the first sprite's layer is remembered; CompleteTutorial puts every sprite
 				// back on that one layer.
-				sortingLayerName = charSpriteList [0].sortingLayerName;
+				sortingLayerName = enemySprites [0].sortingLayerName;
 				foreach (var sprite in enemyView.GetComponent<Collider2D>().gameObject.GetComponentsInChildren<SpriteRenderer>()) {
 					sprite.sortingLayerName = "ArmyTutorial";
 				}

@@ -10,12 +10,12 @@ public class RPGBulletDetectorView : RPGBulletDetectorViewViewBase
     /// Holds up to 100 enemies entered in sensing order; more than 100 entries would overflow the
     /// array.
     /// </summary>
-    EnemyView[] enemyView = new EnemyView[100];
+    EnemyView[] sensedEnemies = new EnemyView[100];
     BossView bossView;
-    int i, i_2;
+    int sensedCount, targetIndex;
     Vector2 movement;
     float angle;
-    bool waitDetector;
+    bool detectorReady;
 
     public override void Start()
     {
@@ -23,24 +23,24 @@ public class RPGBulletDetectorView : RPGBulletDetectorViewViewBase
         Observable.Timer(TimeSpan.FromMilliseconds(100))
                      .Subscribe((l) =>
                      {
-                         waitDetector = true;                        
+                         detectorReady = true;                        
                      });
 
-        i_2 = 0;
+        targetIndex = 0;
         base.Start();
     }
     public override void Bind()
     {
         base.Bind();
 
-        i = 0;
+        sensedCount = 0;
 
-        ExtendedCollisionBinding.BindViewTrigger2DWith<EnemyView>(this, CollisionEventType.Enter, (_enemyView) =>
+        ExtendedCollisionBinding.BindViewTrigger2DWith<EnemyView>(this, CollisionEventType.Enter, (enemyView) =>
         {
-            if (_enemyView.tag == "Enemy")
+            if (enemyView.tag == "Enemy")
             {
-                enemyView[i] = _enemyView;           
-                i++;
+                sensedEnemies[sensedCount] = enemyView;           
+                sensedCount++;
             }
         });
 
@@ -57,23 +57,23 @@ public class RPGBulletDetectorView : RPGBulletDetectorViewViewBase
 
         
 
-        if (waitDetector == true)
+        if (detectorReady == true)
         {
             // A destroyed enemy compares as false under Unity's null check, so the rocket moves on
             // to the next entry while any sensed one is left.
-            if (enemyView[i_2])
+            if (sensedEnemies[targetIndex])
             {           
-                gameObject.transform.position = Vector3.MoveTowards(gameObject.transform.position, enemyView[i_2].gameObject.transform.position, 0.1f);
+                gameObject.transform.position = Vector3.MoveTowards(gameObject.transform.position, sensedEnemies[targetIndex].gameObject.transform.position, 0.1f);
 
-                movement = enemyView[i_2].gameObject.transform.position - gameObject.transform.position;
+                movement = sensedEnemies[targetIndex].gameObject.transform.position - gameObject.transform.position;
                 movement.Normalize();
 
                 angle = Mathf.Atan2(movement.y, movement.x) * Mathf.Rad2Deg;
                 transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(0, 0, angle), 0.05f);
             }
-            else if (i_2 + 1 < i)
+            else if (targetIndex + 1 < sensedCount)
             {
-                i_2++;                
+                targetIndex++;                
             }                   
             else if(!bossView)
             {

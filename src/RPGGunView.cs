@@ -37,5 +37,5 @@ public class RPGGunView : RPGGunViewViewBase
 	}
 	
 	public override void Bind()
-	{		base.Bind();    this.BindViewTrigger2DWith<EnemyView>(CollisionEventType.Enter, (enemyView) => {if (enemyView.tag == "Enemy") {     	 animator.SetTrigger ("Fire");  	 ExecuteRPGFire();     };});    this.BindViewTrigger2DWith<BossView>(CollisionEventType.Enter, (enemyView) => {     	 animator.SetTrigger ("Fire");  	 ExecuteRPGFire();     	});    }
+	{		base.Bind();    this.BindViewTrigger2DWith<EnemyView>(CollisionEventType.Enter, (enemyView) => {if (enemyView.tag == "Enemy") {     	 animator.SetTrigger ("Fire");  	 ExecuteRPGFire();     };});    this.BindViewTrigger2DWith<BossView>(CollisionEventType.Enter, (bossView) => {     	 animator.SetTrigger ("Fire");  	 ExecuteRPGFire();     	});    }
 }

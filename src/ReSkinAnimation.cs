@@ -10,10 +10,10 @@ public class ReSkinAnimation : MonoBehaviour
 	void LateUpdate ()
 	{
 		Sprite[] allSprites=Resources.LoadAll<Sprite>("Characters/"+spriteSheetName);
-		SpriteRenderer[] sr = GetComponentsInChildren<SpriteRenderer> ();
-		foreach (SpriteRenderer item in sr) {
+		SpriteRenderer[] renderers = GetComponentsInChildren<SpriteRenderer> ();
+		foreach (SpriteRenderer item in renderers) {
 			string spriteName = item.sprite.name;
-			Sprite newSprite=System.Array.Find<Sprite>(allSprites,(Sprite item1)=>item1.name==spriteName);
+			Sprite newSprite=System.Array.Find<Sprite>(allSprites,(Sprite sprite)=>sprite.name==spriteName);
 			if(newSprite)
 			{
 				item.sprite=newSprite;

@@ -16,14 +16,14 @@ public class demoGUI : MonoBehaviour {
 		}
 		
 		//same as the upper for loop, but display the second part of the button list on the right side of the window
-		int a=0;
+		int row=0;
 		for (int i=explosions.Length/2; i<explosions.Length; i++)
 		{
 			GUI.color=new Color(1,0.75f,0.5f);
-			if (GUI.Button(new Rect(Screen.width-120,10+(a*30),100,20),explosions[i].name))
+			if (GUI.Button(new Rect(Screen.width-120,10+(row*30),100,20),explosions[i].name))
 				Instantiate(explosions[i],new Vector3(0,2,0),Quaternion.identity);
-			// a counts rows from zero so the right column starts at the top.
-			a++;
+			// row counts rows from zero so the right column starts at the top.
+			row++;
 		}
 		
 	}
