@@ -54,9 +54,9 @@ public class ZombieSaveGame
 	public delegate void PrizesZomHunterChange(int prizesZomHunter);
 	public delegate void PrizesTrueAssassinChange(int prizesTrueAssassin);
 	public delegate void PrizesWolfHaterChange(int prizesWolfHater);
-	public delegate void PrizesWolfBulletsHavaEyesChange(int prizesBulletsHavaEyes);
+	public delegate void PrizesWolfBulletsHavaEyesChange(int prizesBulletsHaveEyes);
 	public delegate void PrizesPowerInMyHandsChange(int prizesPowerInMyHands);
-	public delegate void PrizesBomberManChange(int prizesBombMan);
+	public delegate void PrizesBomberManChange(int prizesBomberMan);
 	public delegate void PrizesRockyChange(int prizesRocky);
 	public delegate void PrizesTimeKeeperChange(int prizesTimeKeeper);
 	public delegate void PrizesPerfectTeamChange(int prizesPerfectTeam);
@@ -450,29 +450,25 @@ public class ZombieSaveGame
 	private const string KEY_SPRINT = "Sprint";                                        //冲锋
 	private const string KEY_VANGUARD = "Vanguard";                                    //先锋
 	private const string KEY_CAPTAIN = "Captain";                                      //上校
-	/// <summary>
-	/// The constant is named KEY_COMTOUS but stores under "ComeToUs". Only the string value matters
-	/// for saved data.
-	/// </summary>
-	private const string KEY_COMTOUS = "ComeToUs";                                     //列装
+	private const string KEY_COMETOUS = "ComeToUs";                                     //列装
 
 	public delegate void PlayMoneyDropAmoutChange(int playMoneyDropAmout);
 	public delegate void PlayStateRewardChange(int playStateReward);
-	public delegate void PlayIncreaseCritChangeChange(int playCreaseCritChangeChange);
-	public delegate void PlayIncreaseBaseHPChange(int playCreaseBaseHPChange);
+	public delegate void PlayIncreaseCritChangeChange(int playIncreaseCritChange);
+	public delegate void PlayIncreaseBaseHPChange(int playIncreaseBaseHP);
 	
 	public delegate void BombAOEChange(int bombAOE);
 	public delegate void BombDamageChange(int bombDamage);
 	public delegate void BombCooldownChange(int bombCooldown);
 	public delegate void BombMiniStunChange(int bombMiniStun);
 	
-	public delegate void RocketAOEChange(int rocketbAOE);
+	public delegate void RocketAOEChange(int rocketAOE);
 	public delegate void RocketDamageChange(int rocketDamage);
 	public delegate void RocketCooldownChange(int rocketCooldown);
 	public delegate void RocketDoubleChange(int rocketDouble);
 	
 	public delegate void StopTimeFirtDurationChange(int stopTimeFirtDuration); 
-	public delegate void StopTimeFirtCooldownChange(int stopTimeCooldown);
+	public delegate void StopTimeFirtCooldownChange(int stopTimeFirtCooldown);
 	public delegate void StopTimeSecondDurationChange(int stopTimeSecondDuration); 
 	public delegate void StopTimeSecondCooldownChange(int stopTimeSecondCooldown);
 	
@@ -567,12 +563,12 @@ public class ZombieSaveGame
 	/// Lazily created and cached, like InstancePrizes. It is a different object from Instance and
 	/// InstancePrizes, with its own separate event subscriptions.
 	/// </summary>
-	private static ZombieSaveGame _InstaceUpgrade;
+	private static ZombieSaveGame _InstanceUpgrade;
 	public static ZombieSaveGame InstanceUpgrade
 	{
 		get
 		{
-			if (_InstaceUpgrade == null)
+			if (_InstanceUpgrade == null)
 			{
 				// Missing keys read as 0, so an upgrade never bought reads as level 0.
 				int playMoneyDropAmount = PlayerPrefs.GetInt(KEY_PLAYMONEYDROPAMOUNT, 0);       //钱收益
@@ -598,13 +594,13 @@ public class ZombieSaveGame
 				int sprint = PlayerPrefs.GetInt(KEY_SPRINT, 0);                                  //冲锋
 				int vanguard = PlayerPrefs.GetInt(KEY_VANGUARD, 0);                              //先锋
 				int captain = PlayerPrefs.GetInt(KEY_CAPTAIN, 0);                                //上校
-				int comeToUs = PlayerPrefs.GetInt(KEY_COMTOUS, 0);                               //列装
+				int comeToUs = PlayerPrefs.GetInt(KEY_COMETOUS, 0);                               //列装
 
 				
 
 				// Arguments are passed in the same grouped order as the constructor parameters:
 				// play, bomb, rocket, stop time, squad.
-				_InstaceUpgrade = new ZombieSaveGame(playMoneyDropAmount, playStateReward, playIncreaseCritChange, playIncreaseBaseHP,
+				_InstanceUpgrade = new ZombieSaveGame(playMoneyDropAmount, playStateReward, playIncreaseCritChange, playIncreaseBaseHP,
 					bombAOE, bombDamage, bombCooldown, bombMiniStun,
 					rocketAOE, rocketDamage, rocketCooldown, rocketDouble,
 					stopTimeFirtDuration, stopTimeFirtCooldown,
@@ -612,7 +608,7 @@ public class ZombieSaveGame
 					sprint, vanguard, captain, comeToUs);
 			}
 			
-			return _InstaceUpgrade;
+			return _InstanceUpgrade;
 		}
 	}
 
@@ -1015,7 +1011,7 @@ public class ZombieSaveGame
 		set
 		{
 			_comeToUs = value;
-			PlayerPrefs.SetInt(KEY_COMTOUS, _comeToUs);
+			PlayerPrefs.SetInt(KEY_COMETOUS, _comeToUs);
 			
 			PlayerPrefs.Save();
 			if (ComeToUsChangeNotification != null)
@@ -1031,10 +1027,9 @@ public class ZombieSaveGame
 
 	/// <summary>
 	/// Storage keys for per-colour weapon stats. These are written with SetFloat, so they must also
-	/// be read back with GetFloat. The constant is named KEY_REDFIRERARE, but the stored key is
-	/// "RedFireRate".
+	/// be read back with GetFloat.
 	/// </summary>
-	private const string KEY_REDFIRERARE = "RedFireRate";                         //红色攻速
+	private const string KEY_REDFIRERATE = "RedFireRate";                         //红色攻速
 	private const string KEY_PURPLEFIRERATE = "PurpleFireRate";                   //紫色攻速
 	private const string KEY_GREENFIRERATE = "GreenFireRate";                     //绿色攻速
 	private const string KEY_REDCLIP = "RedClip";                                 //红色弹夹
@@ -1066,9 +1061,9 @@ public class ZombieSaveGame
 	public delegate void RedSpecialChange(float redSpecial);
 	public delegate void PurpleSpecialChange(float purpleSpecial);
 	public delegate void GreenSpecialChange(float greenSpecial);
-	public delegate void RedDamageChange(float damageDamage);
-	public delegate void PurpleDamageChange(float damageDamage);
-	public delegate void GreenDamageChange(float damageDamage);
+	public delegate void RedDamageChange(float redDamage);
+	public delegate void PurpleDamageChange(float purpleDamage);
+	public delegate void GreenDamageChange(float greenDamage);
 	//关联变量
 	/// <summary>
 	/// 三种颜色的枪具
@@ -1134,16 +1129,16 @@ public class ZombieSaveGame
 			{
 				// A missing float key reads as 0f, so an unset stat starts at 0 rather than at any
 				// base value.
-				float redFireRate = PlayerPrefs.GetFloat(KEY_REDFIRERARE, 0);
+				float redFireRate = PlayerPrefs.GetFloat(KEY_REDFIRERATE, 0);
 				float purpleFireRate = PlayerPrefs.GetFloat(KEY_PURPLEFIRERATE, 0);
 				float greenFireRate = PlayerPrefs.GetFloat(KEY_GREENFIRERATE, 0);
-				float RedReload = PlayerPrefs.GetFloat(KEY_REDRELOAD, 0);
+				float redReload = PlayerPrefs.GetFloat(KEY_REDRELOAD, 0);
 				float purpleReload = PlayerPrefs.GetFloat(KEY_PURPLERELOAD, 0);
 				float greenReload = PlayerPrefs.GetFloat(KEY_GREENRELOAD, 0);
-				float RedClip = PlayerPrefs.GetFloat(KEY_REDCLIP, 0);
+				float redClip = PlayerPrefs.GetFloat(KEY_REDCLIP, 0);
 				float purpleClip = PlayerPrefs.GetFloat(KEY_PURPLECLIP, 0);
 				float greenClip = PlayerPrefs.GetFloat(KEY_GREENCLIP, 0);
-				float RedSpecial = PlayerPrefs.GetFloat(KEY_REDSPECIAL, 0);
+				float redSpecial = PlayerPrefs.GetFloat(KEY_REDSPECIAL, 0);
 				float purpleSpecial = PlayerPrefs.GetFloat(KEY_PURPLESPECIAL, 0);
 				float greenSpecial = PlayerPrefs.GetFloat(KEY_GREENSPECIAL, 0);
 				float redDamage = PlayerPrefs.GetFloat(KEY_REDDAMAGE, 0);
@@ -1152,8 +1147,8 @@ public class ZombieSaveGame
 				
 				// The arguments are reordered here to match the constructor's damage-first order,
 				// not the read order above.
-				_InstanceTeamInfo = new ZombieSaveGame(redDamage, purpleDamage, greenDamage, RedSpecial, purpleSpecial,
-				                                   greenSpecial, RedReload, purpleReload, greenReload, RedClip, purpleClip,
+				_InstanceTeamInfo = new ZombieSaveGame(redDamage, purpleDamage, greenDamage, redSpecial, purpleSpecial,
+				                                   greenSpecial, redReload, purpleReload, greenReload, redClip, purpleClip,
 				                                   greenClip, redFireRate, purpleFireRate, greenFireRate);
 			}
 			
@@ -1174,7 +1169,7 @@ public class ZombieSaveGame
 		set
 		{
 			_RedFireRate = value;
-			PlayerPrefs.SetFloat(KEY_REDFIRERARE, _RedFireRate);
+			PlayerPrefs.SetFloat(KEY_REDFIRERATE, _RedFireRate);
 			
 			PlayerPrefs.Save();
 			if (RedFireRateChangeNotification != null)
