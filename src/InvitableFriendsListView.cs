@@ -16,16 +16,16 @@ public class InvitableFriendsListView : MonoBehaviour {
 	{
 		get
 		{
-			var friends = new List<string>();
-			if (_FriendViews == null) return friends;
+			var selectedIds = new List<string>();
+			if (_FriendViews == null) return selectedIds;
 			foreach (var item in _FriendViews)
 			{
 				if (item.IsChecked)
 				{
-					friends.Add(item.Id);
+					selectedIds.Add(item.Id);
 				}
 			}
-			return friends;
+			return selectedIds;
 		}
 	}
 

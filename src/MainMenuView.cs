@@ -55,9 +55,9 @@ public partial class MainMenuView : MainMenuViewViewBase
 	private int[] bonusDayInit = new int[7];
 
 	float tweenPositionMapDelay;
-	int moneyChange;
-	int diamondsChange;
-	bool checkTeamInfoTutorial;
+	int lastMoney;
+	int lastDiamonds;
+	bool teamInfoTutorialShown;
 
 	#endregion
 
@@ -293,8 +293,8 @@ public partial class MainMenuView : MainMenuViewViewBase
 		ZombieSaveGame.Instance.DiamondsChangedNotification += PrizesDiamondsChange;
 		// Baselines for the prize handlers; only gains counted from these values are added to the
 		// prize collectors.
-		moneyChange = ZombieSaveGame.Instance.Money;
-		diamondsChange = ZombieSaveGame.Instance.Diamonds;
+		lastMoney = ZombieSaveGame.Instance.Money;
+		lastDiamonds = ZombieSaveGame.Instance.Diamonds;
 
 		// Fix bug money cannot load, when exit game press home and reopen.
 		ZombieSaveGame.Instance.Money = ZombieSaveGame.Instance.Money;
@@ -319,13 +319,13 @@ public partial class MainMenuView : MainMenuViewViewBase
 		LabelMoney.text = ZombieSaveGame.Instance.Money.ToString();
 
 		// Prizes
-		if (moneyChange <= ZombieSaveGame.Instance.Money && ZombieSaveGame.InstancePrizes.PrizesMoneyCollector >= 0)
+		if (lastMoney <= ZombieSaveGame.Instance.Money && ZombieSaveGame.InstancePrizes.PrizesMoneyCollector >= 0)
 		{
 			// Example: baseline 100, balance 150 adds 50 to PrizesMoneyCollector.
-			ZombieSaveGame.InstancePrizes.PrizesMoneyCollector += (ZombieSaveGame.Instance.Money - moneyChange);
+			ZombieSaveGame.InstancePrizes.PrizesMoneyCollector += (ZombieSaveGame.Instance.Money - lastMoney);
 		}
 
-		moneyChange = ZombieSaveGame.Instance.Money;
+		lastMoney = ZombieSaveGame.Instance.Money;
 	}
 	private void PrizesDiamondsChange(int diamonds)
 	{
@@ -333,12 +333,12 @@ public partial class MainMenuView : MainMenuViewViewBase
 		LabelDiamonds.text = ZombieSaveGame.Instance.Diamonds.ToString();
 
 		// Prizes
-		if (diamondsChange <= ZombieSaveGame.Instance.Diamonds && ZombieSaveGame.InstancePrizes.PrizesDiamondsCollector >= 0)
+		if (lastDiamonds <= ZombieSaveGame.Instance.Diamonds && ZombieSaveGame.InstancePrizes.PrizesDiamondsCollector >= 0)
 		{
-			ZombieSaveGame.InstancePrizes.PrizesDiamondsCollector += (ZombieSaveGame.Instance.Diamonds - diamondsChange);
+			ZombieSaveGame.InstancePrizes.PrizesDiamondsCollector += (ZombieSaveGame.Instance.Diamonds - lastDiamonds);
 		}
 
-		diamondsChange = ZombieSaveGame.Instance.Diamonds;
+		lastDiamonds = ZombieSaveGame.Instance.Diamonds;
 	}
 
 	public void MoneyChange(int money)
@@ -347,7 +347,7 @@ public partial class MainMenuView : MainMenuViewViewBase
 		// handler removes itself so the box is added once.
 		if (ZombieSaveGame.Instance.Money >= 244)
 		{
-			checkTeamInfoTutorial = true;
+			teamInfoTutorialShown = true;
 			PlayerPrefs.SetInt("TeamInfoTrainFirst", 1);
 			// Add box infomation
 			NGUITools.AddChild(UIRoot, TeamInfoTutorial);
@@ -358,7 +358,7 @@ public partial class MainMenuView : MainMenuViewViewBase
 	{
 		// If the team info box was opened this session, the upgrade tutorial waits until that
 		// box's close button is clicked, so the two boxes do not stack.
-		if (ZombieSaveGame.Instance.Diamonds >= 2 && !checkTeamInfoTutorial)
+		if (ZombieSaveGame.Instance.Diamonds >= 2 && !teamInfoTutorialShown)
 		{
 			AddUpgradeTutorial();
 		}
@@ -398,8 +398,8 @@ public partial class MainMenuView : MainMenuViewViewBase
 		// Restarts the full hourly wait (0 s elapsed) after paying out; SaveTime is stored after,
 		// so the next launch measures from this claim.
 		CoundownTimeDailyGift(0);
-		GameObject _object = NGUITools.AddChild(UIRoot, EffectDailyMoney);
-		_object.GetComponentInChildren<UILabel>().text = ZombieGameConfig.Instance().MoneyBonusDailyGiftTime.ToString();
+		GameObject moneyEffect = NGUITools.AddChild(UIRoot, EffectDailyMoney);
+		moneyEffect.GetComponentInChildren<UILabel>().text = ZombieGameConfig.Instance().MoneyBonusDailyGiftTime.ToString();
 		PlayerPrefs.SetString("SaveTime", System.DateTime.Now.Ticks.ToString());
 	}
 
@@ -408,8 +408,8 @@ public partial class MainMenuView : MainMenuViewViewBase
         ZombieGoogleAnalyticsEvent.GoogleAnalyticsEventHit("Gift", "GiftDaily");
 		AUManager.Manager.ShowClickedButtons();
 		ZombieSaveGame.Instance.Money += bonusDay;
-		GameObject _object = NGUITools.AddChild(UIRoot, EffectDailyMoney);
-		_object.GetComponentInChildren<UILabel>().text = bonusDay.ToString();
+		GameObject moneyEffect = NGUITools.AddChild(UIRoot, EffectDailyMoney);
+		moneyEffect.GetComponentInChildren<UILabel>().text = bonusDay.ToString();
 		PlayerPrefs.SetString("SaveTimeDay", System.DateTime.Now.Ticks.ToString());
 		// NumbersDay counts claimed days and indexes the seven-day arrays; it must stay within
 		// 0..6 when the next day unlocks, since index 7 is past the arrays' end: after day 7 a new
@@ -421,8 +421,8 @@ public partial class MainMenuView : MainMenuViewViewBase
 	/// <summary>
 	/// Coundowns the time daily gift.
 	/// </summary>
-	/// <param name="_time">Time.</param>
-	public void CoundownTimeDailyGift(long _time)
+	/// <param name="elapsedSeconds">Seconds already waited.</param>
+	public void CoundownTimeDailyGift(long elapsedSeconds)
 	{
 		var GameConfig = ZombieGameConfig.Instance();
 
@@ -432,10 +432,10 @@ public partial class MainMenuView : MainMenuViewViewBase
 		DailyGiftTimeNotification.SetActive(false);
 
 		// Remaining seconds; with a 60 minute wait and 600 s elapsed this is 3000.
-		long coundownTime = GameConfig.TimeWaitDailyGiftTime*60-_time;
+		long coundownTime = GameConfig.TimeWaitDailyGiftTime*60-elapsedSeconds;
 
 		// Both observables are tied to this GameObject, so they stop when the menu is destroyed.
-		var dispose = Observable.Interval(System.TimeSpan.FromSeconds(1)).Subscribe(_ =>
+		var secondTicker = Observable.Interval(System.TimeSpan.FromSeconds(1)).Subscribe(_ =>
 		{
 			coundownTime--;
 			var ts = TimeSpan.FromSeconds(coundownTime);
@@ -449,15 +449,15 @@ public partial class MainMenuView : MainMenuViewViewBase
 			ButtonCollider.enabled = true;
 			ButtonBackground.spriteName = "button_active";
 			DailyGiftTimeNotification.SetActive(true);
-			dispose.Dispose();
+			secondTicker.Dispose();
 		}).DisposeWith(gameObject);
 	}
 
 	/// <summary>
 	/// Coundowns the time daily gift day.
 	/// </summary>
-	/// <param name="_time">Time.</param>
-	public void CoundownTimeDailyGiftDay(long _time)
+	/// <param name="elapsedSeconds">Seconds already waited.</param>
+	public void CoundownTimeDailyGiftDay(long elapsedSeconds)
 	{
 		ButtonDailyGiftDayBackground.spriteName = "button_deactive";
 
@@ -479,9 +479,9 @@ public partial class MainMenuView : MainMenuViewViewBase
 		DailyGiftDayNotification.SetActive(false);
 
 		// One day is 86400 s; the value passed in is the seconds already waited.
-		long coundownTime = 24*3600-_time;
+		long coundownTime = 24*3600-elapsedSeconds;
 
-		var dispose = Observable.Interval(System.TimeSpan.FromSeconds(1)).Subscribe(_ =>
+		var secondTicker = Observable.Interval(System.TimeSpan.FromSeconds(1)).Subscribe(_ =>
 		{
 			coundownTime--;
 			var ts = TimeSpan.FromSeconds(coundownTime);
@@ -499,7 +499,7 @@ public partial class MainMenuView : MainMenuViewViewBase
 			// Sets the payout that CountDownDayComplete will add for the day just unlocked.
 			bonusDay = bonusDayInit[PlayerPrefs.GetInt("NumbersDay", 0)];
 
-            dispose.Dispose();
+            secondTicker.Dispose();
 		}).DisposeWith(gameObject);
 	}
 

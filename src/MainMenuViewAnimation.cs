@@ -34,14 +34,13 @@ public partial class MainMenuView
 			// it must not exceed the children of DiamondsRange[i].
 			if (PlayerPrefs.GetInt("LevelRange" + (i + 1)) > 0)
 			{
-				UISprite[] diamondsRange = new UISprite[3];
 				DiamondsRange[i].SetActive(true);
-				diamondsRange = DiamondsRange[i].GetComponentsInChildren<UISprite>();
+				UISprite[] diamondSprites = DiamondsRange[i].GetComponentsInChildren<UISprite>();
 
 				int j = 0;
 				while (j < PlayerPrefs.GetInt("LevelRange" + (i + 1)))
 				{
-					diamondsRange[j].spriteName = "map_diamonds_active";
+					diamondSprites[j].spriteName = "map_diamonds_active";
 					j += 1;
 				}
 			}
@@ -209,7 +208,7 @@ public partial class MainMenuView
 
 	}
 
-	public void Selectlevel(string arg, int level)
+	public void Selectlevel(string sceneName, int level)
 	{
 		AUManager.Manager.ShowClickedButtons();
 
@@ -219,7 +218,7 @@ public partial class MainMenuView
 			// level is zero-based; the stage label and description keys are one-based.
 			NumberStage.text = I2.Loc.ScriptLocalization.Get("stage") + " " + (level + 1).ToString();
 			ZombieAvatar.spriteName = SpriteNameAvatar[level];
-			levelName = arg;
+			levelName = sceneName;
 
 			// Infomation
 			ZombieInfo.text = I2.Loc.ScriptLocalization.Get("zombie_description_" + (level + 1).ToString());

@@ -42,9 +42,9 @@ public class PrizesView : PrizesViewViewBase
     /// One flag per prize row, written only by SetActive, true while that row is claimable;
     /// CheckAll reads it to drive the overall badge.
     /// </summary>
-    private bool[] checkAll = new bool[13];
+    private bool[] claimableRows = new bool[13];
 
-    Color organeColor = new Color(0.96862745f, 0.49803922f, 0.1254902f, 1);
+    Color orangeColor = new Color(0.96862745f, 0.49803922f, 0.1254902f, 1);
     Color greyColor = new Color(0.54901963f, 0.54901963f, 0.54901963f, 1);
 
     /// <summary>
@@ -52,7 +52,7 @@ public class PrizesView : PrizesViewViewBase
     /// </summary>
     string claimGround = "button_active";
     string ClaimedGround = "button_actived";
-    string clainmBackground = "button_deactive";
+    string claimGroundDeactive = "button_deactive";
 
     /// <summary>
     /// SetActive appends the row number from 1 to 13 to these prefixes, e.g. row 0 uses
@@ -61,7 +61,7 @@ public class PrizesView : PrizesViewViewBase
     string claimIconActive = "PrizesIconActive";
     string claimIconDeactive = "PrizesIconDeactive";
 
-    string clainMoneyActive = "prizes_gold";
+    string claimMoneyActive = "prizes_gold";
     string claimMoneyDeactive = "prizes_gold 1";
 
     string claimDiamondsActive = "prizes_diamon";
@@ -75,7 +75,7 @@ public class PrizesView : PrizesViewViewBase
     }
 
     /// <summary>
-    /// Refreshes every row first so checkAll is current, then shows the overall badge if any single
+    /// Refreshes every row first so claimableRows is current, then shows the overall badge if any single
     /// row is claimable.
     /// </summary>
     public void CheckAll()
@@ -83,8 +83,8 @@ public class PrizesView : PrizesViewViewBase
         // Must run before the flag test below, since the flags are only updated inside SetActive.
         CheckPrizes();
 
-        if (checkAll[0] == true || checkAll[1] == true || checkAll[2] == true || checkAll[3] == true || checkAll[4] == true || checkAll[5] == true
-            || checkAll[6] == true || checkAll[7] == true || checkAll[8] == true || checkAll[9] == true || checkAll[10] == true || checkAll[11] == true || checkAll[12] == true)
+        if (claimableRows[0] == true || claimableRows[1] == true || claimableRows[2] == true || claimableRows[3] == true || claimableRows[4] == true || claimableRows[5] == true
+            || claimableRows[6] == true || claimableRows[7] == true || claimableRows[8] == true || claimableRows[9] == true || claimableRows[10] == true || claimableRows[11] == true || claimableRows[12] == true)
         {
             NotificationPrizesAll.SetActive(true);
         }
@@ -95,79 +95,79 @@ public class PrizesView : PrizesViewViewBase
     {
         base.cmdZomHunterExecuted();
         // The base call runs the claim command before this row is redrawn.
-        SetActive(0, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+        SetActive(0, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
     }
 
     public override void cmdTrueAssassinExecuted()
     {
         base.cmdTrueAssassinExecuted();
-        SetActive(1, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+        SetActive(1, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
     }
 
     public override void cmdWolfHaterExecuted()
     {
         base.cmdWolfHaterExecuted();
-        SetActive(2, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+        SetActive(2, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
     }
 
     public override void cmdBulletsHaveEyesExecuted()
     {
         base.cmdBulletsHaveEyesExecuted();
-        SetActive(3, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+        SetActive(3, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
     }
 
     public override void cmdPowerInMyHandsExecuted()
     {
         base.cmdPowerInMyHandsExecuted();
-        SetActive(4, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+        SetActive(4, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
     }
 
     public override void cmdBomberManExecuted()
     {
         base.cmdBomberManExecuted();
-        SetActive(5, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+        SetActive(5, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
     }
 
     public override void cmdRockyExecuted()
     {
         base.cmdRockyExecuted();
-        SetActive(6, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+        SetActive(6, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
     }
 
     public override void cmdTimeKeeperExecuted()
     {
         base.cmdTimeKeeperExecuted();
-        SetActive(7, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+        SetActive(7, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
     }
 
     public override void cmdPerfectTeamExecuted()
     {
         base.cmdPerfectTeamExecuted();
-        SetActive(8, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+        SetActive(8, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
     }
 
     public override void cmdMoneyCollectorExecuted()
     {
         base.cmdMoneyCollectorExecuted();
-        SetActive(9, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+        SetActive(9, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
     }
 
     public override void cmdDianomdsCollectorExecuted()
     {
         base.cmdDianomdsCollectorExecuted();
-        SetActive(10, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+        SetActive(10, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
     }
 
     public override void cmdTrueFriendExecuted()
     {
         base.cmdTrueFriendExecuted();
-        SetActive(11, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false); 
+        SetActive(11, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false); 
     }
 
     public override void cmdDestroyerExecuted()
     {
         base.cmdDestroyerExecuted();
-        SetActive(12, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);       
+        SetActive(12, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);       
 
     }
 
@@ -181,7 +181,7 @@ public class PrizesView : PrizesViewViewBase
         {
             // Claimable state: orange text, notification dot and reward shown, button collider
             // enabled.
-            SetActive(0, true, organeColor, "button_claim", claimGround, true, claimIconActive, clainMoneyActive, claimDiamondsActive, true);
+            SetActive(0, true, orangeColor, "button_claim", claimGround, true, claimIconActive, claimMoneyActive, claimDiamondsActive, true);
         }
         else
         {
@@ -189,13 +189,13 @@ public class PrizesView : PrizesViewViewBase
             {
                 // Claimed state: orange text and active sprites kept, reward hidden and button
                 // disabled.
-                SetActive(0, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+                SetActive(0, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
             }
             else
             {
                 // Locked state: grey text and inactive sprites, reward still shown, button
                 // disabled.
-                SetActive(0, false, greyColor, "button_not_claim", clainmBackground, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
+                SetActive(0, false, greyColor, "button_not_claim", claimGroundDeactive, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
             }
 
         }
@@ -204,17 +204,17 @@ public class PrizesView : PrizesViewViewBase
         // TrueAssassin
         if (ZombieSaveGame.InstancePrizes.PrizesTrueAssassin >= NumbersTrueAssassin && ZombieSaveGame.InstancePrizes.PrizesTrueAssassin >= 0)
         {
-            SetActive(1, true, organeColor, "button_claim", claimGround, true, claimIconActive, clainMoneyActive, claimDiamondsActive, true);
+            SetActive(1, true, orangeColor, "button_claim", claimGround, true, claimIconActive, claimMoneyActive, claimDiamondsActive, true);
         }
         else
         {
             if (ZombieSaveGame.InstancePrizes.PrizesTrueAssassin < 0)
             {
-                SetActive(1, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+                SetActive(1, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
             }
             else
             {
-                SetActive(1, false, greyColor, "button_not_claim", clainmBackground, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
+                SetActive(1, false, greyColor, "button_not_claim", claimGroundDeactive, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
             }
 
         }
@@ -223,17 +223,17 @@ public class PrizesView : PrizesViewViewBase
         // WolfHater
         if (ZombieSaveGame.InstancePrizes.PrizesWolfHater >= NumbersWolfHater && ZombieSaveGame.InstancePrizes.PrizesWolfHater >= 0)
         {
-            SetActive(2, true, organeColor, "button_claim", claimGround, true, claimIconActive, clainMoneyActive, claimDiamondsActive, true);
+            SetActive(2, true, orangeColor, "button_claim", claimGround, true, claimIconActive, claimMoneyActive, claimDiamondsActive, true);
         }
         else
         {
             if (ZombieSaveGame.InstancePrizes.PrizesWolfHater < 0)
             {
-                SetActive(2, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+                SetActive(2, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
             }
             else
             {
-                SetActive(2, false, greyColor, "button_not_claim", clainmBackground, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
+                SetActive(2, false, greyColor, "button_not_claim", claimGroundDeactive, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
             }
 
         }
@@ -242,17 +242,17 @@ public class PrizesView : PrizesViewViewBase
         // BulletsHaveEyes
         if (ZombieSaveGame.InstancePrizes.PrizesBulletsHaveEyes >= NumbersBulletsHaveEyes && ZombieSaveGame.InstancePrizes.PrizesBulletsHaveEyes >= 0)
         {
-            SetActive(3, true, organeColor, "button_claim", claimGround, true, claimIconActive, clainMoneyActive, claimDiamondsActive, true);
+            SetActive(3, true, orangeColor, "button_claim", claimGround, true, claimIconActive, claimMoneyActive, claimDiamondsActive, true);
         }
         else
         {
             if (ZombieSaveGame.InstancePrizes.PrizesBulletsHaveEyes < 0)
             {
-                SetActive(3, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+                SetActive(3, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
             }
             else
             {
-                SetActive(3, false, greyColor, "button_not_claim", clainmBackground, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
+                SetActive(3, false, greyColor, "button_not_claim", claimGroundDeactive, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
             }
 
         }
@@ -261,17 +261,17 @@ public class PrizesView : PrizesViewViewBase
         // PowerInMyHands
         if (ZombieSaveGame.InstancePrizes.PrizesPowerInMyHands >= NumbersPowerInMyHands && ZombieSaveGame.InstancePrizes.PrizesPowerInMyHands >= 0)
         {
-            SetActive(4, true, organeColor, "button_claim", claimGround, true, claimIconActive, clainMoneyActive, claimDiamondsActive, true);
+            SetActive(4, true, orangeColor, "button_claim", claimGround, true, claimIconActive, claimMoneyActive, claimDiamondsActive, true);
         }
         else
         {
             if (ZombieSaveGame.InstancePrizes.PrizesPowerInMyHands < 0)
             {
-                SetActive(4, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+                SetActive(4, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
             }
             else
             {
-                SetActive(4, false, greyColor, "button_not_claim", clainmBackground, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
+                SetActive(4, false, greyColor, "button_not_claim", claimGroundDeactive, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
             }
 
         }
@@ -280,17 +280,17 @@ public class PrizesView : PrizesViewViewBase
         // BomberMan
         if (ZombieSaveGame.InstancePrizes.PrizesBomberMan >= NumbersBomberMan && ZombieSaveGame.InstancePrizes.PrizesBomberMan >= 0)
         {
-            SetActive(5, true, organeColor, "button_claim", claimGround, true, claimIconActive, clainMoneyActive, claimDiamondsActive, true);
+            SetActive(5, true, orangeColor, "button_claim", claimGround, true, claimIconActive, claimMoneyActive, claimDiamondsActive, true);
         }
         else
         {
             if (ZombieSaveGame.InstancePrizes.PrizesBomberMan < 0)
             {
-                SetActive(5, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+                SetActive(5, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
             }
             else
             {
-                SetActive(5, false, greyColor, "button_not_claim", clainmBackground, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
+                SetActive(5, false, greyColor, "button_not_claim", claimGroundDeactive, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
             }
 
         }
@@ -299,17 +299,17 @@ public class PrizesView : PrizesViewViewBase
         // Rocky
         if (ZombieSaveGame.InstancePrizes.PrizesRocky >= NumbersRocky && ZombieSaveGame.InstancePrizes.PrizesRocky >= 0)
         {
-            SetActive(6, true, organeColor, "button_claim", claimGround, true, claimIconActive, clainMoneyActive, claimDiamondsActive, true);
+            SetActive(6, true, orangeColor, "button_claim", claimGround, true, claimIconActive, claimMoneyActive, claimDiamondsActive, true);
         }
         else
         {
             if (ZombieSaveGame.InstancePrizes.PrizesRocky < 0)
             {
-                SetActive(6, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+                SetActive(6, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
             }
             else
             {
-                SetActive(6, false, greyColor, "button_not_claim", clainmBackground, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
+                SetActive(6, false, greyColor, "button_not_claim", claimGroundDeactive, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
             }
 
         }
@@ -318,17 +318,17 @@ public class PrizesView : PrizesViewViewBase
         // TimeKeeper
         if (ZombieSaveGame.InstancePrizes.PrizesTimeKeeper >= NumbersTimeKeeper && ZombieSaveGame.InstancePrizes.PrizesTimeKeeper >= 0)
         {
-            SetActive(7, true, organeColor, "button_claim", claimGround, true, claimIconActive, clainMoneyActive, claimDiamondsActive, true);
+            SetActive(7, true, orangeColor, "button_claim", claimGround, true, claimIconActive, claimMoneyActive, claimDiamondsActive, true);
         }
         else
         {
             if (ZombieSaveGame.InstancePrizes.PrizesTimeKeeper < 0)
             {
-                SetActive(7, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+                SetActive(7, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
             }
             else
             {
-                SetActive(7, false, greyColor, "button_not_claim", clainmBackground, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
+                SetActive(7, false, greyColor, "button_not_claim", claimGroundDeactive, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
             }
 
         }
@@ -337,17 +337,17 @@ public class PrizesView : PrizesViewViewBase
         // Perfect Team
         if (ZombieSaveGame.InstancePrizes.PrizesPerfectTeam >= NumbersPerfectTeam && ZombieSaveGame.InstancePrizes.PrizesPerfectTeam >= 0)
         {
-            SetActive(8, true, organeColor, "button_claim", claimGround, true, claimIconActive, clainMoneyActive, claimDiamondsActive, true);
+            SetActive(8, true, orangeColor, "button_claim", claimGround, true, claimIconActive, claimMoneyActive, claimDiamondsActive, true);
         }
         else
         {
             if (ZombieSaveGame.InstancePrizes.PrizesPerfectTeam < 0)
             {
-                SetActive(8, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+                SetActive(8, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
             }
             else
             {
-                SetActive(8, false, greyColor, "button_not_claim", clainmBackground, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
+                SetActive(8, false, greyColor, "button_not_claim", claimGroundDeactive, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
             }
 
         }
@@ -356,17 +356,17 @@ public class PrizesView : PrizesViewViewBase
         // MoneyCollector
         if (ZombieSaveGame.InstancePrizes.PrizesMoneyCollector >= NumbersMoneyCollector && ZombieSaveGame.InstancePrizes.PrizesMoneyCollector >= 0)
         {
-            SetActive(9, true, organeColor, "button_claim", claimGround, true, claimIconActive, clainMoneyActive, claimDiamondsActive, true);
+            SetActive(9, true, orangeColor, "button_claim", claimGround, true, claimIconActive, claimMoneyActive, claimDiamondsActive, true);
         }
         else
         {
             if(ZombieSaveGame.InstancePrizes.PrizesMoneyCollector < 0)
             {
-                SetActive(9, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+                SetActive(9, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
             }
             else
             {
-                SetActive(9, false, greyColor, "button_not_claim", clainmBackground, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
+                SetActive(9, false, greyColor, "button_not_claim", claimGroundDeactive, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
             }
 
         }
@@ -374,17 +374,17 @@ public class PrizesView : PrizesViewViewBase
         // DiamondsCollector
         if (ZombieSaveGame.InstancePrizes.PrizesDiamondsCollector >= NumbersDiamondsCollector && ZombieSaveGame.InstancePrizes.PrizesDiamondsCollector >= 0)
         {
-            SetActive(10, true, organeColor, "button_claim", claimGround, true, claimIconActive, clainMoneyActive, claimDiamondsActive, true);
+            SetActive(10, true, orangeColor, "button_claim", claimGround, true, claimIconActive, claimMoneyActive, claimDiamondsActive, true);
         }
         else
         {
             if (ZombieSaveGame.InstancePrizes.PrizesDiamondsCollector < 0)
             {
-                SetActive(10, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+                SetActive(10, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
             }
             else
             {
-                SetActive(10, false, greyColor, "button_not_claim", clainmBackground, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
+                SetActive(10, false, greyColor, "button_not_claim", claimGroundDeactive, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
             }
 
         }
@@ -393,17 +393,17 @@ public class PrizesView : PrizesViewViewBase
         // TrueFriend
         if (ZombieSaveGame.InstancePrizes.PrizesTrueFriend >= NumbersTrueFriend && ZombieSaveGame.InstancePrizes.PrizesTrueFriend >= 0)
         {
-            SetActive(11, true, organeColor, "button_claim", claimGround, true, claimIconActive, clainMoneyActive, claimDiamondsActive, true);
+            SetActive(11, true, orangeColor, "button_claim", claimGround, true, claimIconActive, claimMoneyActive, claimDiamondsActive, true);
         }
         else
         {
             if (ZombieSaveGame.InstancePrizes.PrizesTrueFriend < 0)
             {
-                SetActive(11, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+                SetActive(11, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
             }
             else
             {
-                SetActive(11, false, greyColor, "button_not_claim", clainmBackground, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
+                SetActive(11, false, greyColor, "button_not_claim", claimGroundDeactive, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
             }
 
         }
@@ -412,17 +412,17 @@ public class PrizesView : PrizesViewViewBase
         // Destroyer
         if (ZombieSaveGame.InstancePrizes.PrizesDestroyer >= NumbersDestroyer && ZombieSaveGame.InstancePrizes.PrizesDestroyer >= 0)
         {
-            SetActive(12, true, organeColor, "button_claim", claimGround, true, claimIconActive, clainMoneyActive, claimDiamondsActive, true);
+            SetActive(12, true, orangeColor, "button_claim", claimGround, true, claimIconActive, claimMoneyActive, claimDiamondsActive, true);
         }
         else
         {
             if (ZombieSaveGame.InstancePrizes.PrizesDestroyer < 0)
             {
-                SetActive(12, false, organeColor, "button_claimed", ClaimedGround, false, claimIconActive, clainMoneyActive, claimDiamondsActive, false);
+                SetActive(12, false, orangeColor, "button_claimed", ClaimedGround, false, claimIconActive, claimMoneyActive, claimDiamondsActive, false);
             }
             else
             {
-                SetActive(12, false, greyColor, "button_not_claim", clainmBackground, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
+                SetActive(12, false, greyColor, "button_not_claim", claimGroundDeactive, true, claimIconDeactive, claimMoneyDeactive, claimDiamondsDeactive, false);
             }
 
         }
@@ -430,7 +430,7 @@ public class PrizesView : PrizesViewViewBase
     }
 
     /// <summary>
-    /// Applies one visual state to row i; i must be 0..12, and checkAll records whether that row
+    /// Applies one visual state to row i; i must be 0..12, and claimableRows records whether that row
     /// counts toward the overall badge.
     /// </summary>
     public void SetActive(int i, bool notification, Color color, string stringButton, string claimGround, bool bonus, string claimIcon, string moneySprite,string diamondsSprite, bool buttonCollider)
@@ -449,7 +449,7 @@ public class PrizesView : PrizesViewViewBase
         ButtonCollider[i].enabled = buttonCollider;
 
         // Only the notification argument marks a row as claimable for CheckAll.
-        checkAll[i] = notification;
+        claimableRows[i] = notification;
     }
 
 

@@ -149,7 +149,7 @@ public class TeamInfoView : TeamInfoViewViewBase
 
     public UILabel SpecialName;
 
-    private int checkCharacter;
+    private int selectedCharacter;
 
     /// <summary>
     /// Price slot per stat, laid out as red 0-4, purple 5-9, green 10-14, each block ordered
@@ -289,16 +289,16 @@ public class TeamInfoView : TeamInfoViewViewBase
     /// keeps its last price, but the badge checks ignore it because they also require the level to
     /// be under 5.
     /// </summary>
-    private void SetIteamTeamInfo(float value, int _price, int numbers)
+    private void SetIteamTeamInfo(float level, int levelPrice, int slot)
     {
-        if (value <= 4f)
+        if (level <= 4f)
         {
             this.IconMoney.enabled = true;
             this.LabelTrain.text = I2.Loc.ScriptLocalization.Get("button_train");
             // This is the price Train() will charge, so whichever stat reported its level last
             // decides what the next purchase costs.
-            this.price = _price;
-            this.priceTeamInfo[numbers] = this.price;
+            this.price = levelPrice;
+            this.priceTeamInfo[slot] = this.price;
             this.LabelPrice.text = this.price.ToString();
             // The three sprite names below are button_active (can train), button_actived (maxed)
             // and button_deactive.
@@ -553,9 +553,9 @@ public class TeamInfoView : TeamInfoViewViewBase
         {
             this.ExecutecmdTrain(this.price);
             // After a purchase, the badges and the stat labels are refreshed for the character in
-            // checkCharacter.
+            // selectedCharacter.
             this.NotificationTeamInfoCheck();
-            this.ChangeValueInfo(this.checkCharacter);
+            this.ChangeValueInfo(this.selectedCharacter);
             AudioController.Play("PurchaseSuccess");
         }
         else
@@ -572,7 +572,7 @@ public class TeamInfoView : TeamInfoViewViewBase
     }
 
     /// <summary>
-    /// id follows checkCharacter: 1 red, 2 purple, 3 green. Any other value leaves the labels
+    /// id follows selectedCharacter: 1 red, 2 purple, 3 green. Any other value leaves the labels
     /// unchanged. Each label shows the base config value followed by the total gain from the saved
     /// upgrade levels.
     /// </summary>
@@ -582,11 +582,11 @@ public class TeamInfoView : TeamInfoViewViewBase
         if (id == 1)
         {
             // RED
-            float num = zombieGameConfig.RedDamage;
-            float num2 = 0;
-            float num3 = zombieGameConfig.RedFirerate;
-            float num4 = zombieGameConfig.RedSpecialPercent;
-            float num5 = zombieGameConfig.RedRealoadTime;
+            float upgradedDamage = zombieGameConfig.RedDamage;
+            float clipBonus = 0;
+            float upgradedFirerate = zombieGameConfig.RedFirerate;
+            float upgradedSpecialPercent = zombieGameConfig.RedSpecialPercent;
+            float upgradedReloadTime = zombieGameConfig.RedRealoadTime;
             if (ZombieSaveGame.InstanceTeamInfo.RedDamage >= 1)
             {
                 // The percentage compounds on the running value. For example, base 100 with a 10%
@@ -595,7 +595,7 @@ public class TeamInfoView : TeamInfoViewViewBase
                 // steps, so 2.5 runs twice.
                 for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.RedDamage; i++)
                 {
-                    num += num * zombieGameConfig.ValueRedDamageUpgrade / 100f;
+                    upgradedDamage += upgradedDamage * zombieGameConfig.ValueRedDamageUpgrade / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.RedClip >= 1)
@@ -604,134 +604,134 @@ public class TeamInfoView : TeamInfoViewViewBase
                 // upgrade of 5 gives "(+15)".
                 for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.RedClip; i++)
                 {
-                    num2 += zombieGameConfig.ValueRedClipUpgrade;
+                    clipBonus += zombieGameConfig.ValueRedClipUpgrade;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.RedFireRate >= 1)
             {
                 for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.RedFireRate; i++)
                 {
-                    num3 += num3 * zombieGameConfig.ValueRedFirerateUpgrade / 100f;
+                    upgradedFirerate += upgradedFirerate * zombieGameConfig.ValueRedFirerateUpgrade / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.RedReload >= 1)
             {
                 for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.RedReload; i++)
                 {
-                    num5 += num5 * zombieGameConfig.ValueRedReloadTimeUpgrade / 100f;
+                    upgradedReloadTime += upgradedReloadTime * zombieGameConfig.ValueRedReloadTimeUpgrade / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.RedSpecial >= 1)
             {
                 for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.RedSpecial; i++)
                 {
-                    num4 += num4 * zombieGameConfig.ValueRedSpecialPercentUpgrade / 100f;
+                    upgradedSpecialPercent += upgradedSpecialPercent * zombieGameConfig.ValueRedSpecialPercentUpgrade / 100f;
                 }
             }
-            LabelDamage.text = zombieGameConfig.RedDamage.ToString("0") + "(+" + (num - zombieGameConfig.RedDamage).ToString("0") + ")";
-            LabelClip.text = zombieGameConfig.RedClip.ToString() + "(+" + num2 + ")";
+            LabelDamage.text = zombieGameConfig.RedDamage.ToString("0") + "(+" + (upgradedDamage - zombieGameConfig.RedDamage).ToString("0") + ")";
+            LabelClip.text = zombieGameConfig.RedClip.ToString() + "(+" + clipBonus + ")";
             // Fire rate and reload are divided by 1000 and printed with one decimal, so 1500 shows
             // as "1.5". The text before the difference is a fixed "(-", so the sign shown depends
             // on the sign of the configured upgrade percent.
-            LabelFirerate.text = (zombieGameConfig.RedFirerate / 1000f).ToString("0.0") + "(-" + ((num3 - zombieGameConfig.RedFirerate) / 1000f).ToString("0.0") + ")";
-            LabelTimeReload.text = (zombieGameConfig.RedRealoadTime / 1000f).ToString("0.0") + "(-" + ((num5 - zombieGameConfig.RedRealoadTime) / 1000f).ToString("0.0") + ")";
-            LabelSpecial.text = zombieGameConfig.RedSpecialPercent.ToString("0") + "%(+" + (num4 - zombieGameConfig.RedSpecialPercent).ToString("0") + "%)";
+            LabelFirerate.text = (zombieGameConfig.RedFirerate / 1000f).ToString("0.0") + "(-" + ((upgradedFirerate - zombieGameConfig.RedFirerate) / 1000f).ToString("0.0") + ")";
+            LabelTimeReload.text = (zombieGameConfig.RedRealoadTime / 1000f).ToString("0.0") + "(-" + ((upgradedReloadTime - zombieGameConfig.RedRealoadTime) / 1000f).ToString("0.0") + ")";
+            LabelSpecial.text = zombieGameConfig.RedSpecialPercent.ToString("0") + "%(+" + (upgradedSpecialPercent - zombieGameConfig.RedSpecialPercent).ToString("0") + "%)";
         }
         else if (id == 2)
         {
-            float num = zombieGameConfig.PurpleDamage;
-            float num2 = 0;
-            float num3 = zombieGameConfig.PurpleFirerate;
-            float num4 = zombieGameConfig.PurpleSpecialPercent;
-            float num5 = zombieGameConfig.PurpleRedloadTime;
+            float upgradedDamage = zombieGameConfig.PurpleDamage;
+            float clipBonus = 0;
+            float upgradedFirerate = zombieGameConfig.PurpleFirerate;
+            float upgradedSpecialPercent = zombieGameConfig.PurpleSpecialPercent;
+            float upgradedReloadTime = zombieGameConfig.PurpleRedloadTime;
             if (ZombieSaveGame.InstanceTeamInfo.PurpleDamage >= 1)
             {
                 for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleDamage; i++)
                 {
-                    num += num * zombieGameConfig.ValuePurpleDamageUpgrade / 100f;
+                    upgradedDamage += upgradedDamage * zombieGameConfig.ValuePurpleDamageUpgrade / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.PurpleClip >= 1)
             {
                 for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleClip; i++)
                 {
-                    num2 += zombieGameConfig.ValuePurpleClipUpgrade;
+                    clipBonus += zombieGameConfig.ValuePurpleClipUpgrade;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.PurpleFireRate >= 1)
             {
                 for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleFireRate; i++)
                 {
-                    num3 += num3 * zombieGameConfig.ValuePurpleFirerate / 100f;
+                    upgradedFirerate += upgradedFirerate * zombieGameConfig.ValuePurpleFirerate / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.PurpleReload >= 1)
             {
                 for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleReload; i++)
                 {
-                    num5 += num5 * zombieGameConfig.ValuePurpleReloadTimeUpgrade / 100f;
+                    upgradedReloadTime += upgradedReloadTime * zombieGameConfig.ValuePurpleReloadTimeUpgrade / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.PurpleSpecial >= 1)
             {
                 for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.PurpleSpecial; i++)
                 {
-                    num4 += num4 * zombieGameConfig.ValuePurpleSpecialPercent / 100f;
+                    upgradedSpecialPercent += upgradedSpecialPercent * zombieGameConfig.ValuePurpleSpecialPercent / 100f;
                 }
             }
-            LabelDamage.text = zombieGameConfig.PurpleDamage.ToString("0") + "(+" + (num - zombieGameConfig.PurpleDamage).ToString("0") + ")";
-            LabelClip.text = zombieGameConfig.PurpleClip.ToString() + "(+" + num2 + ")";
-            LabelFirerate.text = (zombieGameConfig.PurpleFirerate / 1000f).ToString("0.0") + "(-" + ((num3 - zombieGameConfig.PurpleFirerate) / 1000f).ToString("0.0") + ")";
-            LabelTimeReload.text = (zombieGameConfig.PurpleRedloadTime / 1000f).ToString("0.0") + "(-" + ((num5 - zombieGameConfig.PurpleRedloadTime) / 1000f).ToString("0.0") + ")";
-            LabelSpecial.text = zombieGameConfig.PurpleSpecialPercent.ToString("0") + "%(+" + (num4 - zombieGameConfig.PurpleSpecialPercent).ToString("0") + "%)";
+            LabelDamage.text = zombieGameConfig.PurpleDamage.ToString("0") + "(+" + (upgradedDamage - zombieGameConfig.PurpleDamage).ToString("0") + ")";
+            LabelClip.text = zombieGameConfig.PurpleClip.ToString() + "(+" + clipBonus + ")";
+            LabelFirerate.text = (zombieGameConfig.PurpleFirerate / 1000f).ToString("0.0") + "(-" + ((upgradedFirerate - zombieGameConfig.PurpleFirerate) / 1000f).ToString("0.0") + ")";
+            LabelTimeReload.text = (zombieGameConfig.PurpleRedloadTime / 1000f).ToString("0.0") + "(-" + ((upgradedReloadTime - zombieGameConfig.PurpleRedloadTime) / 1000f).ToString("0.0") + ")";
+            LabelSpecial.text = zombieGameConfig.PurpleSpecialPercent.ToString("0") + "%(+" + (upgradedSpecialPercent - zombieGameConfig.PurpleSpecialPercent).ToString("0") + "%)";
         }
         else if (id == 3)
         {
-            float num = zombieGameConfig.GreenDamage;
-            float num2 = 0;
-            float num3 = zombieGameConfig.GreenFirerate;
-            float num4 = zombieGameConfig.GreenSpecialPercent;
-            float num5 = zombieGameConfig.GreenReloadTime;
+            float upgradedDamage = zombieGameConfig.GreenDamage;
+            float clipBonus = 0;
+            float upgradedFirerate = zombieGameConfig.GreenFirerate;
+            float upgradedSpecialPercent = zombieGameConfig.GreenSpecialPercent;
+            float upgradedReloadTime = zombieGameConfig.GreenReloadTime;
             if (ZombieSaveGame.InstanceTeamInfo.GreenDamage >= 1)
             {
                 for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.GreenDamage; i++)
                 {
-                    num += num * zombieGameConfig.ValueGreenDamageUpgrade / 100f;
+                    upgradedDamage += upgradedDamage * zombieGameConfig.ValueGreenDamageUpgrade / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.GreenClip >= 1)
             {
                 for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.GreenClip; i++)
                 {
-                    num2 += zombieGameConfig.ValueGreenClipUpgrade;
+                    clipBonus += zombieGameConfig.ValueGreenClipUpgrade;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.GreenFireRate >= 1)
             {
                 for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.GreenFireRate; i++)
                 {
-                    num3 += num3 * zombieGameConfig.ValueGreenFirerate / 100f;
+                    upgradedFirerate += upgradedFirerate * zombieGameConfig.ValueGreenFirerate / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.GreenReload >= 1)
             {
                 for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.GreenReload; i++)
                 {
-                    num5 += num5 * zombieGameConfig.ValueGreenReloadTime / 100f;
+                    upgradedReloadTime += upgradedReloadTime * zombieGameConfig.ValueGreenReloadTime / 100f;
                 }
             }
             if (ZombieSaveGame.InstanceTeamInfo.GreenSpecial >= 1)
             {
                 for (int i = 1; i <= ZombieSaveGame.InstanceTeamInfo.GreenSpecial; i++)
                 {
-                    num4 += num4 * zombieGameConfig.ValueGreenSpecialPercent / 100f;
+                    upgradedSpecialPercent += upgradedSpecialPercent * zombieGameConfig.ValueGreenSpecialPercent / 100f;
                 }
             }
-            LabelDamage.text = zombieGameConfig.GreenDamage.ToString("0") + "(+" + (num - zombieGameConfig.GreenDamage).ToString("0") + ")";
-            LabelClip.text = zombieGameConfig.GreenClip.ToString() + "(+" + num2 + ")";
-            LabelFirerate.text = (zombieGameConfig.GreenFirerate / 1000f).ToString("0.0") + "(-" + ((num3 - zombieGameConfig.GreenFirerate) / 1000f).ToString("0.0") + ")";
-            LabelTimeReload.text = (zombieGameConfig.GreenReloadTime / 1000f).ToString("0.0") + "(-" + ((num5 - zombieGameConfig.GreenReloadTime) / 1000f).ToString("0.0") + ")";
-            LabelSpecial.text = zombieGameConfig.GreenSpecialPercent.ToString("0") + "%(+" + (num4 - zombieGameConfig.GreenSpecialPercent).ToString("0") + "%)";
+            LabelDamage.text = zombieGameConfig.GreenDamage.ToString("0") + "(+" + (upgradedDamage - zombieGameConfig.GreenDamage).ToString("0") + ")";
+            LabelClip.text = zombieGameConfig.GreenClip.ToString() + "(+" + clipBonus + ")";
+            LabelFirerate.text = (zombieGameConfig.GreenFirerate / 1000f).ToString("0.0") + "(-" + ((upgradedFirerate - zombieGameConfig.GreenFirerate) / 1000f).ToString("0.0") + ")";
+            LabelTimeReload.text = (zombieGameConfig.GreenReloadTime / 1000f).ToString("0.0") + "(-" + ((upgradedReloadTime - zombieGameConfig.GreenReloadTime) / 1000f).ToString("0.0") + ")";
+            LabelSpecial.text = zombieGameConfig.GreenSpecialPercent.ToString("0") + "%(+" + (upgradedSpecialPercent - zombieGameConfig.GreenSpecialPercent).ToString("0") + "%)";
         }
     }
 
@@ -976,7 +976,7 @@ public class TeamInfoView : TeamInfoViewViewBase
         this.SetActiveFalesProgress();
         this.ExecutecmdRed();
         this.ChangeValueInfo(1);
-        this.checkCharacter = 1;
+        this.selectedCharacter = 1;
         // The badge check waits 100 ms, after the price slots have been refreshed by the level
         // callbacks.
         Observable.Timer(TimeSpan.FromMilliseconds(100)).Subscribe(delegate (long l)
@@ -1011,7 +1011,7 @@ public class TeamInfoView : TeamInfoViewViewBase
         this.SetActiveFalesProgress();
         this.ChangeValueInfo(2);
         this.SpecialName.text = I2.Loc.ScriptLocalization.Get("pierce_chance");
-        this.checkCharacter = 2;
+        this.selectedCharacter = 2;
 
         Observable.Timer(TimeSpan.FromMilliseconds(100)).Subscribe(delegate (long l)
         {
@@ -1035,7 +1035,7 @@ public class TeamInfoView : TeamInfoViewViewBase
         this.ExecutecmdGreen();
         this.ChangeValueInfo(3);
         this.SpecialName.text = I2.Loc.ScriptLocalization.Get("double_chance");
-        this.checkCharacter = 3;
+        this.selectedCharacter = 3;
         Observable.Timer(TimeSpan.FromMilliseconds(100)).Subscribe(delegate (long l)
         {
             this.NotificationTeamInfoCheck();

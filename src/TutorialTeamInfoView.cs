@@ -138,11 +138,11 @@ using System.Collections.Generic;
 
             buttonDamage.GetComponent<UIPanel>().depth = 3000;
 
-            EventDelegate.Add(buttonDamage.GetComponent<UIButton>().onClick, new EventDelegate.Callback(ButtonTrain));
+            EventDelegate.Add(buttonDamage.GetComponent<UIButton>().onClick, new EventDelegate.Callback(ButtonDamageOnClick));
             buttonCharacterRed.GetComponent<UIButton>().onClick.Remove(new EventDelegate(new EventDelegate.Callback(ButtonCharacterRedOnClick)));
         }
 
-        void ButtonTrain()
+        void ButtonDamageOnClick()
         {
             buttonDamage.GetComponent<UIPanel>().depth = 10;
 
@@ -157,7 +157,7 @@ using System.Collections.Generic;
             buttonTrain.GetComponent<UIPanel>().depth = 3000;
 
             EventDelegate.Add(buttonTrain.GetComponent<UIButton>().onClick, new EventDelegate.Callback(DestroyThisGameObject));
-            buttonDamage.GetComponent<UIButton>().onClick.Remove(new EventDelegate(new EventDelegate.Callback(ButtonTrain)));
+            buttonDamage.GetComponent<UIButton>().onClick.Remove(new EventDelegate(new EventDelegate.Callback(ButtonDamageOnClick)));
         }
 
 

@@ -76,12 +76,12 @@ using System.Collections.Generic;
 
             // Each step hooks the next button first, then unhooks its own handler so repeated
             // clicks do not replay it.
-            EventDelegate.Add(buttonBombAOE.GetComponent<UIButton>().onClick, new EventDelegate.Callback(ButtonAcceptUpgrade));
+            EventDelegate.Add(buttonBombAOE.GetComponent<UIButton>().onClick, new EventDelegate.Callback(ButtonBombAOEOnClick));
 
             buttonUpgrade.GetComponent<UIButton>().onClick.Remove(new EventDelegate(new EventDelegate.Callback(ButtonUpgradeOnClick))); 
         }
 
-        void ButtonAcceptUpgrade()
+        void ButtonBombAOEOnClick()
         {
             buttonBombAOE.GetComponent<UIPanel>().depth = 10;
 
@@ -97,7 +97,7 @@ using System.Collections.Generic;
 
             EventDelegate.Add(buttonAcceptUpgrade.GetComponent<UIButton>().onClick, new EventDelegate.Callback(DestroyThisGameObject));
 
-            buttonBombAOE.GetComponent<UIButton>().onClick.Remove(new EventDelegate(new EventDelegate.Callback(ButtonAcceptUpgrade)));      
+            buttonBombAOE.GetComponent<UIButton>().onClick.Remove(new EventDelegate(new EventDelegate.Callback(ButtonBombAOEOnClick)));      
         }
 
         /// <summary>

@@ -17,25 +17,25 @@ public class UpgradeView : UpgradeViewViewBase
     /// <summary>
     /// True when the selected item's prerequisite is not bought yet.
     /// </summary>
-    bool checkPreviousItem;
+    bool previousItemMissing;
     /// <summary>
     /// Upgrade number of the last item that passed; it is never reset when a later item fails, so
     /// it keeps the earlier value.
     /// </summary>
-    int numbersUpgrade;
+    int selectedUpgradeNumber;
     /// <summary>
     /// One flag per upgrade number, 0-19; true means that item can be bought now. Price,
     /// StringInfo, SpriteItemUpgrade, SpriteNotification and TweenAlphaItemUpgrade are indexed the
     /// same way and need at least 20 entries.
     /// </summary>
-    bool[] checkForAll = new bool[20];
+    bool[] itemBuyable = new bool[20];
 
     public string[] StringInfo;
     public int[] Price;
 
-    string buttonNotUpgrade = "button_deactive";
-    string buttonUpgrade = "button_active";
-    string buttonUpgraded = "button_actived";
+    string spriteButtonDeactive = "button_deactive";
+    string spriteButtonActive = "button_active";
+    string spriteButtonActived = "button_actived";
 
     public UISprite ButtonUpgrade;
     public UISprite IconUpgrade;
@@ -98,7 +98,7 @@ public class UpgradeView : UpgradeViewViewBase
         }
 
         // Both branches play the same failure sound; they differ only in which popup is shown.
-        if(checkPreviousItem && price <= ZombieSaveGame.Instance.Diamonds)
+        if(previousItemMissing && price <= ZombieSaveGame.Instance.Diamonds)
         {
             TweenAlphaPopupUpgrade.delay = 0f;
             TweenAlphaPopupUpgrade.PlayForward();
@@ -108,70 +108,70 @@ public class UpgradeView : UpgradeViewViewBase
 
             AudioController.Play("UpgradeFail");
         }
-        if(price <= ZombieSaveGame.Instance.Diamonds && !checkPreviousItem)
+        if(price <= ZombieSaveGame.Instance.Diamonds && !previousItemMissing)
         {
             // cmdUpgrade gets the price to spend; the per-item command below is picked by
-            // numbersUpgrade, which is the number last set by PassUpgrade.
+            // selectedUpgradeNumber, which is the number last set by PassUpgrade.
             ExecutecmdUpgrade(price);
             // Only some numbers map to a command here: 0-2, 4-6, 8-10, 12-14 and 16-18. Any other
-            // value of numbersUpgrade spends the price without calling an item command.
-            if (numbersUpgrade == 0)
+            // value of selectedUpgradeNumber spends the price without calling an item command.
+            if (selectedUpgradeNumber == 0)
             {
                 ExecutecmdPlayStateReward();
             }
-            if (numbersUpgrade == 1)
+            if (selectedUpgradeNumber == 1)
             {
                 ExecutecmdPlayIncreaseCritChange();
             }
-            if(numbersUpgrade == 2)
+            if(selectedUpgradeNumber == 2)
             {
                 ExecutecmdPlayIncreaseBaseHP();
             }
-            if(numbersUpgrade == 4)
+            if(selectedUpgradeNumber == 4)
             {
                 ExecutecmdBombDamage();
             }
-            if(numbersUpgrade == 5)
+            if(selectedUpgradeNumber == 5)
             {
                 ExecutecmdBombCooldown();
             }
-            if(numbersUpgrade == 6)
+            if(selectedUpgradeNumber == 6)
             {
                 ExecutecmdBombMiniStun();
             }
-            if(numbersUpgrade == 8)
+            if(selectedUpgradeNumber == 8)
             {
                 ExecutecmdRocketDamage();
             }
-            if(numbersUpgrade == 9)
+            if(selectedUpgradeNumber == 9)
             {
                 ExecutecmdRocketCooldown();
             }
-            if(numbersUpgrade == 10)
+            if(selectedUpgradeNumber == 10)
             {
                 ExecutecmdRocketDuble();
             }
-            if(numbersUpgrade == 12)
+            if(selectedUpgradeNumber == 12)
             {
                 ExecutecmdStopTimeFirtCooldown();
             }
-            if(numbersUpgrade == 13)
+            if(selectedUpgradeNumber == 13)
             {
                 ExecutecmdStopTimeSecondDuration();
             }
-            if(numbersUpgrade == 14)
+            if(selectedUpgradeNumber == 14)
             {
                 ExecutecmdStopTimeSecondCooldown();
             }
-            if(numbersUpgrade == 16)
+            if(selectedUpgradeNumber == 16)
             {
                 ExecutecmdVanguard();
             }
-            if(numbersUpgrade == 17)
+            if(selectedUpgradeNumber == 17)
             {
                 ExecutecmdCaptain();
             }
-            if(numbersUpgrade == 18)
+            if(selectedUpgradeNumber == 18)
             {
                 ExecutecmdComeToUs();
             }
@@ -454,12 +454,12 @@ public class UpgradeView : UpgradeViewViewBase
         }
 
         // The badge over the whole screen shows if any single item is affordable and next in its
-        // chain; each slot of checkForAll is written by CheckUpgradeActive or
+        // chain; each slot of itemBuyable is written by CheckUpgradeActive or
         // CheckUpgradeDeactive.
-        if(checkForAll[0] || checkForAll[1] || checkForAll[2] || checkForAll[3] || checkForAll[4] ||
-           checkForAll[5] || checkForAll[6] || checkForAll[7] || checkForAll[8] || checkForAll[9] ||
-           checkForAll[10] || checkForAll[11] || checkForAll[12] || checkForAll[13] || checkForAll[14] ||
-           checkForAll[15] || checkForAll[16] || checkForAll[17] || checkForAll[18] || checkForAll[19])
+        if(itemBuyable[0] || itemBuyable[1] || itemBuyable[2] || itemBuyable[3] || itemBuyable[4] ||
+           itemBuyable[5] || itemBuyable[6] || itemBuyable[7] || itemBuyable[8] || itemBuyable[9] ||
+           itemBuyable[10] || itemBuyable[11] || itemBuyable[12] || itemBuyable[13] || itemBuyable[14] ||
+           itemBuyable[15] || itemBuyable[16] || itemBuyable[17] || itemBuyable[18] || itemBuyable[19])
         {
             NotificationAll.SetActive(true);
         }
@@ -476,18 +476,18 @@ public class UpgradeView : UpgradeViewViewBase
     private void CheckUpgradeActive(int number)
     {
         SpriteItemUpgrade[number].spriteName = "Upgrade_icon_active" + number;
-        checkForAll[number] = true;
+        itemBuyable[number] = true;
         SpriteNotification[number].SetActive(true);
     }
 
     private void CheckUpgradeDeactive(int number)
     {
         SpriteItemUpgrade[number].spriteName = "Upgrade_icon_deactive" + number;
-        checkForAll[number] = false;
+        itemBuyable[number] = false;
         SpriteNotification[number].SetActive(false);
     }
     /// <summary>
-    /// Bought: only the icon changes to active. The notification and checkForAll are left as they
+    /// Bought: only the icon changes to active. The notification and itemBuyable are left as they
     /// are, so the next item's check decides them.
     /// </summary>
     private void CheckUpgradeActivePrevious(int number)
@@ -547,11 +547,11 @@ public class UpgradeView : UpgradeViewViewBase
             Upgraded();
         }
 
-        // checkPreviousItem is set when this item and its prerequisite are both unbought; Upgrade
+        // previousItemMissing is set when this item and its prerequisite are both unbought; Upgrade
         // then shows the locked popup instead of buying once the price is affordable.
         if(ZombieSaveGame.InstanceUpgrade.PlayStateReward == 0  && ZombieSaveGame.InstanceUpgrade.PlayMoneyDropAmount == 0)
         {
-            checkPreviousItem = true;
+            previousItemMissing = true;
         }
 
     }
@@ -576,7 +576,7 @@ public class UpgradeView : UpgradeViewViewBase
         }
         if(ZombieSaveGame.InstanceUpgrade.PlayIncreaseCritChange == 0 && ZombieSaveGame.InstanceUpgrade.PlayStateReward == 0)
         {
-            checkPreviousItem = true;
+            previousItemMissing = true;
         }
     }
     public override void OnPlayIncreaseBaseHP()
@@ -600,11 +600,11 @@ public class UpgradeView : UpgradeViewViewBase
         }
         if(ZombieSaveGame.InstanceUpgrade.PlayInCreaseBaseHP == 0 && ZombieSaveGame.InstanceUpgrade.PlayIncreaseCritChange == 0)
         {
-            checkPreviousItem = true;
+            previousItemMissing = true;
         }
     }
     /// <summary>
-    /// First item of a chain: buyable on price alone, so checkPreviousItem is not set here.
+    /// First item of a chain: buyable on price alone, so previousItemMissing is not set here.
     /// </summary>
     public override void OnBombAOE()
     {
@@ -647,7 +647,7 @@ public class UpgradeView : UpgradeViewViewBase
         }
         if (ZombieSaveGame.InstanceUpgrade.BombDamage == 0 && ZombieSaveGame.InstanceUpgrade.BombAOE == 0)
         {
-            checkPreviousItem = true;
+            previousItemMissing = true;
         }
     }
     public override void OnBombCooldown()
@@ -671,7 +671,7 @@ public class UpgradeView : UpgradeViewViewBase
         }
         if (ZombieSaveGame.InstanceUpgrade.BombCooldown == 0 && ZombieSaveGame.InstanceUpgrade.BombDamage == 0)
         {
-            checkPreviousItem = true;
+            previousItemMissing = true;
         }
 
     }
@@ -696,7 +696,7 @@ public class UpgradeView : UpgradeViewViewBase
         }
         if (ZombieSaveGame.InstanceUpgrade.BombMiniStun == 0 && ZombieSaveGame.InstanceUpgrade.BombCooldown == 0)
         {
-            checkPreviousItem = true;
+            previousItemMissing = true;
         }
     }
 
@@ -741,7 +741,7 @@ public class UpgradeView : UpgradeViewViewBase
         }
         if (ZombieSaveGame.InstanceUpgrade.RocketDamage == 0 && ZombieSaveGame.InstanceUpgrade.RocketAOE == 0)
         {
-            checkPreviousItem = true;
+            previousItemMissing = true;
         }
     }
     public override void OnRocketCooldown()
@@ -765,7 +765,7 @@ public class UpgradeView : UpgradeViewViewBase
         }
         if (ZombieSaveGame.InstanceUpgrade.RocketCooldown == 0 && ZombieSaveGame.InstanceUpgrade.RocketDamage == 0)
         {
-            checkPreviousItem = true;
+            previousItemMissing = true;
         }
     }
     public override void OnRocketDouble()
@@ -789,7 +789,7 @@ public class UpgradeView : UpgradeViewViewBase
         }
         if (ZombieSaveGame.InstanceUpgrade.RocketDouble == 0 && ZombieSaveGame.InstanceUpgrade.RocketCooldown == 0)
         {
-            checkPreviousItem = true;
+            previousItemMissing = true;
         }
     }
 
@@ -835,7 +835,7 @@ public class UpgradeView : UpgradeViewViewBase
         }
         if (ZombieSaveGame.InstanceUpgrade.StopTimeFirtCooldown == 0 && ZombieSaveGame.InstanceUpgrade.StopTimeFirtDuration == 0)
         {
-            checkPreviousItem = true;
+            previousItemMissing = true;
         }
     }
     public override void OnStopTimeSecondDuration()
@@ -859,7 +859,7 @@ public class UpgradeView : UpgradeViewViewBase
         }
         if (ZombieSaveGame.InstanceUpgrade.StopTimeSecondDuration == 0 && ZombieSaveGame.InstanceUpgrade.StopTimeFirtCooldown == 0)
         {
-            checkPreviousItem = true;
+            previousItemMissing = true;
         }
     }
     public override void OnStopTimeSecondCooldown()
@@ -883,7 +883,7 @@ public class UpgradeView : UpgradeViewViewBase
         }
         if(ZombieSaveGame.InstanceUpgrade.StopTimeSecondCooldown == 0 && ZombieSaveGame.InstanceUpgrade.StopTimeSecondDuration == 0)
         {
-            checkPreviousItem = true;
+            previousItemMissing = true;
         }
     }
     public override void OnSprint()
@@ -927,7 +927,7 @@ public class UpgradeView : UpgradeViewViewBase
         }
         if (ZombieSaveGame.InstanceUpgrade.Vanguard == 0 && ZombieSaveGame.InstanceUpgrade.Sprint == 0)
         {
-            checkPreviousItem = true;
+            previousItemMissing = true;
         }
     }
     public override void OnCaptain()
@@ -951,7 +951,7 @@ public class UpgradeView : UpgradeViewViewBase
         }
         if (ZombieSaveGame.InstanceUpgrade.Captain == 0 && ZombieSaveGame.InstanceUpgrade.Vanguard == 0)
         {
-            checkPreviousItem = true;
+            previousItemMissing = true;
         }
     }
     public override void OnComeToUs()
@@ -975,7 +975,7 @@ public class UpgradeView : UpgradeViewViewBase
         }
         if (ZombieSaveGame.InstanceUpgrade.ComeToUs == 0 && ZombieSaveGame.InstanceUpgrade.Captain == 0)
         {
-            checkPreviousItem = true;
+            previousItemMissing = true;
         }
     }
 
@@ -986,26 +986,26 @@ public class UpgradeView : UpgradeViewViewBase
     private void PassUpgrade(int number)
     {
         ButtonUpgradeBoxCollider.enabled = true;
-        ButtonUpgrade.spriteName = buttonUpgrade;
+        ButtonUpgrade.spriteName = spriteButtonActive;
         LabelButtonUpgrade.text = I2.Loc.ScriptLocalization.Get("upgrade");
 
-        // numbersUpgrade is set 100 ms later, not at once, so a tap landing in that window still
+        // selectedUpgradeNumber is set 100 ms later, not at once, so a tap landing in that window still
         // sees the item selected before and fires that item's command in Upgrade.
         Observable.Timer(TimeSpan.FromMilliseconds(100)).Subscribe(l =>
         {
-            numbersUpgrade = number;
+            selectedUpgradeNumber = number;
         });
-        // Clears the locked flag, because checkPreviousItem is a single field shared by all items
+        // Clears the locked flag, because previousItemMissing is a single field shared by all items
         // and may still hold the last selection's value.
-        checkPreviousItem = false;
+        previousItemMissing = false;
     }
 
     private void NotPassUpgrade()
     {
         // As in PassUpgrade; the item's own handler sets it again when its prerequisite is missing.
-        checkPreviousItem = false;
+        previousItemMissing = false;
         ButtonUpgradeBoxCollider.enabled = true;
-        ButtonUpgrade.spriteName = buttonNotUpgrade;
+        ButtonUpgrade.spriteName = spriteButtonDeactive;
         LabelButtonUpgrade.text = I2.Loc.ScriptLocalization.Get("upgrade");
     }
 
@@ -1015,7 +1015,7 @@ public class UpgradeView : UpgradeViewViewBase
     private void Upgraded()
     {
         ButtonUpgradeBoxCollider.enabled = false;
-        ButtonUpgrade.spriteName = buttonUpgraded;
+        ButtonUpgrade.spriteName = spriteButtonActived;
         LabelButtonUpgrade.text = I2.Loc.ScriptLocalization.Get("button_upgraded");
     }
 
@@ -1047,7 +1047,7 @@ public class UpgradeView : UpgradeViewViewBase
     {
         base.cmdUpgradeExecuted();
         ButtonUpgradeBoxCollider.enabled = false;
-        ButtonUpgrade.spriteName = buttonUpgraded;
+        ButtonUpgrade.spriteName = spriteButtonActived;
 
         CheckUpgrade();
     }
