@@ -73,7 +73,7 @@ public class AutoCharacterView : AutoCharacterViewViewBase
 
                     Observable.Timer(TimeSpan.FromMilliseconds(500)).Subscribe(x =>
                     {
-                        this.RotationBody.transform.rotation = Quaternion.Euler(new Vector3(0f,0f,0f));
+                        this.RotationBody.transform.rotation = Quaternion.identity;
                     });
                 });
             }
@@ -105,7 +105,7 @@ public class AutoCharacterView : AutoCharacterViewViewBase
                 this.ExecuteFire();
                 Observable.Timer(TimeSpan.FromMilliseconds(500)).Subscribe(x =>
                 {
-                    this.RotationBody.transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, 0f));
+                    this.RotationBody.transform.rotation = Quaternion.identity;
                 });
             }
         });

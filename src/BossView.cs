@@ -66,7 +66,7 @@ public class BossView : BossViewViewBase
 		SpriteRenderer[] components = this.GetComponentsInChildren<SpriteRenderer>();
 		for (int i = 0; i < components.Length; i++)
 		{
-			components[i].DOColor(new Color(1f, 0f, 0f, 1f), 0.2f).OnComplete(this.DefaulValueColor);
+			components[i].DOColor(Color.red, 0.2f).OnComplete(this.DefaulValueColor);
 		}
 	}
 
@@ -75,7 +75,7 @@ public class BossView : BossViewViewBase
 		SpriteRenderer[] components = this.GetComponentsInChildren<SpriteRenderer>();
 		for (int i = 0; i < components.Length; i++)
 		{
-			components[i].DOColor(new Color(1f, 1f, 1f, 1f), 0.2f);
+			components[i].DOColor(Color.white, 0.2f);
 		}
 	}
 
@@ -135,8 +135,7 @@ public class BossView : BossViewViewBase
 			Observable.Timer(TimeSpan.FromMilliseconds(value)).Subscribe<long>((long l) => {
 				this.speed = 1f;
 				this.animator.enabled = true;
-				// DateTime ticks are 100 ns each, so dividing by 10 000 gives milliseconds.
-				float stoppedMs = (float)((DateTime.Now.Ticks - this.tickStop) / 10000d);
+				float stoppedMs = (float)((DateTime.Now.Ticks - this.tickStop) / TimeSpan.TicksPerMillisecond);
 				this.timeTombStone = this.timeTombStone + stoppedMs;
 				this.timeEnemyWave = this.timeEnemyWave + stoppedMs;
 				this.timeMove = this.timeMove + stoppedMs;

@@ -26,7 +26,7 @@ public class EnemyView : EnemyViewViewBase
     {
         foreach (var spriteRenderer in GetComponentsInChildren<SpriteRenderer>())
         {
-            spriteRenderer.DOColor(new Color(1, 0, 0, 1), 0.2f)
+            spriteRenderer.DOColor(Color.red, 0.2f)
                 .OnComplete(DefaulValueColor);
         }
     }
@@ -35,7 +35,7 @@ public class EnemyView : EnemyViewViewBase
     {
         foreach (var spriteRenderer in GetComponentsInChildren<SpriteRenderer>())
         {
-            spriteRenderer.DOColor(new Color(1, 1, 1, 1), 0.2f);
+            spriteRenderer.DOColor(Color.white, 0.2f);
         }
     }
 

@@ -99,7 +99,7 @@ public partial class MainMenuView : MainMenuViewViewBase
 		StartScreen.transform.localScale = Vector3.zero;
 		
 		// Map Screen Show
-		MapScreen.transform.localScale = new Vector3(1f, 1f, 1f);
+		MapScreen.transform.localScale = Vector3.one;
 		
 		// Text box infomation in Team infomation
 		if (PlayerPrefs.GetInt("TeamInfoTrainFirst", 0) == 0)
@@ -164,7 +164,7 @@ public partial class MainMenuView : MainMenuViewViewBase
 	public void CompleteLoadingStart()
 	{
 		MapScreen.transform.localScale = Vector3.zero;
-		StartScreen.transform.localScale = new Vector3(1f, 1f, 1f);
+		StartScreen.transform.localScale = Vector3.one;
 
 		// Wait 1 second
 		Observable.Timer(System.TimeSpan.FromSeconds(1)).Subscribe(_ =>
@@ -253,7 +253,7 @@ public partial class MainMenuView : MainMenuViewViewBase
 		long timeBonus;
 		// Ticks are 100 ns, so dividing by 10,000,000 gives seconds. With TimeWaitDailyGiftTime =
 		// 60 the gift unlocks once more than 3600 s have passed since SaveTime.
-		if ((System.DateTime.Now.Ticks - System.Convert.ToInt64(PlayerPrefs.GetString("SaveTime", System.DateTime.Now.Ticks.ToString()))) / 10000000 > GameConfig.TimeWaitDailyGiftTime * 60)
+		if ((System.DateTime.Now.Ticks - System.Convert.ToInt64(PlayerPrefs.GetString("SaveTime", System.DateTime.Now.Ticks.ToString()))) / System.TimeSpan.TicksPerSecond > GameConfig.TimeWaitDailyGiftTime * 60)
 		{
 			ButtonCollider.enabled = true;
 			DailyGiftTimeNotification.SetActive(true);
@@ -261,14 +261,14 @@ public partial class MainMenuView : MainMenuViewViewBase
 		}
 		else
 		{
-			timeBonus = (System.DateTime.Now.Ticks - System.Convert.ToInt64(PlayerPrefs.GetString("SaveTime", System.DateTime.Now.Ticks.ToString()))) / 10000000;
+			timeBonus = (System.DateTime.Now.Ticks - System.Convert.ToInt64(PlayerPrefs.GetString("SaveTime", System.DateTime.Now.Ticks.ToString()))) / System.TimeSpan.TicksPerSecond;
 			// Passes the seconds already waited; the countdown shows only what remains, e.g. 3600
 			// - 1000 = 2600 s.
 			CoundownTimeDailyGift(timeBonus);
 		}
 
 		// Coundown Time Daily Gift Day
-		if ((System.DateTime.Now.Ticks - System.Convert.ToInt64(PlayerPrefs.GetString("SaveTimeDay", System.DateTime.Now.Ticks.ToString()))) / 10000000 > 86400)
+		if ((System.DateTime.Now.Ticks - System.Convert.ToInt64(PlayerPrefs.GetString("SaveTimeDay", System.DateTime.Now.Ticks.ToString()))) / System.TimeSpan.TicksPerSecond > 86400)
 		{
 			DailyGiftDayNotification.SetActive(true);
 			ButtonDailyGiftDayBackground.spriteName = "button_active";
@@ -278,7 +278,7 @@ public partial class MainMenuView : MainMenuViewViewBase
 		}
 		else
 		{
-			long timeBonusDay = (System.DateTime.Now.Ticks - System.Convert.ToInt64(PlayerPrefs.GetString("SaveTimeDay", System.DateTime.Now.Ticks.ToString()))) / 10000000;
+			long timeBonusDay = (System.DateTime.Now.Ticks - System.Convert.ToInt64(PlayerPrefs.GetString("SaveTimeDay", System.DateTime.Now.Ticks.ToString()))) / System.TimeSpan.TicksPerSecond;
 			CoundownTimeDailyGiftDay(timeBonusDay);
 		}
 
